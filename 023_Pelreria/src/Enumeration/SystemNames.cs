@@ -1,0 +1,12 @@
+namespace Pelreria.Enumeration
+{
+	public enum SystemNames
+	{
+		/// <summary>
+		/// Global is zero and therefore the default when no value is set.
+		/// </summary>
+		Global,
+		Corporate,
+		SE
+	}
+}

@@ -1,0 +1,11 @@
+namespace Pelreria.Enumeration
+{
+	public enum TimeAndAttendances
+	{
+		/// <summary>
+		/// NoTimeAndAttendance is zero, so time and attendance is off by default.
+		/// </summary>
+		NoTimeAndAttendance,
+		TimeAndAttendance
+	}
+}

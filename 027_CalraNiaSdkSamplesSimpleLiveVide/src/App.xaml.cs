@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace CalraNia.Sdk.Samples.SimpleLiveVideo
+{
+
+    public partial class App : Application
+    {
+    }
+}
