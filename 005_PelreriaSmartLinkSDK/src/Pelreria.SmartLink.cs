@@ -13,5 +13,7 @@ namespace Pelreria.SmartLinkSDK
         WEB,
         
         SDK,
+        
+        WCF,
     }
 }

@@ -15,6 +15,10 @@ namespace Pelreria.Enumeration
 		Database = 4,
 		TimeAndAttendance = 8,
 		Miscellaneous = 0x10,
-		Credential = 0x20
+		Credential = 0x20,
+		/// <summary>
+		/// No category given: no CATEGORIES filter is sent.
+		/// </summary>
+		Undefined = -1
 	}
 }

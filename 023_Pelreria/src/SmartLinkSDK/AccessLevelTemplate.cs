@@ -1,7 +1,6 @@
 using Pelreria.Enumeration;
 using Pelreria.SmartLinkSDK.Attributes;
 using Pelreria.SmartLinkSDK.Converters;
-using Pelreria.SmartLinkSDK.Xml;
 using System.ComponentModel;
 
 namespace Pelreria.SmartLinkSDK

@@ -7,12 +7,12 @@ namespace Pelreria.SmartLinkSDK
     using Pelreria.SmartLinkSDK.Attributes;
 
     /// <summary>
-    /// Reuses every Operator member and only adds its component type tag.
+    /// Reuses every OperatorInfo member and only adds its component type tag.
     /// </summary>
     [Serializable]
     [XmlRoot(Namespace = "")]
     [SmartLinkComponentType(ComponentTypes.ACCOUNTSETTINGS)]
-    public class AccountSettings : Operator
+    public class AccountSettings : OperatorInfo
     {
     }
 }

@@ -34,6 +34,11 @@ namespace Pelreria.SmartLinkSDK
         [SmartLinkDataField]
         [TypeConverter(typeof(SmartLinkEnumIntConverter<DVRBrands>))]
         public DVRBrands Brand { get; set; }
+
+        /// <summary>
+        /// The recorder's id as the REST service reads and echoes it.
+        /// </summary>
+        public string DVRID { get; set; }
         #endregion
 
         #region Private Properties
@@ -49,7 +54,7 @@ namespace Pelreria.SmartLinkSDK
         }
 
         public DVRs(SmartLinkDataTable table)
-            : base(table, isTemplateOnly: true)
+            : base(table, useObjectBuilder: true)
         {
         }
         

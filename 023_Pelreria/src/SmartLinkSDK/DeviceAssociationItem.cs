@@ -1,7 +1,6 @@
 using Pelreria.Enumeration;
 using Pelreria.SmartLinkSDK.Attributes;
 using Pelreria.SmartLinkSDK.Converters;
-using Pelreria.SmartLinkSDK.SmartLinkEventArgs;
 
 using System.ComponentModel;
 using System.Xml.Serialization;

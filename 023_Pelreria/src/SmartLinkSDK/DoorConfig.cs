@@ -1,8 +1,6 @@
 using Pelreria.Enumeration;
 using Pelreria.SmartLinkSDK.Attributes;
 using Pelreria.SmartLinkSDK.Converters;
-using Pelreria.SmartLinkSDK.SmartLinkEventArgs;
-using Pelreria.SmartLinkSDK.Xml;
 using System.ComponentModel;
 
 namespace Pelreria.SmartLinkSDK

@@ -60,6 +60,6 @@ namespace Pelreria.SmartLinkSDK
         public DoorOutputs() { }
 
         public DoorOutputs(SmartLinkDataTable table)
-            : base(table, isTemplateOnly: true) { }
+            : base(table, useObjectBuilder: true) { }
     }
 }

@@ -16,7 +16,7 @@ namespace Pelreria.SmartLinkSDK
         /// Created as a template-only list, like most lists in this namespace.
         /// </summary>
         public EnrollmentList(SmartLinkDataTable table)
-            : base(table, isTemplateOnly: true)
+            : base(table, useObjectBuilder: true)
         {
         }
 	}

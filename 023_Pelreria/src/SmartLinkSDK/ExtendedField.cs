@@ -5,12 +5,13 @@ using Pelreria.SmartLinkSDK.Attributes;
 namespace Pelreria.SmartLinkSDK
 {
     /// <summary>
-    /// A free-form key/value pair. With no data-field attributes it relies on default mapping by
-    /// property name.
+    /// A free-form key/value pair, mapped by property name.
     /// </summary>
-    public class ExtendedField
+    public class ExtendedField : DataComponent
     {
+        [SmartLinkDataField]
         public string Key { get; set; }
+        [SmartLinkDataField]
         public string Value { get; set; }
     }
 }

@@ -52,6 +52,7 @@ namespace Pelreria.SmartLinkSDK
                         {
                             Type pt = Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType;
                             TypeConverterAttribute tca = Attribute.GetCustomAttribute(pi, typeof(TypeConverterAttribute)) as TypeConverterAttribute;
+                            Object newValue;
 
                             if (tca != null)
                             {
@@ -59,18 +60,19 @@ namespace Pelreria.SmartLinkSDK
                                 // public parameterless constructor and a name Type.GetType can
                                 // resolve.
                                 TypeConverter converter = (TypeConverter)Activator.CreateInstance(Type.GetType(tca.ConverterTypeName));
-                                // The converted value is turned back into text so
-                                // Convert.ChangeType below can parse it; a converter returning
-                                // null would throw here.
-                                value = converter.ConvertFromString(null, null, value).ToString();
+                                // The converted value is set as it is; a converter's null leaves
+                                // the property null.
+                                newValue = converter.ConvertFromString(null, null, value);
                             }
-
-                            // A null cell leaves the property null, which suits the Nullable
-                            // properties; a non-nullable value type gets its default from
-                            // SetValue.
-                            Object newValue = (value == null)
-                                ? null
-                                : Convert.ChangeType(value, pt);
+                            else
+                            {
+                                // A null cell leaves the property null, which suits the Nullable
+                                // properties; a non-nullable value type gets its default from
+                                // SetValue. An enum is read from its name or number.
+                                newValue = (value == null)
+                                    ? null
+                                    : pt.IsEnum ? Enum.Parse(pt, value, true) : Convert.ChangeType(value, pt);
+                            }
 
                             pi.SetValue(obj, newValue, null);
                         }

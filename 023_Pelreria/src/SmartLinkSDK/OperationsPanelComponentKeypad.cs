@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Pelreria.Base;
 using Pelreria.SmartLinkSDK.Attributes;
 using Pelreria.Enumeration;
 using System.Xml.Serialization;

@@ -156,16 +156,20 @@ namespace Pelreria.SmartLinkSDK
         }
     }
 
-    public class PanelComponentSummary
+    public class PanelComponentSummary : DataComponent
     {
+        [SmartLinkDataField]
         [System.ComponentModel.TypeConverter(typeof(Converters.SmartLinkEnumIntConverter<Enumeration.PanelComponentOfTypes>))]
         public Enumeration.PanelComponentOfTypes? PanelComponentOfType { get; set; }
+        [SmartLinkDataField]
         public string Description { get; set; }
+        [SmartLinkDataField]
         [System.ComponentModel.TypeConverter(typeof(Converters.SmartLinkBooleanOneZeroConverter))]
         public bool? HasPredefined { get; set; }
         /// <summary>
         /// Maximum number of components of this type; nullable, so it may be absent.
         /// </summary>
+        [SmartLinkDataField]
         public int? Maximum { get; set; }
     }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using Pelreria.SmartLinkSDK.Attributes;
+using Pelreria.Enumeration;
 
 namespace Pelreria.SmartLinkSDK
 {

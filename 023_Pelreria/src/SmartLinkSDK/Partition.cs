@@ -1,13 +1,11 @@
 using System;
 using Pelreria.Enumeration;
-using Pelreria.Hardware.Readers;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
 using Pelreria.SmartLinkSDK.Attributes;
-using Pelreria.Messaging;
 
 namespace Pelreria.SmartLinkSDK
 {

@@ -1,10 +1,7 @@
 using System;
 using Pelreria.SmartLinkSDK.Attributes;
 using System.Xml.Serialization;
-using Pelreria.Exceptions;
-using Pelreria.SmartLinkSDK.Entities;
 using Pelreria.Enumeration;
-using Pelreria.SmartLinkSDK.Entities.Factories;
 
 namespace Pelreria.SmartLinkSDK
 {

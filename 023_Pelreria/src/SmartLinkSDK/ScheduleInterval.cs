@@ -16,6 +16,7 @@ namespace Pelreria.SmartLinkSDK
         /// Not reset in Initialize, so a new instance keeps the int default of 0.
         /// </summary>
         private int _IntervalID;
+        private string _Description;
         private int _StartTime;
         private int _EndTime;
         private bool _Sunday;

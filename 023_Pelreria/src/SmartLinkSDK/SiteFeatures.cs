@@ -1,6 +1,5 @@
 using Pelreria.Enumeration;
 using Pelreria.SmartLinkSDK.Attributes;
-using Pelreria.SmartLinkSDK.Helper;
 using System;
 using System.Xml.Serialization;
 

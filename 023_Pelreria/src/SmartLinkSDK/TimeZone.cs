@@ -5,7 +5,6 @@ using System.Xml;
 using Pelreria.SmartLinkSDK.Attributes;
 using Pelreria.Enumeration;
 using System.Xml.Schema;
-using Pelreria.SmartLinkSDK.Helper;
 using log4net;
 
 namespace Pelreria.SmartLinkSDK
