@@ -54,24 +54,45 @@ namespace Pelreria.Silverlight.EventTrigger
         {
             // The paths are set before ItemsSource so the items are shown by Description from the
             // start. SelectedValue then returns the int ID, whereas EventTrigger.ID is a string.
-            cboEventTriggers.SelectedValuePath = "ID";
-            cboEventTriggers.DisplayMemberPath = "Description";
-            cboEventTriggers.ItemsSource = eventTriggers;
+            // The list comes on the service's thread; the combo box is set on the UI thread.
+            Dispatcher.BeginInvoke(() =>
+            {
+                cboEventTriggers.SelectedValuePath = "ID";
+                cboEventTriggers.DisplayMemberPath = "Description";
+                cboEventTriggers.ItemsSource = eventTriggers;
+                if (currentEventTrigger != null) cboEventTriggers.SelectedValue = int.Parse(currentEventTrigger.ID);
+            });
         }
         
+        /// <summary>
+        /// Saves the form: a created or copied trigger (ID "-1") is added, otherwise the trigger
+        /// selected in the list is modified; the list is then read again.
+        /// </summary>
         private void Save()
         {
-
+            if (currentEventTrigger == null || currentEventTrigger.ID != "-1")
+                currentEventTrigger = new EventTrigger { ID = cboEventTriggers.SelectedValue.ToString() };
+            currentEventTrigger.PrimaryName = txtPrimaryLanguage.Text;
+            currentEventTrigger.SecondaryName = txtSecondaryLanguage.Text;
+            currentEventTrigger.DisableTrigger = chkDisableTrigger.IsChecked == true;
+            string webKey = ((App.Current) as App).CurrentWebKey;
+            if (currentEventTrigger.ID == "-1")
+                dataManager.AddEventTrigger(webKey, currentEventTrigger, id => { currentEventTrigger.ID = id.ToString(); LoadEventTriggers(); });
+            else
+                dataManager.UpdateEventTrigger(webKey, currentEventTrigger, LoadEventTriggers);
         }
 
+        /// <summary>Adds the form as a new trigger, whatever is selected.</summary>
         private void SaveAs()
         {
-
+            currentEventTrigger = new EventTrigger();
+            Save();
         }
 
         private void Delete()
         {
-
+            currentEventTrigger = null;
+            dataManager.DeleteEventTrigger(((App.Current) as App).CurrentWebKey, cboEventTriggers.SelectedValue.ToString(), LoadEventTriggers);
         }
 
         /// <summary>
@@ -126,17 +147,17 @@ namespace Pelreria.Silverlight.EventTrigger
 
         private void btnSave_Click(object sender, RoutedEventArgs e)
         {
-
+            Save();
         }
 
         private void btnSaveAs_Click(object sender, RoutedEventArgs e)
         {
-
+            SaveAs();
         }
 
         private void btnDelete_Click(object sender, RoutedEventArgs e)
         {
-
+            Delete();
         }
 
         private void chkUseExtendedFilter_Click(object sender, RoutedEventArgs e)
@@ -169,7 +190,10 @@ namespace Pelreria.Silverlight.EventTrigger
 
         private void btnCreate_Click(object sender, RoutedEventArgs e)
         {
-            
+            currentEventTrigger = new EventTrigger();
+            txtPrimaryLanguage.Text = currentEventTrigger.PrimaryName;
+            txtSecondaryLanguage.Text = currentEventTrigger.SecondaryName;
+            chkDisableTrigger.IsChecked = currentEventTrigger.DisableTrigger;
         }        
     }
 }

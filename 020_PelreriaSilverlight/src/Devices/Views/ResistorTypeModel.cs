@@ -1,0 +1,11 @@
+using System;
+
+namespace Pelreria.Silverlight.Devices.Views
+{
+    public class ResistorTypeModel
+    {
+        public String ID { get; set; }
+
+        public String Description { get; set; }
+    }
+}
