@@ -14,20 +14,16 @@ namespace Pelreria.Data.Provider
                     throw new SmartLinkInvalidCommandException("SMARTLINK_COMMAND_INVALID");
                 case "SMARTLINK_ERROR_TCPIP_CONNECTION":
                     throw new SmartLinkTCPIPException("SMARTLINK_ERROR_TCPIP_CONNECTION");
-                // Network, no-server, maximum-connection and unknown web ID codes share the
-                // invalid-command exception type; callers tell them apart only by the message.
                 case "SMARTLINK_NETWORK_ERROR":
                     throw new SmartLinkInvalidCommandException("SMARTLINK_NETWORK_ERROR");
                 case "SMARTLINK_NO_SERVER_CONNECTION":
-                    throw new SmartLinkInvalidCommandException("SMARTLINK_NO_SERVER_CONNECTION");
+                    throw new SmartLinkNoServerConnectionException("SMARTLINK_NO_SERVER_CONNECTION");
                 case "SMARTLINK_REACH_MAXIMUM_CONNECTION":
-                    throw new SmartLinkInvalidCommandException("SMARTLINK_REACH_MAXIMUM_CONNECTION");
+                    throw new SmartLinkMaximumConnectionException("SMARTLINK_REACH_MAXIMUM_CONNECTION");
                 case "SMARTLINK_UNKNOWN_WEB_ID":
-                    throw new SmartLinkInvalidCommandException("SMARTLINK_UNKNOWN_WEB_ID");
-                // The SDK code is reported with the web ID message, so callers cannot distinguish
-                // the two from the message alone.
+                    throw new SmartLinkUnkownWebIDException("SMARTLINK_UNKNOWN_WEB_ID");
                 case "SMARTLINK_UNKNOWN_WEB_SDK_ID":
-                    throw new SmartLinkInvalidCommandException("SMARTLINK_UNKNOWN_WEB_ID");
+                    throw new SmartLinkUnkownWebIDException("SMARTLINK_UNKNOWN_WEB_SDK_ID");
                 case "SMARTLINK_SECURITYRESTRICTED":
                     throw new SmartLinkSecurityRestrictedException("SMARTLINK_SECURITYRESTRICTED");
                 case "SMARTLINK_REACH_MAXIMUM_COMPONENT":

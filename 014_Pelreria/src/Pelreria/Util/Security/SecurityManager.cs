@@ -122,7 +122,9 @@ namespace Pelreria.Util.Security
         SaveAs = 8,
         Delete = 16,
         Print = 32,
-        Link = 64
+        Link = 64,
+        /// <summary>Seeing the records (the pages check it): the Read right.</summary>
+        View = Read
     }
 
     public enum AccessSimpleRights

@@ -1,7 +1,6 @@
 using System.Data;
 using Pelreria.Util.Context;
 using Pelreria.Data.Provider;
-using Pelreria.Util.EntraPass.Controls;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Globalization;

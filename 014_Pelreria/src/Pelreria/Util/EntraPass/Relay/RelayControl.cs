@@ -31,7 +31,7 @@ namespace Pelreria.Util.EntraPass.Relay
     /// </summary>
     private ReturnSendData result = new ReturnSendData();
     SmartDllConnections SmartDllCon = new SmartDllConnections();
-    Relay relayStruc = new Relay();
+    Pelreria.Data.Provider.Base.Relay relayStruc = new Pelreria.Data.Provider.Base.Relay();
     
 
     private Label lblDescription;
