@@ -17,13 +17,14 @@ namespace Pelreria.WCF.SmartService.Host
     {
         private WebServiceHost restServiceHost = null;
         private WebServiceHost restServiceHostPdf = null;
+        private WebServiceHost restServiceHostPolicy = null;
 
-        public void Open()
+        public void Open(string address = ServiceInfos.ServiceAddress, string name = ServiceInfos.ServiceName)
         {
             try
             {
-                string httpBaseAddress = ServiceInfos.ServiceAddress;
-                string serviceName = ServiceInfos.ServiceName;
+                string httpBaseAddress = address;
+                string serviceName = name;
                 if (!httpBaseAddress.EndsWith("/"))
                 {
                     httpBaseAddress += "/";
@@ -65,7 +66,10 @@ namespace Pelreria.WCF.SmartService.Host
 
                 // The policy contract sits at the bare base address, so requests to the root reach
                 // IPolicyRetriever instead of the service path.
-                restServiceHost.AddServiceEndpoint(typeof(IPolicyRetriever), serviceBinding, httpBaseAddress);
+                // Under Mono that endpoint on the main host crashes the first request, so it has a
+                // host of its own.
+                restServiceHostPolicy = new WebServiceHost(typeof(Pelreria.WCF.REST.SmartService));
+                restServiceHostPolicy.AddServiceEndpoint(typeof(IPolicyRetriever), serviceBinding, httpBaseAddress);
 
                 ServiceThrottlingBehavior throttle = new ServiceThrottlingBehavior();
                 
@@ -110,6 +114,7 @@ namespace Pelreria.WCF.SmartService.Host
                 // If the PDF host fails to open, the main host stays open and the failure is only
                 // logged.
                 restServiceHost.Open();
+                restServiceHostPolicy.Open();
                 restServiceHostPdf.Open();
 
                 Trace.WriteLine(hostServiceUri.ToString() + " is up and waiting for request.\n");
@@ -162,6 +167,10 @@ namespace Pelreria.WCF.SmartService.Host
             if (restServiceHostPdf != null && restServiceHostPdf.State == CommunicationState.Opened)
             {
                 restServiceHostPdf.Close();
+            }
+            if (restServiceHostPolicy != null && restServiceHostPolicy.State == CommunicationState.Opened)
+            {
+                restServiceHostPolicy.Close();
             }
 
             // The close entry is written even when neither host was open.

@@ -6,6 +6,7 @@ using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.Xml.Serialization;
 using Pelreria.SmartLinkSDK;
+using Pelreria.Data.Provider.Base;
 using Newtonsoft.Json;
 
 namespace Pelreria.WCF.REST

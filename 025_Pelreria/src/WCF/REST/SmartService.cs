@@ -24,7 +24,7 @@ namespace Pelreria.WCF.REST
 		/// <param name="STRID"></param>
 		/// <param name="XML"></param>
 		/// <returns></returns>
-		public Stream UpdateCamera(string STRSessionKey, string STRID, XmlDocument XML)
+		public Stream UpdateCamera(string STRSessionKey, string STRID, XmlElement XML)
 		{
 			Stream History = null;
 			try
@@ -193,7 +193,7 @@ namespace Pelreria.WCF.REST
 		/// <param name="STRID"></param>
 		/// <param name="XML"></param>
 		/// <returns></returns>
-		public Stream AddDVR(string STRSessionKey, string STRID, XmlDocument XML)
+		public Stream AddDVR(string STRSessionKey, string STRID, XmlElement XML)
 		{
 			Stream History = null;
 			try
@@ -238,7 +238,7 @@ namespace Pelreria.WCF.REST
 		/// <param name="STRID"></param>
 		/// <param name="XML"></param>
 		/// <returns></returns>
-		public Stream UpdateDVR(string STRSessionKey, string STRID, XmlDocument XML)
+		public Stream UpdateDVR(string STRSessionKey, string STRID, XmlElement XML)
 		{
 			Stream History = null;
 			try
