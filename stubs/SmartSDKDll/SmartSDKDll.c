@@ -10,7 +10,7 @@
  *    repeats; the return value is the SmartLink code (0 = success, 62 = unknown web key).
  *  - a command named LOGIN (or ...LOGIN) opens a session and answers its new WEBKEY; ...LOGOUT ends it;
  *    any other command with an unknown WEBKEY answers 62.
- *  - records per component kind and id: ADD<KIND>, MODIFY<KIND>, SET<KIND>, ADDMODIFY<KIND>,
+ *  - records per component kind and id: ADD<KIND>, MODIFY<KIND> (both answer the record), SET<KIND>, ADDMODIFY<KIND>,
  *    GET<KIND>, DELETE<KIND>, GETLIST/GETLISTEXT/GETFIND/GETLISTOWNERBY (COMPONENTID = kind).
  *  - control commands (LOCK..., UNLOCK..., ARM..., SHUNT..., ACTIVATE... etc.) set a state that
  *    DOORSTATUS, INPUTSTATUS and RELAYSTATUS return.
@@ -319,6 +319,26 @@ static int control(const char *cmd, const kvs *q, const rec *s)
     return 0;
 }
 
+/* GETDVRCAMERADETAILS (DVRID; 0 = every DVR) and GETALLDVRCAMERADETAILS (BRAND): each DVR's pairs,
+ * then for each CAMERA record holding its DVRID, CAMERAID and the camera's other pairs. */
+static void details(const kvs *q, sb *b)
+{
+    const char *dvr = get(q, "DVRID"), *brand = get(q, "BRAND");
+    for (int i = 0; i < nrec; i++) {
+        const rec *d = recs[i];
+        if (strcmp(d->kind, "DVR") || (dvr && strcmp(dvr, "0") && strcmp(dvr, d->id))) continue;
+        if (brand && *brand && strcasecmp(or(get(&d->f, "BRAND"), ""), brand)) continue;
+        pair(b, "DVRID", d->id);
+        for (int k = 0; k < d->f.n; k++) pair(b, d->f.a[k].k, d->f.a[k].v);
+        for (int j = 0; j < nrec; j++) {
+            const rec *c = recs[j];
+            if (strcmp(c->kind, "CAMERA") || strcmp(or(get(&c->f, "DVRID"), ""), d->id)) continue;
+            pair(b, "CAMERAID", c->id);
+            for (int k = 0; k < c->f.n; k++) if (strcmp(c->f.a[k].k, "DVRID")) pair(b, c->f.a[k].k, c->f.a[k].v);
+        }
+    }
+}
+
 /* One command; `in`/`inlen` carry picture bytes for SET...PICTURE commands, `bin` gets bytes to return. */
 static int handle(const char *frame, const unsigned char *in, int inlen, sb *out, blob **bin)
 {
@@ -359,6 +379,7 @@ static int handle(const char *frame, const unsigned char *in, int inlen, sb *out
             if (!r && !(r = find(kind, id ? id : "0"))) r = create(kind, id ? id : "0", id ? idkey : "-");
             store(r, &q, id ? idkey : "-", set);
             event(cmd, r->kind, r->id, r, s);
+            if (!set) emit(out, r, &q);                     /* MODIFYCARD's caller reads CARDID back */
         }
     }
     else if (starts(cmd, "DELETE")) {
@@ -381,8 +402,9 @@ static int handle(const char *frame, const unsigned char *in, int inlen, sb *out
         if (!strcmp(kind, "37")) strcpy(kind, "PANELCOMPONENT");
         list(out, kind, &q);
     }
-    else if (starts(cmd, "GET")) {
-        snprintf(kind, sizeof kind, "%s", cmd + 3);
+    else if (starts(cmd, "GET") && ends(cmd, "DVRCAMERADETAILS")) details(&q, out);
+    else if (starts(cmd, "GET")) {                   /* GETDISPLAY<KIND> reads the <KIND> record */
+        snprintf(kind, sizeof kind, "%s", cmd + (starts(cmd, "GETDISPLAY") ? 10 : 3));
         r = resolve(kind, &q, 1, idkey, &id);
         if (!strcmp(kind, "CARDBADGE") && id && (b = bfind("CARDPICTURE", id))) {   /* front picture, back signature */
             static blob both;

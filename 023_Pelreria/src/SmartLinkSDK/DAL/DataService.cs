@@ -6,7 +6,6 @@ using System.Text;
 using System.Web;
 using System.Web.UI.WebControls;
 using log4net;
-using Pelreria.SmartLinkSDK.Factories;
 using Pelreria.Enumeration;
 using Newtonsoft.Json;
 
