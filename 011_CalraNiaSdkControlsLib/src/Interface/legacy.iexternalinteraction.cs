@@ -1,4 +1,4 @@
-namespace CalraNia.Sdk.ControlsLib.Interface
+namespace CalraNia.Sdk.ControlsLib
 {
     using System;
     using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Controls;
 using CalraNia.Sdk;
 using CalraNia.Sdk.ControlsLib.Common;
@@ -113,7 +114,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                 {
                     // The array is passed on unchanged. Its length and element types are not
                     // checked here, so a null or short array is left to the viewer to reject.
-                    ResultCode iProResult = _videoControlInstance.SetToolTipStrings(toolTipsStrings);
+                    ResultCode iProResult = _videoControlInstance.SetToolTipStrings(0, toolTipsStrings);
                     result = GetMediaResultCode(iProResult);
                 }
                 catch (Exception ex)
@@ -1124,8 +1125,8 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         }
 
         /// <summary>
-        /// The startTime is passed with its DateTime Kind untouched. This method does not convert
-        /// between local time and UTC.
+        /// The startTime goes to the viewer as a yyyyMMddHHmmssFFF string, with its DateTime Kind
+        /// untouched. This method does not convert between local time and UTC.
         /// </summary>
         public MediaResultCode StreamingStartFrom(DateTime startTime)
         {
@@ -1137,7 +1138,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                 MediaResultCode result = MediaResultCode.ERROR_SYSTEM;
                 try
                 {
-                    ResultCode iProResult = _videoControlInstance.StreamingStartFrom(startTime);
+                    ResultCode iProResult = _videoControlInstance.StreamingStartFrom(string.Format(CultureInfo.InvariantCulture, "{0:yyyyMMddHHmmssFFF}", startTime));
                     result = GetMediaResultCode(iProResult);
                 }
                 catch (Exception ex)
@@ -1164,7 +1165,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                 MediaResultCode result = MediaResultCode.ERROR_SYSTEM;
                 try
                 {
-                    ResultCode iProResult = _videoControlInstance.StreamingStartFrom(startTime, startPaused);
+                    ResultCode iProResult = _videoControlInstance.StreamingStartFromEx(string.Format(CultureInfo.InvariantCulture, "{0:yyyyMMddHHmmssFFF}", startTime), startPaused);
                     result = GetMediaResultCode(iProResult);
                 }
                 catch (Exception ex)

@@ -902,9 +902,9 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                 MediaResultCode result = MediaResultCode.UnknownError;
                 try
                 {
-                    // The action is passed as its integer value. An unsupported value is rejected
+                    // The action is passed as given. An unsupported value is rejected
                     // by the player (BadRequest in the documentation), not here.
-                    ResultCode resultCode = _videoControlInstance.PlaybackExecute((int) action);
+                    ResultCode resultCode = _videoControlInstance.PlaybackExecute(action);
                     result = GetMediaResultCode(resultCode);
                 }
                 catch (Exception e)
@@ -948,10 +948,10 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                 MediaResultCode result = MediaResultCode.UnknownError;
                 try
                 {
-                    // Frame stepping goes through the legacy request with StillStep. The sign of
+                    // Frame stepping goes to the player's frame step. The sign of
                     // speed picks the direction: 1 steps forward, -1 steps back, and 0 steps only
                     // the selected pane.
-                    ResultCode resultCode = _videoControlInstance.PlaybackLegacyRequest((int) StreamingAction.StillStep, speed);
+                    ResultCode resultCode = _videoControlInstance.PlaybackFrameStep(speed);
                     result = GetMediaResultCode(resultCode);
                 }
                 catch (Exception e)

@@ -333,6 +333,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void axControl_OnCreated(object sender, AxCalraNia.Sdk.VideoControlEvents_OnCreatedEvent e)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             // Registration runs inside the shutdown guard, so a control already shutting down
             // skips it and never sets _isAxControlInitialized.
             ShutdownGuard(() =>
@@ -372,6 +373,9 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                                   _isAxControlInitialized = true;
                                   InitializeInternal();
                               });
+#else
+            ShutdownGuard(new CreatedClosure { owner = this, e = e }.Run);
+#endif
         }
 
         /// <summary>
@@ -379,6 +383,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _axControl_AudioNotificationEvent(object sender, AxCalraNia.Sdk.VideoControlEvents_AudioNotificationEventEvent e)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             // These fire-and-forget handlers are not added to _eventTasks and do not use the
             // shutdown guard, so shutdown does not wait for them; IsValidControl is the only
             // check.
@@ -388,18 +393,25 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                                               if (AudioNotification != null)
                                                   AudioNotification(this, new AudioNotificationEventArgs(e.bSuccess, (e.bIsMuted == 1), (MediaPipelineErrorTypes)e.lErrorType, e.sErrorText));
                                       }).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#else
+            Task.Factory.StartNew(new AudioNotificationClosure { owner = this, e = e }.Run).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#endif
         }
         /// <summary>
         /// Handles the media renderer MediaStateChange event
         /// </summary>
         private void _axControl_MediaStateChange(object sender, AxCalraNia.Sdk.VideoControlEvents_MediaStateChangeEvent e)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (IsValidControl())
                                               if (MediaStateChange != null)
                                                   MediaStateChange(this, new MediaStateChangeEventArgs(String.IsNullOrEmpty(e.sCameraId) ? UniqueDeviceId : e.sCameraId, e.paneId, GetEnumCode(e.type.ToString(), MediaStateChangeTypes.Unknown)));
                                       }).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#else
+            Task.Factory.StartNew(new MediaStateChangeClosure { owner = this, e = e }.Run).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#endif
         }
 
         /// <summary>
@@ -433,12 +445,16 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _axControl_MediaConnectError(object sender, AxCalraNia.Sdk.VideoControlEvents_MediaConnectErrorEvent e)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (IsValidControl())
                                               if (MediaConnectError != null)
                                                   MediaConnectError(this, new MediaManagerEventArgs(e.paneId, MediaResultCode.SDK_FAILED, e.errorMessage));
                                       }).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#else
+            Task.Factory.StartNew(new MediaConnectErrorClosure { owner = this, e = e }.Run).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#endif
         }
 
         /// <summary>
@@ -446,12 +462,16 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _axControl_MediaPipelineError(object sender, AxCalraNia.Sdk.VideoControlEvents_MediaPipelineErrorEvent e)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (IsValidControl())
                                               if (MediaPipelineError != null)
                                                   MediaPipelineError(this, new MediaManagerEventArgs(e.paneId, MediaResultCode.SDK_SUCCESS));
                                       }).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#else
+            Task.Factory.StartNew(new MediaPipelineErrorClosure { owner = this, e = e }.Run).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#endif
         }
 
         /// <summary>
@@ -459,6 +479,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void videoControl_MediaPaneFeatureInfo(CalraNia.Sdk.IVideoPaneFeature args, CalraNia.Sdk.ResultCode result)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (IsValidControl())
@@ -469,6 +490,9 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                                               }
                                           }
                                       }).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#else
+            Task.Factory.StartNew(new MediaPaneFeatureInfoClosure { owner = this, args = args }.Run).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#endif
         }
 
         /// <summary>
@@ -542,6 +566,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void videoControl_StreamingStatus(int speed, bool isPaused, CalraNia.Sdk.ResultCode result)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             // Unlike StreamingStopped, the cancellation check here is inside the shutdown guard; a
             // cancellation exception is caught and traced by ShutdownGuard, so this task completes
             // normally rather than as Canceled.
@@ -554,6 +579,9 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                                                                  MediaResultCode.SDK_SUCCESS));
                 }
             }), _eventTokenSource.Token).ContinueWith(RemoveCompletedTask, TaskContinuationOptions.NotOnCanceled);
+#else
+            var eventTask = Task.Factory.StartNew(new StreamingStatusClosure { owner = this, speed = speed, isPaused = isPaused }.Run, _eventTokenSource.Token).ContinueWith(RemoveCompletedTask, TaskContinuationOptions.NotOnCanceled);
+#endif
 
             var lockTaken = false;
             try
@@ -572,6 +600,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _videoControl_StreamingSelectionChange(bool isValidSelection, CalraNia.Sdk.ResultCode result)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             // Same pattern as StreamingStatus: the token check runs inside ShutdownGuard, so
             // cancellation is traced, not propagated.
             var eventTask = Task.Factory.StartNew(() => ShutdownGuard(() =>
@@ -580,6 +609,9 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                 if (IsValidControl() && StreamingSelectionChange != null)
                     StreamingSelectionChange(this, new StreamingSelectionChangeEventArgs(isValidSelection));
             }), _eventTokenSource.Token).ContinueWith(RemoveCompletedTask, TaskContinuationOptions.NotOnCanceled);
+#else
+            var eventTask = Task.Factory.StartNew(new StreamingSelectionChangeClosure { owner = this, isValidSelection = isValidSelection, result = result }.Run, _eventTokenSource.Token).ContinueWith(RemoveCompletedTask, TaskContinuationOptions.NotOnCanceled);
+#endif
             var lockTaken = false;
             try
             {
@@ -598,6 +630,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void videoControl_CameraControlSession(int paneId, CalraNia.Sdk.ResultCode result)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (IsValidControl())
@@ -605,6 +638,9 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                                                   CameraControlSession(this, new CameraControlSessionEventArgs(paneId,
                                                                                                                GetMediaResultCode(result)));
                                       }).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#else
+            Task.Factory.StartNew(new CameraControlSessionClosure { owner = this, paneId = paneId, result = result }.Run).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#endif
         }
 
         /// <summary>
@@ -612,6 +648,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _videoControl_PlaybackStatus(int currentOffset, int maxoffset, int speed, bool isPaused, CalraNia.Sdk.ResultCode result)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             // Playback progress fires often; each report becomes its own tracked task, so the task
             // list grows until completed entries are pruned by RemoveCompletedTask.
             var eventTask = Task.Factory.StartNew(() => ShutdownGuard(() =>
@@ -621,6 +658,9 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                     PlaybackStatus(this, new PlaybackEventArgs(currentOffset, maxoffset, speed, isPaused,
                                                                MediaResultCode.SDK_SUCCESS));
             }), _eventTokenSource.Token).ContinueWith(RemoveCompletedTask, TaskContinuationOptions.NotOnCanceled);
+#else
+            var eventTask = Task.Factory.StartNew(new PlaybackStatusClosure { owner = this, currentOffset = currentOffset, maxoffset = maxoffset, speed = speed, isPaused = isPaused }.Run, _eventTokenSource.Token).ContinueWith(RemoveCompletedTask, TaskContinuationOptions.NotOnCanceled);
+#endif
 
             var lockTaken = false;
             try
@@ -639,11 +679,15 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _axControl_MouseWheelMove(object sender, AxCalraNia.Sdk.VideoControlEvents_MouseWheelMoveEvent e)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (MouseWheelMove != null && IsValidControl())
                                               MouseWheelMove(this, new MouseWheelMoveEventArgs(e.nFlags, e.zDelta, e.ptx, e.pty));
                                       }).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#else
+            Task.Factory.StartNew(new MouseWheelMoveClosure { owner = this, e = e }.Run).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#endif
         }
 
         private void _axControl_SetFocus(object sender, EventArgs e)
@@ -665,6 +709,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// <param name="action">VideoPtzControlAction that contains the information about the action.</param>
         private void _videoControlInstance_ExternalCameraControlAction(CalraNia.Sdk.VideoPtzControlAction action)
         {
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           // Exceptions from host handlers are traced here so they
@@ -680,6 +725,9 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                                               SOLRINIXControlsLibTrace.WriteException(ex);
                                           }
                                       }).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#else
+            Task.Factory.StartNew(new CameraControlActionClosure { owner = this, action = action }.Run).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+#endif
         }
 
         /// <summary>
