@@ -167,9 +167,18 @@ namespace Pelreria.Data.Provider
             return row;
         }
 
+        /// <summary>
+        /// The row as a DTO whose column names match in any case, as the reply's keys do (the DTO
+        /// constructors ask for "ScheduleID", "EventDate", ...).
+        /// </summary>
         private static SmartLinkServiceDTO ToDTO(DataRow row)
         {
-            return new SmartLinkServiceDTO() { Columns = row.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => row[c].ToString()) };
+            return new SmartLinkServiceDTO() { Columns = row.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => row[c].ToString(), StringComparer.OrdinalIgnoreCase) };
+        }
+
+        private static string Text(SmartLinkDataRow row, string name)
+        {
+            return row.ContainsKey(name) ? ((SmartLinkDataValue)row[name]).Value : null;
         }
 
         private static int Id(string pkdata)
@@ -521,36 +530,33 @@ namespace Pelreria.Data.Provider
         public ReturnSendData DeleteAccessLevel(UserLoginInfo User, String accessLevelID) { return Run(() => DataService.DeleteAccessLevel(User.WebKey, Id(accessLevelID))); }
 
         /// <summary>
-        /// Names, then one tab-separated door, schedule and floor group triple per item.
+        /// Names, then one ITEM per entry: door, schedule and floor group ids tab-separated, as
+        /// DataService's access level commands send them.
         /// </summary>
         private static string[] AccessLevelValues(AccessLevel accessLevel)
         {
             List<string> values = new List<string>() { "PRIMARYNAME", accessLevel.PrimaryName, "SECONDARYNAME", accessLevel.SecondaryName };
             foreach (Interface.IAccessLevelItem item in accessLevel.Items ?? new List<Interface.IAccessLevelItem>())
-                values.AddRange(new[] { "ACCESSLEVELITEM", item.DoorReferenceID + "\t" + item.ScheduleID + "\t" + item.FloorGroupID });
+                values.AddRange(new[] { "ITEM", item.DoorReferenceID + "\t" + item.ScheduleID + "\t" + item.FloorGroupID });
             return values.ToArray();
         }
 
+        /// <summary>
+        /// Read through DataService.GetAccessLevel, which keeps the repeated ITEM fields as the
+        /// row's ACCESSLEVELITEMS.
+        /// </summary>
         public AccessLevel GetAccessLevel(UserLoginInfo User, String AccessLevelID)
         {
-            AccessLevel accessLevel = Run<AccessLevel>(() => Send(User, "GETACCESSLEVEL", "ACCESSLEVELID", AccessLevelID));
+            SmartLinkDataRow row = null;
+            AccessLevel accessLevel = Run<AccessLevel>(() => Rows(row = DataService.GetAccessLevel(User.WebKey, Id(AccessLevelID))));
             accessLevel.AccessLevelID = AccessLevelID;
             accessLevel.Items = new List<Interface.IAccessLevelItem>();
-            if (accessLevel.Detail == "OK")
+            if (row != null)
             {
-                foreach (DataRow row in accessLevel.dataSet.Tables[0].Rows)
-                {
-                    if (row.Table.Columns.Contains("PRIMARYNAME") && row["PRIMARYNAME"] != DBNull.Value)
-                    {
-                        accessLevel.PrimaryName = row["PRIMARYNAME"].ToString();
-                        accessLevel.SecondaryName = row.Table.Columns.Contains("SECONDARYNAME") ? row["SECONDARYNAME"].ToString() : null;
-                    }
-                    if (row.Table.Columns.Contains("ACCESSLEVELITEM") && row["ACCESSLEVELITEM"] != DBNull.Value)
-                    {
-                        string[] parts = row["ACCESSLEVELITEM"].ToString().Split('\t');
-                        accessLevel.Items.Add(new AccessLevelItem() { AccessLevelID = AccessLevelID, DoorReferenceID = parts[0], ScheduleID = parts.ElementAtOrDefault(1), FloorGroupID = parts.ElementAtOrDefault(2) });
-                    }
-                }
+                accessLevel.PrimaryName = Text(row, "PRIMARYNAME");
+                accessLevel.SecondaryName = Text(row, "SECONDARYNAME");
+                foreach (SmartLinkDataRow item in (SmartLinkDataTable)row["ACCESSLEVELITEMS"])
+                    accessLevel.Items.Add(new AccessLevelItem() { AccessLevelID = AccessLevelID, DoorReferenceID = Text(item, "DOORID"), ScheduleID = Text(item, "SCHEDULEID"), FloorGroupID = Text(item, "FLOORGROUPID") });
             }
             return accessLevel;
         }
@@ -560,9 +566,19 @@ namespace Pelreria.Data.Provider
         public ReturnSendData ModifyHoliday(UserLoginInfo User, SmartLinkServiceDTO holidayDTO) { return Run(() => Send(User, "MODIFYHOLIDAY", holidayDTO.Columns.SelectMany(c => new[] { c.Key, c.Value }).ToArray())); }
         public ReturnSendData DeleteHoliday(UserLoginInfo User, int holidayID) { return Run(() => Send(User, "DELETEHOLIDAY", "HOLIDAYID", holidayID.ToString())); }
 
+        /// <summary>
+        /// DataService's GETLIST of the holidays under the parent (LISTPARENT), keeping those whose
+        /// HOLIDAYRANGE is the range asked.
+        /// </summary>
         public HolidayRange GetHolidayByRange(UserLoginInfo User, String RangeID, String ParentID)
         {
-            HolidayRange range = Run<HolidayRange>(() => Send(User, "GETHOLIDAYBYRANGE", "RANGEID", RangeID, "PARENTID", ParentID));
+            HolidayRange range = Run<HolidayRange>(() =>
+            {
+                SmartLinkDataTable holidays = new SmartLinkDataTable();
+                holidays.AddRange(DataService.GetList(User.WebKey, "HOLIDAY", null, null, ParentID, null, null, false, false, null, false, null, null, null, null, null, -1, null)
+                    .Where(h => Text(h, "HOLIDAYRANGE") == RangeID));
+                return holidays;
+            });
             range.Holidays = range.Detail == "OK" ? range.dataSet.Tables[0].Rows.Cast<DataRow>().Select(ToDTO).ToList() : new List<SmartLinkServiceDTO>();
             return range;
         }

@@ -14,6 +14,9 @@
  *    GET<KIND>, DELETE<KIND>, GETLIST/GETLISTEXT/GETFIND/GETLISTOWNERBY (COMPONENTID = kind).
  *  - control commands (LOCK..., UNLOCK..., ARM..., SHUNT..., ACTIVATE... etc.) set a state that
  *    DOORSTATUS, INPUTSTATUS and RELAYSTATUS return.
+ *  - every change is logged; GETEVENTS answers a session the events since its last GETEVENTS
+ *    (EVENTDATE, EVENTDESCRIPTION = the command, EVENTFIRSTELEMENT, EVENTSECONDELEMENT = operator).
+ *  - ISMAC needs no session and answers the ISMAC pair given to SDKSetConfig, NO by default.
  *  - pictures, signatures, graphic backgrounds and commissioning pictures are kept per id and come
  *    back through SDKSendDataArrayStatic as header pairs, ETX, then the bytes.
  *  - after each change the callbacks given to SDKEnableCallback get an event record (the fields of
@@ -69,7 +72,7 @@ static const struct { const char *verb, *cls, *field, *value; } ctls[] = {
 /* What each status command returns when no control command set it yet. */
 static const char *door_st[] = {"ELEVATOR", "0", "OPENSTATE", "CLOSE", "LOCKSTATE", "LOCK", "READERDISABLE", "0", "ARMED", "0", 0};
 static const char *input_st[] = {"STATE", "NORMAL", "SUPERVISION", "1", "ARMED", "0", 0};
-static const char *relay_st[] = {"STATE", "DEACTIVATE", "ACTIVATETEMPO", "0", 0};
+static const char *relay_st[] = {"STATE", "DEACTIVATE", "ACTIVATETEMPO", "0", "ALARMSYSTEMID", "", 0};
 /* Fields that 014 UserContext.LogOn reads from the login row, besides WEBKEY and OPERATORNAME. */
 static const char *login_fields =
     "SECURITYLEVELNAME LASTLOGIN RESETPASSWORD LABELCARDINFO1 LABELCARDINFO2 LABELCARDINFO3 LABELCARDINFO4 "
@@ -147,7 +150,8 @@ static rec *create(const char *kind, const char *id, const char *idkey)
 }
 static void drop(rec *r)
 {
-    for (int i = 0; i < nrec; i++) if (recs[i] == r) recs[i] = recs[--nrec];
+    for (int i = 0; i < nrec; i++)          /* keeps the others in the order they were made */
+        if (recs[i] == r) { memmove(&recs[i], &recs[i + 1], sizeof(rec *) * (nrec - i - 1)); nrec--; break; }
     clear(&r->f); free(r->f.a); free(r->kind); free(r->id); free(r->idkey); free(r);
 }
 static char *next_id(const char *kind)
@@ -246,6 +250,22 @@ static void event(const char *cmd, const char *kind, const char *id, const rec *
     pair(&tmp, "P2ID", s ? or(get(&s->f, "OPERATORID"), "") : ""); pair(&tmp, "SRC", "0");
     if (ev_out.n) sb_cat(&ev_out, "\n", 1);   /* one record per line when several wait */
     sb_cat(&ev_out, tmp.s, tmp.n); free(tmp.s);
+    rec *e = create("#EVENT", n, "-"), *old;   /* the log GETEVENTS reads, the last 500 kept */
+    char what[160]; snprintf(what, sizeof what, "%s %s", kind, id ? id : "");
+    add(&e->f, "EVENTDATE", t); add(&e->f, "EVENTDESCRIPTION", cmd);
+    add(&e->f, "EVENTFIRSTELEMENT", r ? or(get(&r->f, "DESCRIPTION"), or(get(&r->f, "PRIMARYNAME"), what)) : what);
+    add(&e->f, "EVENTSECONDELEMENT", s ? or(get(&s->f, "OPERATORNAME"), "") : "");
+    snprintf(n, sizeof n, "%ld", events - 500);
+    if ((old = find("#EVENT", n))) drop(old);
+}
+/* GETEVENTS: the events logged since the session's previous GETEVENTS (or its login). */
+static void events_since(rec *s, sb *out)
+{
+    long last = atol(or(get(&s->f, "LASTEVENT"), "0"));
+    for (int i = 0; i < nrec; i++)
+        if (!strcmp(recs[i]->kind, "#EVENT") && atol(recs[i]->id) > last) emit(out, recs[i], &(kvs){0});
+    char n[24]; snprintf(n, sizeof n, "%ld", events);
+    put(&s->f, "LASTEVENT", n);
 }
 static int login(const kvs *q, sb *out)
 {
@@ -260,6 +280,7 @@ static int login(const kvs *q, sb *out)
     const char *name = or(get(q, "OPERATORNAME"), or(get(&op->f, "OPERATORNAME"), user));
     pair(out, "WEBKEY", key); pair(out, "OPERATORNAME", name);
     add(&s->f, "OPERATORNAME", name); add(&s->f, "OPERATORID", op->id);
+    snprintf(t, sizeof t, "%ld", events); add(&s->f, "LASTEVENT", t);
     char *names = dup(login_fields), *save = NULL;
     for (char *f = strtok_r(names, " ", &save); f; f = strtok_r(NULL, " ", &save))
         pair(out, f, or(get(q, f), or(get(&op->f, f), "")));
@@ -352,6 +373,7 @@ static int handle(const char *frame, const unsigned char *in, int inlen, sb *out
     if (!*cmd) code = 27;
     else if (!strcmp(cmd, "GETFRIENDLYERRORCODETEXT")) error_text(atoi(or(get(&q, "ERRORSMARTLINKCODE"), "0")), out);
     else if ((starts(cmd, "LOGIN") || ends(cmd, "LOGIN")) && !starts(cmd, "GET")) code = login(&q, out);
+    else if (!strcmp(cmd, "ISMAC")) pair(out, "ISMAC", or(get(&config, "ISMAC"), "NO"));
     else if (!s) code = 62;
     else if (starts(cmd, "LOGOUT") || ends(cmd, "LOGOUT")) { event(cmd, "OPERATOR", get(&s->f, "OPERATORID"), NULL, s); drop(s); }
     else if (ends(cmd, "STATUS") && (id = first_id(&q, &k))) status(cls_of(cmd), id, out);
@@ -402,6 +424,7 @@ static int handle(const char *frame, const unsigned char *in, int inlen, sb *out
         if (!strcmp(kind, "37")) strcpy(kind, "PANELCOMPONENT");
         list(out, kind, &q);
     }
+    else if (!strcmp(cmd, "GETEVENTS")) events_since(s, out);
     else if (starts(cmd, "GET") && ends(cmd, "DVRCAMERADETAILS")) details(&q, out);
     else if (starts(cmd, "GET")) {                   /* GETDISPLAY<KIND> reads the <KIND> record */
         snprintf(kind, sizeof kind, "%s", cmd + (starts(cmd, "GETDISPLAY") ? 10 : 3));
@@ -444,6 +467,29 @@ static void flush(void)
     if (ec && e.s) for (char *l = strtok_r(e.s, "\n", &save); l; l = strtok_r(NULL, "\n", &save)) ec((int)strlen(l), l);
     if (sc && st.s) for (char *l = strtok_r(st.s, "\n", &save); l; l = strtok_r(NULL, "\n", &save)) sc((int)strlen(l), l);
     free(e.s); free(st.s);
+}
+
+/* Requests run once when the library is loaded, from the file that SMARTSDKDLL_SEED names (one request
+ * per line, NAME=VALUE pairs separated by FS): what an administrator set up on the server beforehand,
+ * such as operators and their rights (COMMAND=ADDOPERATOR, USERNAME=..., HOLIDAYRIGHT=...). */
+__attribute__((constructor)) static void seed(void)
+{
+    const char *path = getenv("SMARTSDKDLL_SEED");
+    FILE *f = path && *path ? fopen(path, "r") : NULL;
+    if (!f) return;
+    rec *s = create("#SESSION", "#SEED", "-");
+    char line[8192], frame[8300];
+    while (fgets(line, sizeof line, f)) {
+        line[strcspn(line, "\r\n")] = 0;
+        if (!*line) continue;
+        snprintf(frame, sizeof frame, "WEBKEY=#SEED" FS "%s", line);
+        sb out = {0}; blob *bin = NULL;
+        handle(frame, NULL, 0, &out, &bin);
+        free(out.s);
+    }
+    fclose(f);
+    drop(s);
+    free(ev_out.s); free(st_out.s); memset(&ev_out, 0, sizeof ev_out); memset(&st_out, 0, sizeof st_out);
 }
 
 /* ---- exported entry points ---- */

@@ -4,7 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Linq;
 using Pelreria.Data.Provider.Base.Customization;
-using Util = WebStation.Customization.Util;
+using Util = WebStation.Util;
 
 namespace WebStation.Customization.Controls
 {

@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Linq;
 using Pelreria.Data.Provider.Base.Customization;
-using DBauer.Web.UI.WebControls;
 using System.Resources;
 using System.Web;
 using System.Web.Security;

@@ -645,9 +645,9 @@ namespace Pelreria.Util.Context
                 {
                     DEFAULTMESSAGEFILTER = r["MESSAGEFILTER"].ToString();
                 }
-                if (r["\u001CALLOWCHANGEMESSAGEVIEW"].ToString() != String.Empty)
+                if (r["ALLOWCHANGEMESSAGEVIEW"].ToString() != String.Empty)
                 {
-                    AllowChangeMessageView = r["\u001CALLOWCHANGEMESSAGEVIEW"].ToString();
+                    AllowChangeMessageView = r["ALLOWCHANGEMESSAGEVIEW"].ToString();
                 }
 
                 if (r["SIGNATUREPENWIDTH"].ToString() != String.Empty)

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="Pelreria.Util.Web.ImageHandlerCS" %>
