@@ -1,13 +1,13 @@
 #!/usr/bin/env bash
 # Starts WebStation on http://127.0.0.1:$PORT/WebStation/ : Mono's ASP.NET (fastcgi-mono-server4) on
 # 127.0.0.1:$FASTCGI_PORT behind nginx on 127.0.0.1:$PORT. Build the site first
-# (dotnet build 028_WebStation/WebStation.csproj). Variables: PORT (8080), FASTCGI_PORT (9009),
+# (dotnet build 028_WebStation/WebStation.csproj). Variables: PORT (8089), FASTCGI_PORT (9009),
 # SITE (the site folder, this one), RUN_DIR (nginx's config, pid, log and buffers; a new folder
 # under /tmp). Runs until Ctrl-C or SIGTERM, then stops both servers.
 set -euo pipefail
 PATH="$PATH:/usr/sbin"
 SITE="${SITE:-$(cd "$(dirname "$0")" && pwd)}"
-PORT="${PORT:-8080}"
+PORT="${PORT:-8089}"
 FASTCGI_PORT="${FASTCGI_PORT:-9009}"
 RUN_DIR="${RUN_DIR:-$(mktemp -d /tmp/webstation.XXXXXX)}"
 mkdir -p "$RUN_DIR"

@@ -26,7 +26,7 @@ namespace Pelreria.Silverlight.Common
         public static string ServiceAddress { get; set; } =
             ConfigurationManager.AppSettings["SmartLinkServiceUrl"]
             ?? Environment.GetEnvironmentVariable("SMARTLINKSERVICE_URL")
-            ?? "http://127.0.0.1:8089/SmartLinkService.svc";
+            ?? "http://127.0.0.1:8089/WebStation/SmartLinkService.svc";
 
         public static ClientWrapper GetInstance()
         {

@@ -11,7 +11,8 @@
  *  - a command named LOGIN (or ...LOGIN) opens a session and answers its new WEBKEY; ...LOGOUT ends it;
  *    any other command with an unknown WEBKEY answers 62.
  *  - records per component kind and id: ADD<KIND>, MODIFY<KIND> (both answer the record), SET<KIND>, ADDMODIFY<KIND>,
- *    GET<KIND>, DELETE<KIND>, GETLIST/GETLISTEXT/GETFIND/GETLISTOWNERBY (COMPONENTID = kind).
+ *    GET<KIND>, DELETE<KIND>, GETLIST/GETLISTEXT/GETFIND/GETLISTOWNERBY (COMPONENTID = kind, GSISITE
+ *    for the SITE records); a list row carries DESCRIPTION, the PRIMARYNAME when none was stored.
  *  - control commands (LOCK..., UNLOCK..., ARM..., SHUNT..., ACTIVATE... etc.) set a state that
  *    DOORSTATUS, INPUTSTATUS and RELAYSTATUS return.
  *  - every change is logged; GETEVENTS answers a session the events since its last GETEVENTS
@@ -201,7 +202,11 @@ static void list(sb *b, const char *kind, const kvs *q)
 {
     long max = atol(or(get(q, "LISTNUMBERTOREAD"), "0")), n = 0;
     for (int i = 0; i < nrec && (max <= 0 || n < max); i++)
-        if (!strcmp(recs[i]->kind, kind) && matches(recs[i], q)) { emit(b, recs[i], q); n++; }
+        if (!strcmp(recs[i]->kind, kind) && matches(recs[i], q)) {
+            emit(b, recs[i], q);
+            if (!get(&recs[i]->f, "DESCRIPTION")) pair(b, "DESCRIPTION", or(get(&recs[i]->f, "PRIMARYNAME"), ""));
+            n++;
+        }
 }
 /* Record a command addresses: idkey is NAMEID for kind NAME if sent, else the first ...ID sent; with
  * prefix set, a record of a shorter kind whose own ...ID was sent also answers (GETCARDINFO, CARDID). */
@@ -422,6 +427,7 @@ static int handle(const char *frame, const unsigned char *in, int inlen, sb *out
         upper(kind);
         if (!strcmp(kind, "4")) strcpy(kind, "VIRTUALKEYPAD");       /* numeric ids of 014 Constants */
         if (!strcmp(kind, "37")) strcpy(kind, "PANELCOMPONENT");
+        if (!strcmp(kind, "GSISITE")) strcpy(kind, "SITE");          /* gateway sites: ADDSITE records */
         list(out, kind, &q);
     }
     else if (!strcmp(cmd, "GETEVENTS")) events_since(s, out);

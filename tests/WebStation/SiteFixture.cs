@@ -58,9 +58,10 @@ namespace Backend.Tests.WebStation
             start.EnvironmentVariables["PORT"] = port.ToString();
             start.EnvironmentVariables["FASTCGI_PORT"] = fastCgiPort.ToString();
             start.EnvironmentVariables["RUN_DIR"] = Path.Combine(_work, "run");
-            // Requests the stand-in runs when it is loaded: the operators set up on the server.
+            // Requests the stand-in runs when it is loaded: the operators and an account set up on the server.
             string seed = Path.Combine(_work, "smartlink-seed.txt");
-            File.WriteAllText(seed, "COMMAND=ADDOPERATOR\u001CUSERNAME=" + HolidaysOperator + "\u001COPERATORNAME=Holidays operator\u001CHOLIDAYRIGHT=" + HolidayRight + "\n");
+            File.WriteAllText(seed, "COMMAND=ADDOPERATOR\u001CUSERNAME=" + HolidaysOperator + "\u001COPERATORNAME=Holidays operator\u001CHOLIDAYRIGHT=" + HolidayRight + "\n"
+                + "COMMAND=ADDACCOUNT\u001CPRIMARYNAME=Main account\u001CCREDENTIALENABLED=1\n");
             start.EnvironmentVariables["SMARTSDKDLL_SEED"] = seed;
             // Mono's ASP.NET keeps its compiled pages and shadow copies under the temporary folder.
             start.EnvironmentVariables["TMPDIR"] = _work;
