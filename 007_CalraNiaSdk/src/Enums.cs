@@ -13,17 +13,11 @@ namespace CalraNia.Sdk
         RC_OK = 0,
         NotSupported = 1,
         SDKObjectDoesNotExist = 2,
-        PtzNoMouseHandling = 3,
-    }
-
-    /// <summary>Trick-play action passed to StreamingExecute and PlaybackExecute.</summary>
-    public enum StreamingAction
-    {
-        StillStep = 0,
     }
 
     // The enums below appear in the interop signatures only as parameter and property types; no
     // caller names a member of them.
+    public enum StreamingAction { }
     public enum RecordSensitivity { }
     public enum RecordResolution { }
     public enum RecordQuality { }

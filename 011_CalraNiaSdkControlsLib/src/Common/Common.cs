@@ -76,13 +76,13 @@ namespace CalraNia.Sdk.ControlsLib.Common
     using System;
 
     /// <summary>Text effect of the overlay text; values as the SDK's OverlayTextEffectType.</summary>
-    public enum OverlayTextEffectType { None = 0, DropShadowEffect = 1 }
+    public enum OverlayTextEffectType { }
 
     /// <summary>Which camera name the overlay shows; values as the SDK's OverlayCameraNameType.</summary>
-    public enum OverlayCameraNameType { ActualName = 0, CustomName = 1 }
+    public enum OverlayCameraNameType { }
 
     /// <summary>Alarm shown on a pane; values as the SDK's AlarmType.</summary>
-    public enum AlarmType { None = 0, AlarmIn = 1, VideoLoss = 2, Motion = 3, Custom = 4, Generic = 5 }
+    public enum AlarmType { }
 
     /// <summary>
     /// State of a pane. The SDK's MediaPaneState is mapped onto this by the name after its
@@ -195,6 +195,9 @@ namespace CalraNia.Sdk.ControlsLib.Common
 namespace CalraNia.Sdk.ControlsLib.Controls { }
 namespace CalraNia.Sdk.ControlsLib.Helpers { }
 namespace CalraNia.Sdk.ControlsLib.Utility { }
+namespace CalraNia.Sdk.ControlsLib.Common.InteropBase { }
+namespace CalraNia.Sdk.ControlsLib.Common.RenderHostDataConfig { }
+namespace CalraNia.Sdk.ControlsLib.Common.VideoSearchInterface { }
 
 namespace CalraNia.Sdk.ControlsLib.Common
 {

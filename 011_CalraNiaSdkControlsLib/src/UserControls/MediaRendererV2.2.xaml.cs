@@ -55,140 +55,39 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
 
         #region IMediaManager methods
 
+#if false // A stub; MediaRendererV2.6 builds this member in full.
         public virtual MediaResultCode SetPaneLayout(string paneLayout)
         {
-#if false // Stub; the working body, repeated from MediaRendererV2.6, is built instead.
             // These members only run the shutdown guard around a fixed NotImplemented result.
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
-#else
-            // This method tests the ActiveX fields directly instead of calling IsValidControl, and
-            // it can create the video control instance itself. That makes it the natural first
-            // call after the host finishes loading. If the ActiveX control is missing or not yet
-            // initialized, it returns SystemNotReady without touching the control.
-            if (_axControl == null || !_isAxControlInitialized) return MediaResultCode.SystemNotReady;
-
-            MediaResultCode retval = MediaResultCode.UnknownError;
-
-            try
-            {
-                //need to track the existance of an instance.
-                if (!_instanceSet)
-                    SetVideoControlInstance();
-
-                // The instance is set up before the layout call so that calls reaching
-                // _videoControlInstance later find it in place. SetVideoControlInstance runs only
-                // while _instanceSet is false, so repeated layout changes never set it up twice.
-                ResultCode resultCode = _axControl.SetPaneLayout(paneLayout);
-                // The result from the native control is mapped to the public MediaResultCode.
-                // retval starts as UnknownError, so a path that sets nothing still reports a
-                // failure.
-                retval = GetMediaResultCode(resultCode);
-
-                if (MediaResultCode.Success == retval)
-                {
-                    // The hosted Windows Forms control is only resized after a successful layout
-                    // change. On failure its bounds stay as they were. ActualWidth and
-                    // ActualHeight are doubles and the casts truncate, so a grid 640.7 wide gives
-                    // a width of 640. Before the grid is measured both values are 0, which gives
-                    // the control zero size.
-                    _axControl.SetBounds(0, 0, (int)grid1.ActualWidth, (int)grid1.ActualHeight);
-                }
-            }
-            catch (System.Exception ex)
-            {
-                // Any exception thrown across the COM boundary is logged and turned into a
-                // MediaResultCode. Callers of this class therefore get a result code and never an
-                // exception.
-                SOLRINIXControlsLibTrace.WriteException(ex);
-                retval = SOLRINIXControlsLibTrace.GetExceptionResultCode(ex);
-            }
-
-            return retval;
-#endif
         }
+#endif
 
+#if false // A stub; MediaRendererV2.6 builds this member in full.
         public virtual MediaResultCode SetPanePermissions(int paneId, PanePermissions panePermissions)
         {
-#if false // Stub; the working body, repeated from MediaRendererV2.6, is built instead.
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
-#else
-            if (!IsValidControl()) return MediaResultCode.SystemNotReady;
-
-            MediaResultCode retval = MediaResultCode.UnknownError;
-
-            try
-            {
-                // Pane permissions go to the ActiveX control, not to _videoControlInstance, so
-                // they work whether or not SetPaneLayout has created the instance.
-                ResultCode resultCode = _axControl.SetPanePermissions(paneId, panePermissions);
-                retval = GetMediaResultCode(resultCode);
-            }
-            catch (System.Exception ex)
-            {
-                SOLRINIXControlsLibTrace.WriteException(ex);
-                retval = SOLRINIXControlsLibTrace.GetExceptionResultCode(ex);
-            }
-
-            return retval;
-#endif
         }
+#endif
 
+#if false // A stub; MediaRendererV2.6 builds this member in full.
         public virtual MediaResultCode MediaStreamRender(int paneId, string mediaUri)
         {
-#if false // Stub; the working body, repeated from MediaRendererV2.6, is built instead.
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
-#else
-            if (!IsValidControl()) return MediaResultCode.SystemNotReady;
-
-            MediaResultCode retval = MediaResultCode.UnknownError;
-
-            try
-            {
-                // The mediaUri is passed through exactly as given. Checking and parsing it is left
-                // to the native control, whose result code comes back through GetMediaResultCode.
-                ResultCode resultCode = _axControl.MediaStreamRender(paneId, mediaUri);
-                retval = GetMediaResultCode(resultCode);
-            }
-            catch (System.Exception ex)
-            {
-                SOLRINIXControlsLibTrace.WriteException(ex);
-                retval = SOLRINIXControlsLibTrace.GetExceptionResultCode(ex);
-            }
-
-            return retval;
-#endif
         }
+#endif
 
         public virtual MediaResultCode MediaStreamRender(int paneId, string mediaUri, int adminPort)
         {
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
         }
 
+#if false // A stub; MediaRendererV2.6 builds this member in full.
         public virtual MediaResultCode MediaStreamStop(int paneId)
         {
-#if false // Stub; the working body, repeated from MediaRendererV2.6, is built instead.
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
-#else
-            if (!IsValidControl()) return MediaResultCode.SystemNotReady;
-
-            MediaResultCode retval = MediaResultCode.UnknownError;
-
-            try
-            {
-                // Stopping a stream goes through _axControl, like starting one. Both calls for a
-                // pane are made on the same object.
-                ResultCode resultCode = _axControl.MediaStreamStop(paneId);
-                retval = GetMediaResultCode(resultCode);
-            }
-            catch (System.Exception ex)
-            {
-                SOLRINIXControlsLibTrace.WriteException(ex);
-                retval = SOLRINIXControlsLibTrace.GetExceptionResultCode(ex);
-            }
-
-            return retval;
-#endif
         }
+#endif
 
         public PipelineAudioNotification AudioDeviceStatus
         {
@@ -506,31 +405,12 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
             return result;
         }
 
+#if false // A stub; MediaRendererV2.6 builds this member in full.
         public MediaResultCode MovePIP(int paneId, int controlId)
         {
-#if false // Stub; the working body, repeated from MediaRendererV2.6, is built instead.
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
-#else
-            if (!IsValidControl()) return MediaResultCode.SystemNotReady;
-
-            MediaResultCode retval = MediaResultCode.UnknownError;
-
-            try
-            {
-                // controlId picks which picture-in-picture window moves within paneId. Its range
-                // is checked by the control, not here.
-                ResultCode resultCode = _videoControlInstance.MovePIP(paneId, controlId);
-                retval = GetMediaResultCode(resultCode);
-            }
-            catch (System.Exception ex)
-            {
-                SOLRINIXControlsLibTrace.WriteException(ex);
-                retval = SOLRINIXControlsLibTrace.GetExceptionResultCode(ex);
-            }
-
-            return retval;
-#endif
         }
+#endif
 
         public MediaResultCode SetOverlayTextEffectType(CalraNia.Sdk.ControlsLib.Common.OverlayTextEffectType overlayTextEffectType)
         {
