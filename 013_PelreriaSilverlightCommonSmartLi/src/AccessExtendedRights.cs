@@ -10,14 +10,11 @@ namespace Pelreria.Silverlight.Common
     [Flags]
     public enum AccessExtendedRights : byte
     {
-        None = 0,
         Read = 1,
         New = 2,
         Save = 4,
         SaveAs = 8,
         Delete = 16,
-        Print = 32,
-        Link = 64,
         ReadOnly = Read,
         Write = Save
     }

@@ -5,25 +5,19 @@ using System.Windows.Input;
 namespace Pelreria.Silverlight.Common
 {
     /// <summary>
-    /// Asks the operator to confirm; DialogResult tells the answer when Closed is raised. The Ok
-    /// type shows the confirm button only.
+    /// Asks the operator to confirm; DialogResult tells the answer when Closed is raised.
     /// </summary>
     public partial class ConfirmationWindow : ChildWindow
     {
         public enum ConfirmationWindowType
         {
-            YesNo,
-            YesCancel,
-            OkCancel,
-            Ok
+            OkCancel
         }
 
         public ConfirmationWindow(string inviteText, ConfirmationWindowType type, params string[] parameters)
         {
             InitializeComponent();
             txtInvite.Text = inviteText;
-            if (type == ConfirmationWindowType.Ok)
-                CancelButton.Visibility = Visibility.Collapsed;
         }
 
         private void ConfirmButton_Click(object sender, RoutedEventArgs e)

@@ -1,20 +1,10 @@
-using System;
-using System.Windows.Media;
-using System.Windows.Media.Imaging;
-
 namespace Pelreria.Silverlight.Common
 {
     /// <summary>
-    /// The application's images for XAML bindings (resource "ImageProvider"): the indexer gives
-    /// the image /Images/NAME.png of the application package.
+    /// The application's images for XAML bindings (resource "ImageProvider"); no binding asks it for one here.
     /// </summary>
     public class ImageProvider
     {
         public static ImageProvider Current { get; } = new ImageProvider();
-
-        public ImageSource this[string name]
-        {
-            get { return new BitmapImage(new Uri("/Images/" + name + ".png", UriKind.Relative)); }
-        }
     }
 }

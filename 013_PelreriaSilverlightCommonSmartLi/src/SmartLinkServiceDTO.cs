@@ -16,7 +16,7 @@ namespace Pelreria.Silverlight.Common.SmartLinkService {
     }
     
     /// <summary>
-    /// The fault detail the service sends with an error.
+    /// The fault detail the service sends with an error; its Message tells the error.
     /// </summary>
     [DataContract(Name="ExceptionDetail", Namespace="http://schemas.datacontract.org/2004/07/System.ServiceModel")]
     public partial class ExceptionDetail : object, IExtensibleDataObject {
@@ -24,18 +24,6 @@ namespace Pelreria.Silverlight.Common.SmartLinkService {
         public ExtensionDataObject ExtensionData { get; set; }
         
         [DataMember()]
-        public string HelpLink { get; set; }
-        
-        [DataMember()]
-        public ExceptionDetail InnerException { get; set; }
-        
-        [DataMember()]
         public string Message { get; set; }
-        
-        [DataMember()]
-        public string StackTrace { get; set; }
-        
-        [DataMember()]
-        public string Type { get; set; }
     }
 }

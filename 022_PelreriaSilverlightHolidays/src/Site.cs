@@ -10,8 +10,6 @@ namespace Pelreria.Silverlight.Holidays
     public class Site : INotifyPropertyChanged
     {
         private HolidayList holidays;
-        private bool isExpanded;
-        private bool isLoadOnDemandEnabled = true;
 
         public int ID { get; set; }
         public string Description { get; set; }
@@ -22,17 +20,8 @@ namespace Pelreria.Silverlight.Holidays
             set { holidays = value; OnPropertyChanged("Holidays"); }
         }
 
-        public bool IsExpanded
-        {
-            get { return isExpanded; }
-            set { isExpanded = value; OnPropertyChanged("IsExpanded"); }
-        }
-
-        public bool IsLoadOnDemandEnabled
-        {
-            get { return isLoadOnDemandEnabled; }
-            set { isLoadOnDemandEnabled = value; OnPropertyChanged("IsLoadOnDemandEnabled"); }
-        }
+        public bool IsExpanded { get; set; }
+        public bool IsLoadOnDemandEnabled { get; set; }
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -1,6 +1,5 @@
 // Stand-in for Silverlight's System.Windows.Browser (HtmlPage, HtmlWindow, ScriptableMemberAttribute):
-// there is no hosting browser here, so the page's script functions are what a host registers in
-// HtmlPage.Window.Functions, and scriptable objects are kept by name.
+// there is no hosting browser here, so script calls are traced, and scriptable objects are kept by name.
 using System.Collections.Generic;
 using System.Diagnostics;
 
@@ -16,21 +15,18 @@ namespace System.Windows.Browser
         public static HtmlWindow Window { get; } = new HtmlWindow();
 
         /// <summary>Objects exposed to the page's script, by the name the script uses.</summary>
-        public static Dictionary<string, object> ScriptableObjects { get; } = new Dictionary<string, object>();
+        private static readonly Dictionary<string, object> scriptableObjects = new Dictionary<string, object>();
 
         public static void RegisterScriptableObject(string scriptKey, object instance)
         {
             if (instance == null) throw new ArgumentNullException(nameof(instance));
-            ScriptableObjects[scriptKey] = instance;
+            scriptableObjects[scriptKey] = instance;
         }
     }
 
     /// <summary>The page's window: its global script functions.</summary>
     public class HtmlWindow
     {
-        /// <summary>Global functions of the page, by name.</summary>
-        public Dictionary<string, Func<object[], object>> Functions { get; } = new Dictionary<string, Func<object[], object>>();
-
         /// <summary>No script engine here: the code is traced and nothing is returned.</summary>
         public object Eval(string code)
         {
@@ -38,13 +34,11 @@ namespace System.Windows.Browser
             return null;
         }
 
-        /// <summary>Calls a global function of the page; as in a browser, an unknown name throws.</summary>
+        /// <summary>No page functions here: the call is traced and nothing is returned.</summary>
         public object Invoke(string name, params object[] args)
         {
-            Func<object[], object> function;
-            if (!Functions.TryGetValue(name, out function))
-                throw new InvalidOperationException("Failed to Invoke: " + name + ".");
-            return function(args);
+            Trace.WriteLine(name, "HtmlWindow.Invoke");
+            return null;
         }
     }
 }

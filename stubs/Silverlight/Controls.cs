@@ -19,8 +19,6 @@ namespace System.Windows.Controls
 
         public event EventHandler Closed;
 
-        public string Title { get; set; }
-
         public bool? DialogResult
         {
             get { return dialogResult; }
@@ -34,7 +32,7 @@ namespace System.Windows.Controls
         /// <summary>Opens the window (not modal: the caller goes on and learns the result from Closed).</summary>
         public void Show()
         {
-            host = new Window { Content = this, Title = Title, SizeToContent = SizeToContent.WidthAndHeight };
+            host = new Window { Content = this, SizeToContent = SizeToContent.WidthAndHeight };
             if (Application.Current != null && Application.Current.MainWindow != null && Application.Current.MainWindow.IsVisible)
                 host.Owner = Application.Current.MainWindow;
             host.Closed += (s, e) =>

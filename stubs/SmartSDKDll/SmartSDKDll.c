@@ -50,25 +50,22 @@ static sb ev_out, st_out;               /* records for the callbacks, sent once 
 
 static const struct { int code; const char *name, *first, *second; } errs[] = {
     {27, "SMARTLINK_UNKNOWN_ERROR", "Unknown error", "Erreur inconnue"},
-    {33, "SMARTLINK_NETWORK_ERROR", "Network error", "Erreur de reseau"},
     {62, "SMARTLINK_UNKNOWN_WEB_ID", "Unknown web key", "Cle web inconnue"},
     {70, "SMARTLINK_NO_PICTURE", "No picture", "Aucune image"},
-    {95, "SMARTLINK_FEATURE_NOT_EXIST", "Feature does not exist", "Fonction inexistante"},
 };
 /* Control verbs (prefix of the command) and the state they set; class NULL = any, "A|B" toggles. */
 static const struct { const char *verb, *cls, *field, *value; } ctls[] = {
     {"UNLOCKTEMPO", 0, "LOCKSTATE", "UNLOCKOPERATOR"}, {"TEMPORARYUNLOCK", 0, "LOCKSTATE", "UNLOCKOPERATOR"},
     {"UNLOCK", 0, "LOCKSTATE", "UNLOCKOPERATOR"}, {"LOCK", 0, "LOCKSTATE", "LOCK"},
     {"ONETIMEACCESS", 0, "LOCKSTATE", "UNLOCKONACCESS"}, {"DISARM", 0, "ARMED", "0"}, {"ARM", 0, "ARMED", "1"},
-    {"DISABLEDOORCONTACT", 0, "DOORCONTACTDISABLE", "1"}, {"ENABLEDOORCONTACT", 0, "DOORCONTACTDISABLE", "0"},
+    {"DISABLEDOORCONTACT", 0, "DOORCONTACTDISABLE", "1"},
     {"DISABLE", 0, "READERDISABLE", "1"}, {"ENABLE", 0, "READERDISABLE", "0"},
     {"SHUNTINPUTTEMPO", 0, "STATE", "SHUNTTEMPO"}, {"UNSHUNT", 0, "STATE", "NORMAL"}, {"SHUNT", 0, "STATE", "SHUNT"},
     {"SUPERVISE", 0, "SUPERVISION", "1"}, {"TOGGLEINPUTSHUNT", 0, "STATE", "SHUNT|NORMAL"},
     {"TOGGLERELAYACTIVATION", 0, "STATE", "ACTIVATEOPERATOR|DEACTIVATE"}, {"DEACTIVATE", 0, "STATE", "DEACTIVATE"},
     {"ACTIVATETEMPO", 0, "ACTIVATETEMPO", "1"}, {"ACTIVATE", 0, "STATE", "ACTIVATEOPERATOR"},
     {"RETURNSCHEDULE", "DOOR", "LOCKSTATE", "LOCK"}, {"RETURNSCHEDULE", "INPUT", "STATE", "NORMAL"},
-    {"RETURNSCHEDULE", "RELAY", "STATE", "DEACTIVATE"}, {"RETURNTOSCHEDULE", "DOOR", "LOCKSTATE", "LOCK"},
-    {"RETURNTOSCHEDULE", "INPUT", "STATE", "NORMAL"}, {"RETURNTOSCHEDULE", "RELAY", "STATE", "DEACTIVATE"},
+    {"RETURNSCHEDULE", "RELAY", "STATE", "DEACTIVATE"},
 };
 /* What each status command returns when no control command set it yet. */
 static const char *door_st[] = {"ELEVATOR", "0", "OPENSTATE", "CLOSE", "LOCKSTATE", "LOCK", "READERDISABLE", "0", "ARMED", "0", 0};

@@ -3,7 +3,6 @@
 // RadTreeViewItem, RadTreeViewItemPreparedEventArgs, SelectionChangedEventArgs/Handler and
 // HierarchicalDataTemplate, over WPF's ItemsControl. Kept apart from the other controls because its
 // SelectionChangedEventArgs would clash with WPF's in 016, which does not use the tree.
-using System.Collections;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -15,17 +14,7 @@ namespace Telerik.Windows.Controls
 {
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 
-    public class SelectionChangedEventArgs : RoutedEventArgs
-    {
-        public SelectionChangedEventArgs(IList removedItems, IList addedItems)
-        {
-            RemovedItems = removedItems;
-            AddedItems = addedItems;
-        }
-
-        public IList RemovedItems { get; private set; }
-        public IList AddedItems { get; private set; }
-    }
+    public class SelectionChangedEventArgs : RoutedEventArgs { }
 
     public class RadTreeViewItemPreparedEventArgs : RoutedEventArgs
     {
@@ -50,10 +39,8 @@ namespace Telerik.Windows.Controls
             set
             {
                 if (Equals(selectedItem, value)) return;
-                object old = selectedItem;
                 selectedItem = value;
-                if (SelectionChanged != null)
-                    SelectionChanged(this, new SelectionChangedEventArgs(old == null ? new object[0] : new[] { old }, value == null ? new object[0] : new[] { value }));
+                if (SelectionChanged != null) SelectionChanged(this, new SelectionChangedEventArgs());
             }
         }
 
