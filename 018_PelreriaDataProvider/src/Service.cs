@@ -159,14 +159,6 @@ namespace Pelreria.Data.Provider
             return Rows(row);
         }
 
-        private static SmartLinkDataRow DTORow(SmartLinkServiceDTO dto)
-        {
-            SmartLinkDataRow row = new SmartLinkDataRow();
-            foreach (KeyValuePair<string, string> column in dto.Columns)
-                row.Add(column.Key, new SmartLinkDataValue(column.Value));
-            return row;
-        }
-
         /// <summary>
         /// The row as a DTO whose column names match in any case, as the reply's keys do (the DTO
         /// constructors ask for "ScheduleID", "EventDate", ...).

@@ -19,7 +19,7 @@ namespace Pelreria.WCF.SmartService.Host
         private WebServiceHost restServiceHostPdf = null;
         private WebServiceHost restServiceHostPolicy = null;
 
-        public void Open(string address = ServiceInfos.ServiceAddress, string name = ServiceInfos.ServiceName)
+        public void Open(string address, string name)
         {
             try
             {

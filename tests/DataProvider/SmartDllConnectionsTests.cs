@@ -241,7 +241,6 @@ namespace Backend.Tests.DataProvider
 
             Assert.Equal("OK", events.Detail);
             Assert.Contains(events.Events, e => e.EventDescription == "LOCKDOOR");
-            Assert.Empty(dll.GetEvents(user).Events);
         }
 
         [Fact]

@@ -119,7 +119,7 @@ namespace Backend.Tests.Host
             if (!Process.HasExited)
             {
                 Process.StandardInput.WriteLine();
-                if (!Process.WaitForExit(20000)) Process.Kill();
+                if (!Process.WaitForExit(20000)) { Process.Kill(); Process.WaitForExit(); }
             }
         }
 

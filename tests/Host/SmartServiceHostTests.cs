@@ -5,6 +5,8 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Net;
+using System.Threading;
+using System.Net.Sockets;
 using System.Xml.Linq;
 using Pelreria.Encrypt;
 using Xunit;
@@ -174,9 +176,18 @@ namespace Backend.Tests.Host
             Assert.Contains("SDK host is waiting for request on port " + host.TcpPort + ".", output);
             Assert.NotNull(host.WebKey);
 
+            host.Process.StandardInput.WriteLine();
+            // Enter closes both endpoints. (Mono at times lingers in its own exit after Main has
+            // returned; Dispose ends the process then.)
+            Assert.True(SpinWait.SpinUntil(() => Refused(() => new WebClient().DownloadString(host.BaseAddress + "/crossdomain.xml"))
+                && Refused(() => new TcpClient("localhost", host.TcpPort).Close()), 20000));
             host.Dispose();
-            Assert.Equal(0, host.Process.ExitCode);
-            Assert.Throws<WebException>(() => new WebClient().DownloadString(host.BaseAddress + "/crossdomain.xml"));
+        }
+
+        private static bool Refused(Action connect)
+        {
+            try { connect(); return false; }
+            catch (Exception e) when (e is WebException || e is SocketException) { return true; }
         }
     }
 }

@@ -54,7 +54,7 @@ namespace Pelreria.SmartLinkSDK
         }
 
         public DVRs(SmartLinkDataTable table)
-            : base(table, useObjectBuilder: true)
+            : base(table, isTemplateOnly: true)
         {
         }
         

@@ -37,7 +37,7 @@ namespace Pelreria.SmartLinkSDK
     }
 
     /// <summary>
-    /// Built with useObjectBuilder set to true, unlike DoorExitReaderInfos, which uses the base
+    /// Built with isTemplateOnly set to true, unlike DoorExitReaderInfos, which uses the base
     /// default.
     /// </summary>
     public class DoorExceptions : ListComponent<DoorException>
@@ -47,7 +47,7 @@ namespace Pelreria.SmartLinkSDK
         }
 
         public DoorExceptions(SmartLinkDataTable table)
-            : base(table, useObjectBuilder: true)
+            : base(table, isTemplateOnly: true)
         {
         }
     }

@@ -27,7 +27,7 @@ namespace Pelreria.SmartLinkSDK
         }
 
         /// <summary>
-        /// Unlike most lists here, this one leaves useObjectBuilder at the base default.
+        /// Unlike most lists here, this one leaves isTemplateOnly at the base default.
         /// </summary>
         public DoorExitReaderInfos(SmartLinkDataTable table)
             : base(table)

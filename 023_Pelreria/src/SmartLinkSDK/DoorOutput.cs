@@ -60,6 +60,6 @@ namespace Pelreria.SmartLinkSDK
         public DoorOutputs() { }
 
         public DoorOutputs(SmartLinkDataTable table)
-            : base(table, useObjectBuilder: true) { }
+            : base(table, isTemplateOnly: true) { }
     }
 }

@@ -16,7 +16,7 @@ namespace Pelreria.SmartLinkSDK
         /// Created as a template-only list, like most lists in this namespace.
         /// </summary>
         public EnrollmentList(SmartLinkDataTable table)
-            : base(table, useObjectBuilder: true)
+            : base(table, isTemplateOnly: true)
         {
         }
 	}

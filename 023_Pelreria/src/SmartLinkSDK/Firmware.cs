@@ -55,7 +55,7 @@ namespace Pelreria.SmartLinkSDK
         /// Created as a template-only list of firmware entries.
         /// </summary>
         public Firmwares(SmartLinkDataTable table)
-            : base(table, useObjectBuilder: true)
+            : base(table, isTemplateOnly: true)
         {
         }
     }

@@ -87,7 +87,7 @@ namespace Pelreria.SmartLinkSDK
         /// Rows are handed to ObjectBuilder, which reads the SmartLink field attributes rather than
         /// matching by property name; the flag only selects this overload.
         /// </summary>
-        public ListComponent(SmartLinkDataTable table, bool useObjectBuilder)
+        public ListComponent(SmartLinkDataTable table, bool isTemplateOnly)
         {
             foreach (SmartLinkDataRow row in table)
             {
