@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel;
-using System.Xml;
 using Pelreria.SmartLinkSDK;
 
 namespace Pelreria.WCF.SmartService.Host
@@ -15,12 +14,8 @@ namespace Pelreria.WCF.SmartService.Host
 
         public void Open(int port)
         {
-            NetTcpBinding binding = new NetTcpBinding(SecurityMode.None);
-            binding.MaxReceivedMessageSize = Int32.MaxValue;
-            binding.MaxBufferSize = Int32.MaxValue;
-            binding.ReaderQuotas = XmlDictionaryReaderQuotas.Max;
             host = new ServiceHost(typeof(SDKService));
-            host.AddServiceEndpoint(typeof(ISDKService), binding, "net.tcp://localhost:" + port + "/SDKService");
+            host.AddServiceEndpoint(typeof(ISDKService), Pelreria.SmartLinkSDK.DAL.DataService.SDKEndpointBinding(), "net.tcp://localhost:" + port + "/SDKService");
             host.Open();
         }
 

@@ -53,15 +53,24 @@ namespace Pelreria.SmartLinkSDK.DAL
         /// </summary>
         public static void OpenSmartLinkConnection(string SmartLinkAddress, int tcpEndpointPort)
         {
+            smartLinkAddress = SmartLinkAddress;
+            serviceProxy = new WCFServiceProxyImpl(new InstanceContext(new SmartLinkCallback()), SDKEndpointBinding(),
+                new EndpointAddress("net.tcp://" + SmartLinkAddress + ":" + tcpEndpointPort + "/SDKService"));
+            CommandResult result = serviceProxy.OpenSmartLinkConnection(SmartLinkAddress, CallTypes.SDK);
+            CheckForError(result.ResultCode, result.ResultBuffer == null ? "" : result.ResultBuffer.ToString(), result.CommandSent, "0");
+        }
+
+        /// <summary>
+        /// The binding of the SmartService TCP endpoint, the same on the host and its callers:
+        /// no security, and room for pictures.
+        /// </summary>
+        public static NetTcpBinding SDKEndpointBinding()
+        {
             NetTcpBinding binding = new NetTcpBinding(SecurityMode.None);
             binding.MaxReceivedMessageSize = int.MaxValue;
             binding.MaxBufferSize = int.MaxValue;
             binding.ReaderQuotas = XmlDictionaryReaderQuotas.Max;
-            smartLinkAddress = SmartLinkAddress;
-            serviceProxy = new WCFServiceProxyImpl(new InstanceContext(new SmartLinkCallback()), binding,
-                new EndpointAddress("net.tcp://" + SmartLinkAddress + ":" + tcpEndpointPort + "/SDKService"));
-            CommandResult result = serviceProxy.OpenSmartLinkConnection(SmartLinkAddress, CallTypes.SDK);
-            CheckForError(result.ResultCode, result.ResultBuffer == null ? "" : result.ResultBuffer.ToString(), result.CommandSent, "0");
+            return binding;
         }
 
         /// <summary>
