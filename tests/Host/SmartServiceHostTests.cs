@@ -53,8 +53,9 @@ namespace Backend.Tests.Host
         [Fact]
         public void CameraIsUpdatedReadForDisplayAndDeleted()
         {
-            host.Send("PUT", "UpdateCamera?sdKey=" + key + "&id=71", "<Camera><CameraID>71</CameraID><Description>Gate</Description></Camera>");
-            Assert.Equal("71", (string)host.Get("GetDisplayCamera?sdKey=" + key + "&id=71&version=").Element("CameraID"));
+            host.Send("PUT", "UpdateCamera?sdKey=" + key + "&id=71", "<Camera><CameraID>71</CameraID><Description>Gate</Description><DVRID>5</DVRID></Camera>");
+            XElement camera = host.Get("GetDisplayCamera?sdKey=" + key + "&id=71&version=");
+            Assert.Equal(new[] { "71", "Gate", "5" }, new[] { "CameraID", "Description", "DVRID" }.Select(name => (string)camera.Element(name)));
 
             Assert.Equal("71", (string)host.Send("DELETE", "DeleteCamera?sdKey=" + key + "&id=71", null).Element("CameraID"));
             Assert.Null(host.Get("GetDisplayCamera?sdKey=" + key + "&id=71&version=").Element("CameraID"));

@@ -18,6 +18,10 @@ namespace Pelreria.SmartLinkSDK
         public string CameraID { get; set; }
         public string Position { get; set; }
         public string CameraNumber { get; set; }
+        public string Description { get; set; }
+        public string DVRID { get; set; }
+        public PresetsList Presets { get; set; }
+        public SequencesList Sequences { get; set; }
     }
 
     /// <summary>
@@ -26,6 +30,10 @@ namespace Pelreria.SmartLinkSDK
     public class DisplayCamera
     {
         public string CameraID { get; set; }
+        public string Description { get; set; }
+        public string DVRID { get; set; }
+        public PresetsList Presets { get; set; }
+        public SequencesList Sequences { get; set; }
     }
 
     /// <summary>
@@ -34,6 +42,7 @@ namespace Pelreria.SmartLinkSDK
     public class DisplayVideoView
     {
         public string VideoViewID { get; set; }
+        public string Description { get; set; }
         public DisplayViewsList Views { get; set; }
     }
 
@@ -54,6 +63,8 @@ namespace Pelreria.SmartLinkSDK
     public class DVRDetails
     {
         public string DVRID { get; set; }
+        public string Description { get; set; }
+        public string Brand { get; set; }
         public CameraDetailsList Cameras { get; set; }
     }
 
