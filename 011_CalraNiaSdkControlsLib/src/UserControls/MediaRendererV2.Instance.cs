@@ -1,6 +1,8 @@
 namespace CalraNia.Sdk.ControlsLib.UserControls
 {
     using System.Runtime.InteropServices;
+    using System.Threading.Tasks;
+    using CalraNia.Sdk.ControlsLib.Common;
     using CalraNia.Sdk;
 
     public partial class MediaRendererV2
@@ -27,9 +29,25 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
             Subscribe(typeof(ExternalVideoPtzEvents), 2, new ExternalVideoPtzEvents_ExternalCameraControlActionEventHandler(_videoControlInstance_ExternalCameraControlAction));
             Subscribe(typeof(ExternalVideoPtzEvents), 3, new ExternalVideoPtzEvents_AddVirtualPresetEventHandler(_videoControlInstance_AddVirtualPreset));
             Subscribe(typeof(ExternalVideoPtzEvents), 4, new ExternalVideoPtzEvents_RemoveVirtualPresetEventHandler(_videoControlInstance_RemoveVirtualPreset));
-            Subscribe(typeof(ExternalVideoPtzEvents), 5, new ExternalVideoPtzEvents_UpdateVirtualPresetEventHandler(_videoControlInstance_UpdateVirtualPreset));
-            Subscribe(typeof(ExternalVideoPtzEvents), 6, new ExternalVideoPtzEvents_SetVirtualPresetEventHandler(_videoControlInstance_SetVirtualPreset));
+            Subscribe(typeof(ExternalVideoPtzEvents), 5, new ExternalVideoPtzEvents_UpdateVirtualPresetEventHandler(videoControl_UpdateVirtualPreset));
+            Subscribe(typeof(ExternalVideoPtzEvents), 6, new ExternalVideoPtzEvents_SetVirtualPresetEventHandler(videoControl_SetVirtualPreset));
             _instanceSet = true;
+        }
+
+        /// <summary>
+        /// Called by the SDK when a virtual preset of a camera is updated; raises UpdateVirtualPresetEvent.
+        /// </summary>
+        private void videoControl_UpdateVirtualPreset(int paneId, VirtualPresetItem virtualPreset)
+        {
+            Task.Factory.StartNew(new UpdateVirtualPresetClosure { owner = this, paneId = paneId, virtualPreset = virtualPreset }.Run).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
+        }
+
+        /// <summary>
+        /// Called by the SDK when a camera is set to a virtual preset; raises SetVirtualPresetEvent.
+        /// </summary>
+        private void videoControl_SetVirtualPreset(int paneId, VirtualPresetItem virtualPreset)
+        {
+            Task.Factory.StartNew(new SetVirtualPresetClosure { owner = this, paneId = paneId, virtualPreset = virtualPreset }.Run).ContinueWith(SOLRINIXControlsLibTrace.TaskComplete);
         }
 
         /// <summary>
