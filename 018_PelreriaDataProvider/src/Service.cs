@@ -136,7 +136,8 @@ namespace Pelreria.Data.Provider
         }
 
         /// <summary>
-        /// The card's filled fields as a DataService row, keys in upper case.
+        /// The card's fields as a DataService row, keys in upper case; those the caller didn't give
+        /// hold the not-set value, which DataService does not send.
         /// </summary>
         private static SmartLinkDataRow CardRow(UserCard usercard, params string[] extra)
         {
@@ -144,8 +145,8 @@ namespace Pelreria.Data.Provider
             foreach (var property in typeof(UserCard).GetProperties())
             {
                 string value = (string)property.GetValue(usercard, null);
-                if (value != null && property.Name != "PKDATA")
-                    row.Add(property.Name.ToUpper(), new SmartLinkDataValue(value));
+                if (property.Name != "PKDATA")
+                    row.Add(property.Name.ToUpper(), new SmartLinkDataValue(value ?? DataService.ValueNotSet));
             }
             for (int i = 0; i + 1 < extra.Length; i += 2)
                 row.Add(extra[i], new SmartLinkDataValue(extra[i + 1]));

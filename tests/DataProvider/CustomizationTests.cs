@@ -67,7 +67,7 @@ namespace Backend.Tests.DataProvider
         }
 
         [Fact]
-        public void MissingConfigIsCreatedWithACopyOfTheDefault()
+        public void MissingConfigIsCreatedWithACopyOfTheDefaultAndAResetCopySavesInPlace()
         {
             string root = NewRoot();
             string user = Path.Combine(root, "User");
@@ -85,6 +85,14 @@ namespace Backend.Tests.DataProvider
             Customization copy = manager.LoadCustomizationFromFile(Path.Combine(user, name, name + ".xml"), true);
             Assert.Equal(name, copy.Name);
             Assert.Equal("body { color: black; }", copy.CustomItems.OfType<CustomStyle>().Single().FileContent.Single());
+
+            // The reset copy is the operator's own: it is saved in place.
+            manager.ResetCustomizationToDefault(config, user + Path.DirectorySeparatorChar, root + Path.DirectorySeparatorChar, "Config");
+            string reset = Path.Combine(user, config.CurrentCustomizationName, config.CurrentCustomizationName + ".xml");
+            Customization resetCopy = manager.LoadCustomizationFromFile(reset, true);
+            resetCopy.CustomItems.OfType<CustomSetting>().Single().SettingValue = "fr-CA";
+            manager.SaveCustomizationToFile(resetCopy, reset, config.CurrentCustomizationName);
+            Assert.Equal("fr-CA", manager.LoadCustomizationFromFile(reset, true).CustomItems.OfType<CustomSetting>().Single().SettingValue);
             Directory.Delete(root, true);
         }
     }

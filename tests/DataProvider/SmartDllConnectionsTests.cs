@@ -93,13 +93,14 @@ namespace Backend.Tests.DataProvider
         [Fact]
         public void CardIsAddedUpdatedAndDeleted()
         {
-            UserCard card = new UserCard() { UserName = "Ada Adams", CardNumber1 = "00012345", CardNumber2 = "", CardNumber3 = "", CardNumber4 = "", CardNumber5 = "" };
+            UserCard card = new UserCard() { UserName = "Ada Adams", CardNumber1 = "00012345" };
             card.PKDATA = Value(dll.AddCard(user, card), "CARDID");
 
             Assert.Equal("Ada Adams", Value(dll.GetCardInfo(user, card), "USERNAME"));
-            card.UserName = "Ada Baker";
-            Assert.Equal(card.PKDATA, Value(dll.UpdateCard(user, card), "CARDID"));
+            UserCard renamed = new UserCard() { PKDATA = card.PKDATA, UserName = "Ada Baker" };
+            Assert.Equal(card.PKDATA, Value(dll.UpdateCard(user, renamed), "CARDID"));
             Assert.Equal("Ada Baker", Value(dll.GetCardInfo(user, card), "USERNAME"));
+            Assert.Equal("00012345", Value(dll.GetCardInfo(user, card), "CARDNUMBER1"));
             Assert.Equal("OK", dll.DeleteCard(user, card).Detail);
             Assert.Equal(0, dll.GetCardInfo(user, card).dataSet.Tables[0].Rows.Count);
         }

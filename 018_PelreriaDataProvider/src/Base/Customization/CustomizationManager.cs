@@ -90,6 +90,7 @@ namespace Pelreria.Data.Provider.Base.Customization
             Customization defaultCustomization = this.LoadCustomizationFromFile(
                             DefaultCustomizationDirectory + "DefaultCustomization\\DefaultCustomization.xml",
                             false);
+            defaultCustomization.IsReadOnly = false;
             this.SaveCustomizationToFile(
                 defaultCustomization,
                 UserCustomizationDirectory +

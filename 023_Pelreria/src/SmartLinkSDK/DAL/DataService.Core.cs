@@ -23,7 +23,7 @@ namespace Pelreria.SmartLinkSDK.DAL
         /// <summary>
         /// A row field holding this marker was not set by the caller and is not sent.
         /// </summary>
-        private const string ValueNotSet = "SMARTLINK_VALUE_NOT_SET";
+        internal const string ValueNotSet = "SMARTLINK_VALUE_NOT_SET";
 
         /// <summary>
         /// The SmartLink address of the process, and the SmartService TCP endpoint when the
