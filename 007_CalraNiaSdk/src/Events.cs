@@ -93,25 +93,54 @@ namespace CalraNia.Sdk
     // add_/remove_ accessors as plain methods, so the interfaces carry no event members. A client
     // subscribes through its RCW (ComEventsHelper) or through the providers.
     [ComEventInterface(typeof(VideoControlEvents), typeof(VideoControlEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface VideoControlEvents_Event { }
+    public interface VideoControlEvents_Event
+    {
+    }
+
     [ComEventInterface(typeof(StreamingEvents), typeof(StreamingEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface StreamingEvents_Event { }
+    public interface StreamingEvents_Event
+    {
+    }
+
     [ComEventInterface(typeof(PlaybackEvents), typeof(PlaybackEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface PlaybackEvents_Event { }
+    public interface PlaybackEvents_Event
+    {
+    }
+
     [ComEventInterface(typeof(VideoPtzEvents), typeof(VideoPtzEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface VideoPtzEvents_Event { }
+    public interface VideoPtzEvents_Event
+    {
+    }
+
     [ComEventInterface(typeof(ExternalVideoPtzEvents), typeof(ExternalVideoPtzEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface ExternalVideoPtzEvents_Event { }
+    public interface ExternalVideoPtzEvents_Event
+    {
+    }
+
     [ComEventInterface(typeof(MediaSearchEvents), typeof(MediaSearchEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface MediaSearchEvents_Event { }
+    public interface MediaSearchEvents_Event
+    {
+    }
+
     [ComEventInterface(typeof(PtzEvents), typeof(PtzEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface PtzEvents_Event { }
+    public interface PtzEvents_Event
+    {
+    }
+
     [ComEventInterface(typeof(_IFrameProviderEvents), typeof(_IFrameProviderEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface _IFrameProviderEvents_Event { }
+    public interface _IFrameProviderEvents_Event
+    {
+    }
+
     [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface NotificationEvents_Event { }
+    public interface NotificationEvents_Event
+    {
+    }
+
     [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface ClipRetrieveEvents_Event { }
+    public interface ClipRetrieveEvents_Event
+    {
+    }
 
     #endregion
 
@@ -129,14 +158,39 @@ namespace CalraNia.Sdk
         public int m_dwCookie;
 
         /// <summary>Each sink carries the delegate of one event; calls for the others are dropped.</summary>
-        public void ExternalCameraPtzBeginRequest(VideoPtzBeginControlRequest request) { if (m_ExternalCameraPtzBeginRequestDelegate != null) m_ExternalCameraPtzBeginRequestDelegate(request); }
-        public void ExternalCameraControlAction(VideoPtzControlAction action) { if (m_ExternalCameraControlActionDelegate != null) m_ExternalCameraControlActionDelegate(action); }
-        public void AddVirtualPreset(int paneId, VirtualPresetItem preset) { if (m_AddVirtualPresetDelegate != null) m_AddVirtualPresetDelegate(paneId, preset); }
-        public void RemoveVirtualPreset(int paneId, VirtualPresetItem preset) { if (m_RemoveVirtualPresetDelegate != null) m_RemoveVirtualPresetDelegate(paneId, preset); }
-        public void UpdateVirtualPreset(int paneId, VirtualPresetItem preset) { if (m_UpdateVirtualPresetDelegate != null) m_UpdateVirtualPresetDelegate(paneId, preset); }
-        public void SetVirtualPreset(int paneId, VirtualPresetItem preset) { if (m_SetVirtualPresetDelegate != null) m_SetVirtualPresetDelegate(paneId, preset); }
+        public void ExternalCameraPtzBeginRequest(VideoPtzBeginControlRequest request)
+        {
+            if (m_ExternalCameraPtzBeginRequestDelegate != null) m_ExternalCameraPtzBeginRequestDelegate(request);
+        }
 
-        internal ExternalVideoPtzEvents_SinkHelper() { }
+        public void ExternalCameraControlAction(VideoPtzControlAction action)
+        {
+            if (m_ExternalCameraControlActionDelegate != null) m_ExternalCameraControlActionDelegate(action);
+        }
+
+        public void AddVirtualPreset(int paneId, VirtualPresetItem preset)
+        {
+            if (m_AddVirtualPresetDelegate != null) m_AddVirtualPresetDelegate(paneId, preset);
+        }
+
+        public void RemoveVirtualPreset(int paneId, VirtualPresetItem preset)
+        {
+            if (m_RemoveVirtualPresetDelegate != null) m_RemoveVirtualPresetDelegate(paneId, preset);
+        }
+
+        public void UpdateVirtualPreset(int paneId, VirtualPresetItem preset)
+        {
+            if (m_UpdateVirtualPresetDelegate != null) m_UpdateVirtualPresetDelegate(paneId, preset);
+        }
+
+        public void SetVirtualPreset(int paneId, VirtualPresetItem preset)
+        {
+            if (m_SetVirtualPresetDelegate != null) m_SetVirtualPresetDelegate(paneId, preset);
+        }
+
+        internal ExternalVideoPtzEvents_SinkHelper()
+        {
+        }
     }
 
     [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
@@ -149,12 +203,29 @@ namespace CalraNia.Sdk
         public int m_dwCookie;
 
         /// <summary>Each sink carries the delegate of one event; calls for the others are dropped.</summary>
-        public void MediaSearchClipFoundEvent(Recorder recorder, IMediaSearchClipFoundEventArgs args) { if (m_MediaSearchClipFoundEventDelegate != null) m_MediaSearchClipFoundEventDelegate(recorder, args); }
-        public void MediaSearchCompleteEvent(Recorder recorder, IMediaSearchCompleteEventArgs args) { if (m_MediaSearchCompleteEventDelegate != null) m_MediaSearchCompleteEventDelegate(recorder, args); }
-        public void MediaSearchErrorEvent(Recorder recorder, IMediaSearchErrorEventArgs args) { if (m_MediaSearchErrorEventDelegate != null) m_MediaSearchErrorEventDelegate(recorder, args); }
-        public void MediaSearchProgressEvent(Recorder recorder, IMediaSearchProgressEventArgs args) { if (m_MediaSearchProgressEventDelegate != null) m_MediaSearchProgressEventDelegate(recorder, args); }
+        public void MediaSearchClipFoundEvent(Recorder recorder, IMediaSearchClipFoundEventArgs args)
+        {
+            if (m_MediaSearchClipFoundEventDelegate != null) m_MediaSearchClipFoundEventDelegate(recorder, args);
+        }
 
-        internal MediaSearchEvents_SinkHelper() { }
+        public void MediaSearchCompleteEvent(Recorder recorder, IMediaSearchCompleteEventArgs args)
+        {
+            if (m_MediaSearchCompleteEventDelegate != null) m_MediaSearchCompleteEventDelegate(recorder, args);
+        }
+
+        public void MediaSearchErrorEvent(Recorder recorder, IMediaSearchErrorEventArgs args)
+        {
+            if (m_MediaSearchErrorEventDelegate != null) m_MediaSearchErrorEventDelegate(recorder, args);
+        }
+
+        public void MediaSearchProgressEvent(Recorder recorder, IMediaSearchProgressEventArgs args)
+        {
+            if (m_MediaSearchProgressEventDelegate != null) m_MediaSearchProgressEventDelegate(recorder, args);
+        }
+
+        internal MediaSearchEvents_SinkHelper()
+        {
+        }
     }
 
     #endregion
@@ -182,14 +253,69 @@ namespace CalraNia.Sdk
 
     // The providers' Finalize is a plain method that Dispose calls, as in the first commit's code.
 #pragma warning disable 465
-    internal sealed partial class VideoControlEvents_EventProvider { private void Finalize() { EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((VideoControlEvents_SinkHelper)s).m_dwCookie); } }
-    internal sealed partial class StreamingEvents_EventProvider { private void Finalize() { EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((StreamingEvents_SinkHelper)s).m_dwCookie); } }
-    internal sealed partial class PlaybackEvents_EventProvider { private void Finalize() { EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((PlaybackEvents_SinkHelper)s).m_dwCookie); } }
-    internal sealed partial class VideoPtzEvents_EventProvider { private void Finalize() { EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((VideoPtzEvents_SinkHelper)s).m_dwCookie); } }
-    internal sealed partial class ExternalVideoPtzEvents_EventProvider { private void Finalize() { EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((ExternalVideoPtzEvents_SinkHelper)s).m_dwCookie); } }
-    internal sealed partial class MediaSearchEvents_EventProvider { private void Finalize() { EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((MediaSearchEvents_SinkHelper)s).m_dwCookie); } }
-    internal sealed partial class PtzEvents_EventProvider { private void Finalize() { EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((PtzEvents_SinkHelper)s).m_dwCookie); } }
-    internal sealed partial class _IFrameProviderEvents_EventProvider { private void Finalize() { EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((_IFrameProviderEvents_SinkHelper)s).m_dwCookie); } }
+    internal sealed partial class VideoControlEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((VideoControlEvents_SinkHelper)s).m_dwCookie);
+        }
+    }
+
+    internal sealed partial class StreamingEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((StreamingEvents_SinkHelper)s).m_dwCookie);
+        }
+    }
+
+    internal sealed partial class PlaybackEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((PlaybackEvents_SinkHelper)s).m_dwCookie);
+        }
+    }
+
+    internal sealed partial class VideoPtzEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((VideoPtzEvents_SinkHelper)s).m_dwCookie);
+        }
+    }
+
+    internal sealed partial class ExternalVideoPtzEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((ExternalVideoPtzEvents_SinkHelper)s).m_dwCookie);
+        }
+    }
+
+    internal sealed partial class MediaSearchEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((MediaSearchEvents_SinkHelper)s).m_dwCookie);
+        }
+    }
+
+    internal sealed partial class PtzEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((PtzEvents_SinkHelper)s).m_dwCookie);
+        }
+    }
+
+    internal sealed partial class _IFrameProviderEvents_EventProvider
+    {
+        private void Finalize()
+        {
+            EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((_IFrameProviderEvents_SinkHelper)s).m_dwCookie);
+        }
+    }
 #pragma warning restore 465
 
     #endregion

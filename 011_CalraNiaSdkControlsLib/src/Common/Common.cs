@@ -76,50 +76,94 @@ namespace CalraNia.Sdk.ControlsLib.Common
     using System;
 
     /// <summary>Text effect of the overlay text; values as the SDK's OverlayTextEffectType.</summary>
-    public enum OverlayTextEffectType { }
+    public enum OverlayTextEffectType
+    {
+    }
 
     /// <summary>Which camera name the overlay shows; values as the SDK's OverlayCameraNameType.</summary>
-    public enum OverlayCameraNameType { }
+    public enum OverlayCameraNameType
+    {
+    }
 
     /// <summary>Alarm shown on a pane; values as the SDK's AlarmType.</summary>
-    public enum AlarmType { }
+    public enum AlarmType
+    {
+    }
 
     /// <summary>
     /// State of a pane. The SDK's MediaPaneState is mapped onto this by the name after its
     /// underscore; Paused stands for a state with no match.
     /// </summary>
-    public enum MediaPaneState { Unknown, Disconnected, Connected, Live, Trick, Idle, PendingLive, PendingTrick, Retrieve, Playback, Paused }
+    public enum MediaPaneState
+    {
+        Unknown,
+        Disconnected,
+        Connected,
+        Live,
+        Trick,
+        Idle,
+        PendingLive,
+        PendingTrick,
+        Retrieve,
+        Playback,
+        Paused
+    }
 
     /// <summary>
     /// Audio state of the pipeline. The SDK's AudioDeviceStatus is mapped onto this by the name
     /// after its underscore; Error stands for a status with no match.
     /// </summary>
-    public enum PipelineAudioNotification { AudioHardwareAvailable, AudioHardwareUnavailable, AudioChannelAvailable, AudioChannelUnavailable, NoAudioAvailable, Error }
+    public enum PipelineAudioNotification
+    {
+        AudioHardwareAvailable,
+        AudioHardwareUnavailable,
+        AudioChannelAvailable,
+        AudioChannelUnavailable,
+        NoAudioAvailable,
+        Error
+    }
 
     /// <summary>A selection drawn on a pane; this renderer keeps none.</summary>
-    public class SelectionTool { }
+    public class SelectionTool
+    {
+    }
 
     /// <summary>A live streaming control; this renderer hands none out.</summary>
-    public class LiveStreamingControl { }
+    public class LiveStreamingControl
+    {
+    }
 
     /// <summary>A pane's event: which pane and the mapped result.</summary>
     public class MediaManagerEventArgs : EventArgs
     {
-        public MediaManagerEventArgs() : this(-1, MediaResultCode.Success) { }
-        public MediaManagerEventArgs(int paneId, MediaResultCode result) { PaneId = paneId; Result = result; }
+        public MediaManagerEventArgs() : this(-1, MediaResultCode.Success)
+        {
+        }
+
+        public MediaManagerEventArgs(int paneId, MediaResultCode result)
+        {
+            PaneId = paneId;
+            Result = result;
+        }
         public int PaneId { get; }
         public MediaResultCode Result { get; }
     }
 
     public class MediaStateChangeEventArgs : MediaManagerEventArgs
     {
-        public MediaStateChangeEventArgs(int paneId, MediaResultCode result, MediaPaneState state) : base(paneId, result) { State = state; }
+        public MediaStateChangeEventArgs(int paneId, MediaResultCode result, MediaPaneState state) : base(paneId, result)
+        {
+            State = state;
+        }
         public MediaPaneState State { get; }
     }
 
     public class AudioNotificationEventArgs : EventArgs
     {
-        public AudioNotificationEventArgs(PipelineAudioNotification notification) { Notification = notification; }
+        public AudioNotificationEventArgs(PipelineAudioNotification notification)
+        {
+            Notification = notification;
+        }
         public PipelineAudioNotification Notification { get; }
     }
 
@@ -127,8 +171,13 @@ namespace CalraNia.Sdk.ControlsLib.Common
     {
         public MediaPaneFeatureInfoEventArgs(int paneId, string cameraName, string recorderName, string recorderTimeZone, bool isAudio, bool isPtz, bool isStreaming)
         {
-            PaneId = paneId; CameraName = cameraName; RecorderName = recorderName; RecorderTimeZone = recorderTimeZone;
-            IsAudio = isAudio; IsPtz = isPtz; IsStreaming = isStreaming;
+            PaneId = paneId;
+            CameraName = cameraName;
+            RecorderName = recorderName;
+            RecorderTimeZone = recorderTimeZone;
+            IsAudio = isAudio;
+            IsPtz = isPtz;
+            IsStreaming = isStreaming;
         }
         public int PaneId { get; }
         public string CameraName { get; }
@@ -141,7 +190,13 @@ namespace CalraNia.Sdk.ControlsLib.Common
 
     public class MouseWheelMoveEventArgs : EventArgs
     {
-        public MouseWheelMoveEventArgs(int keys, int delta, int x, int y) { Keys = keys; Delta = delta; X = x; Y = y; }
+        public MouseWheelMoveEventArgs(int keys, int delta, int x, int y)
+        {
+            Keys = keys;
+            Delta = delta;
+            X = x;
+            Y = y;
+        }
         public int Keys { get; }
         public int Delta { get; }
         public int X { get; }
@@ -150,14 +205,24 @@ namespace CalraNia.Sdk.ControlsLib.Common
 
     public class StreamingEventArgs : EventArgs
     {
-        public StreamingEventArgs(int speed, bool isPaused) { Speed = speed; IsPaused = isPaused; }
+        public StreamingEventArgs(int speed, bool isPaused)
+        {
+            Speed = speed;
+            IsPaused = isPaused;
+        }
         public int Speed { get; }
         public bool IsPaused { get; }
     }
 
     public class PlaybackEventArgs : EventArgs
     {
-        public PlaybackEventArgs(int currentOffset, int maxOffset, int speed, bool isPaused) { CurrentOffset = currentOffset; MaxOffset = maxOffset; Speed = speed; IsPaused = isPaused; }
+        public PlaybackEventArgs(int currentOffset, int maxOffset, int speed, bool isPaused)
+        {
+            CurrentOffset = currentOffset;
+            MaxOffset = maxOffset;
+            Speed = speed;
+            IsPaused = isPaused;
+        }
         public int CurrentOffset { get; }
         public int MaxOffset { get; }
         public int Speed { get; }
@@ -166,38 +231,69 @@ namespace CalraNia.Sdk.ControlsLib.Common
 
     public class StreamingSelectionChangeEventArgs : EventArgs
     {
-        public StreamingSelectionChangeEventArgs(bool isValidSelection, MediaResultCode result) { IsValidSelection = isValidSelection; Result = result; }
+        public StreamingSelectionChangeEventArgs(bool isValidSelection, MediaResultCode result)
+        {
+            IsValidSelection = isValidSelection;
+            Result = result;
+        }
         public bool IsValidSelection { get; }
         public MediaResultCode Result { get; }
     }
 
     public class VirtualPresetEventArgs : EventArgs
     {
-        public VirtualPresetEventArgs(int paneId, VirtualPresetItem preset) { PaneId = paneId; Preset = preset; }
+        public VirtualPresetEventArgs(int paneId, VirtualPresetItem preset)
+        {
+            PaneId = paneId;
+            Preset = preset;
+        }
         public int PaneId { get; }
         public VirtualPresetItem Preset { get; }
     }
 
     public class ExternalCameraPtzBeginRequestEventArgs : EventArgs
     {
-        public ExternalCameraPtzBeginRequestEventArgs(VideoPtzBeginControlRequest request) { Request = request; }
+        public ExternalCameraPtzBeginRequestEventArgs(VideoPtzBeginControlRequest request)
+        {
+            Request = request;
+        }
         public VideoPtzBeginControlRequest Request { get; }
     }
 
     public class ExternalCameraControlActionEventArgs : EventArgs
     {
-        public ExternalCameraControlActionEventArgs(VideoPtzControlAction action) { Action = action; }
+        public ExternalCameraControlActionEventArgs(VideoPtzControlAction action)
+        {
+            Action = action;
+        }
         public VideoPtzControlAction Action { get; }
     }
 }
 
 // The renderer's files import these namespaces; the types they import from are in Common.
-namespace CalraNia.Sdk.ControlsLib.Controls { }
-namespace CalraNia.Sdk.ControlsLib.Helpers { }
-namespace CalraNia.Sdk.ControlsLib.Utility { }
-namespace CalraNia.Sdk.ControlsLib.Common.InteropBase { }
-namespace CalraNia.Sdk.ControlsLib.Common.RenderHostDataConfig { }
-namespace CalraNia.Sdk.ControlsLib.Common.VideoSearchInterface { }
+namespace CalraNia.Sdk.ControlsLib.Controls
+{
+}
+
+namespace CalraNia.Sdk.ControlsLib.Helpers
+{
+}
+
+namespace CalraNia.Sdk.ControlsLib.Utility
+{
+}
+
+namespace CalraNia.Sdk.ControlsLib.Common.InteropBase
+{
+}
+
+namespace CalraNia.Sdk.ControlsLib.Common.RenderHostDataConfig
+{
+}
+
+namespace CalraNia.Sdk.ControlsLib.Common.VideoSearchInterface
+{
+}
 
 namespace CalraNia.Sdk.ControlsLib.Common
 {
@@ -236,7 +332,9 @@ namespace CalraNia.Sdk.ControlsLib.Common
     }
 
     /// <summary>The same trace under the name the older renderer files use.</summary>
-    public class ADSDKControlsLibTrace : SOLRINIXControlsLibTrace { }
+    public class ADSDKControlsLibTrace : SOLRINIXControlsLibTrace
+    {
+    }
 
     /// <summary>The result a renderer call gives when the video control is not in a usable state.</summary>
     public static class AutomationException
@@ -247,7 +345,11 @@ namespace CalraNia.Sdk.ControlsLib.Common
     /// <summary>A virtual preset of a pane, handed to the UI thread.</summary>
     public class PaneVirtualPresetArgs : EventArgs
     {
-        public PaneVirtualPresetArgs(int paneId, VirtualPresetItem preset) { PaneId = paneId; Preset = preset; }
+        public PaneVirtualPresetArgs(int paneId, VirtualPresetItem preset)
+        {
+            PaneId = paneId;
+            Preset = preset;
+        }
         public int PaneId { get; }
         public VirtualPresetItem Preset { get; }
     }
