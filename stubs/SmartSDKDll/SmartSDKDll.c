@@ -13,6 +13,9 @@
  *  - records per component kind and id: ADD<KIND>, MODIFY<KIND> (both answer the record), SET<KIND>, ADDMODIFY<KIND>,
  *    GET<KIND>, DELETE<KIND>, GETLIST/GETLISTEXT/GETFIND/GETLISTOWNERBY (COMPONENTID = kind, GSISITE
  *    for the SITE records); a list row carries DESCRIPTION, the PRIMARYNAME when none was stored.
+ *    LISTOWNER keeps the records whose site (SITEID or GATEWAYSITEID as added, else 0) is that owner.
+ *  - SWITCHACCOUNT: the session keeps the ACCOUNTID switched to (0 = no account) and answers that
+ *    ACCOUNT record; an unknown account answers 71.
  *  - control commands (LOCK..., UNLOCK..., ARM..., SHUNT..., ACTIVATE... etc.) set a state that
  *    DOORSTATUS, INPUTSTATUS and RELAYSTATUS return.
  *  - every change is logged; GETEVENTS answers a session the events since its last GETEVENTS
@@ -22,6 +25,7 @@
  *    back through SDKSendDataArrayStatic as header pairs, ETX, then the bytes.
  *  - after each change the callbacks given to SDKEnableCallback get an event record (the fields of
  *    023 Event.cs) and, for control commands, the new state record.
+ *  - a command not modelled here answers success with no fields.
  */
 #define _GNU_SOURCE
 #include <ctype.h>
@@ -52,6 +56,7 @@ static const struct { int code; const char *name, *first, *second; } errs[] = {
     {27, "SMARTLINK_UNKNOWN_ERROR", "Unknown error", "Erreur inconnue"},
     {62, "SMARTLINK_UNKNOWN_WEB_ID", "Unknown web key", "Cle web inconnue"},
     {70, "SMARTLINK_NO_PICTURE", "No picture", "Aucune image"},
+    {71, "SMARTLINK_UNKNOWN_ACCOUNT", "Unknown account", "Compte inconnu"},
 };
 /* Control verbs (prefix of the command) and the state they set; class NULL = any, "A|B" toggles. */
 static const struct { const char *verb, *cls, *field, *value; } ctls[] = {
@@ -184,9 +189,10 @@ static void emit(sb *b, const rec *r, const kvs *q)
         pair(b, "EXTENDEDFIELD", v.s ? v.s : ""); free(v.s); free(names);
     }
 }
-static int matches(const rec *r, const kvs *q)   /* LISTFILTER on LISTINDEX (or any field) */
+static int matches(const rec *r, const kvs *q)   /* LISTOWNER on the site; LISTFILTER on LISTINDEX (or any field) */
 {
-    const char *flt = get(q, "LISTFILTER"), *idx = get(q, "LISTINDEX"), *type = get(q, "LISTFILTERTYPE");
+    const char *flt = get(q, "LISTFILTER"), *idx = get(q, "LISTINDEX"), *type = get(q, "LISTFILTERTYPE"), *own = get(q, "LISTOWNER");
+    if (own && *own && strcmp(own, or(get(&r->f, "SITEID"), or(get(&r->f, "GATEWAYSITEID"), "0")))) return 0;
     if (!flt || !*flt) return 1;
     for (int i = 0; i < r->f.n; i++) {
         if (idx && *idx && strcasecmp(r->f.a[i].k, idx)) continue;
@@ -424,7 +430,7 @@ static int handle(const char *frame, const unsigned char *in, int inlen, sb *out
         upper(kind);
         if (!strcmp(kind, "4")) strcpy(kind, "VIRTUALKEYPAD");       /* numeric ids of 014 Constants */
         if (!strcmp(kind, "37")) strcpy(kind, "PANELCOMPONENT");
-        if (!strcmp(kind, "GSISITE")) strcpy(kind, "SITE");          /* gateway sites: ADDSITE records */
+        if (!strcmp(kind, "GSISITE")) { strcpy(kind, "SITE"); del(&q, "LISTOWNER"); }   /* gateway sites: ADDSITE records */
         list(out, kind, &q);
     }
     else if (!strcmp(cmd, "GETEVENTS")) events_since(s, out);
@@ -455,7 +461,11 @@ static int handle(const char *frame, const unsigned char *in, int inlen, sb *out
         else if (!id) list(out, kind, &q);
     }
     else if (starts(cmd, "EXECUTEDBLCLICK")) pair(out, "DBLCLICKTOBEEXECUTE", or(get(&q, "DOUBLECLICK"), "0"));
-    else for (int i = 0; i < q.n; i++) if (strcmp(q.a[i].k, "WEBKEY")) pair(out, q.a[i].k, q.a[i].v);  /* echo */
+    else if (!strcmp(cmd, "SWITCHACCOUNT")) {
+        id = or(get(&q, "ACCOUNTID"), "0");
+        if (!(r = find("ACCOUNT", id)) && strcmp(id, "0")) code = 71;
+        else { put(&s->f, "ACCOUNTID", id); if (r) emit(out, r, &q); else pair(out, "ACCOUNTID", id); event(cmd, "ACCOUNT", id, r, s); }
+    }
     if (code) { out->n = 0; *bin = NULL; error_text(code, out); }
     free(cmd); clear(&q); free(q.a);
     return code;

@@ -5,6 +5,9 @@ using System.Linq;
 using Pelreria.Data.Provider;
 using Pelreria.Data.Provider.Base;
 using Pelreria.Data.Provider.Interface;
+using Pelreria.SmartLinkSDK.DAL;
+using SmartLinkCommandParam = Pelreria.SmartLinkSDK.SmartLinkCommandParam;
+using SmartLinkDataValue = Pelreria.SmartLinkSDK.SmartLinkDataValue;
 using Xunit;
 
 namespace Backend.Tests.DataProvider
@@ -246,7 +249,15 @@ namespace Backend.Tests.DataProvider
         [Fact]
         public void SwitchAccountAnswersTheAccountAndKeepsTheSession()
         {
-            Assert.Equal("2", Value(dll.SwitchAccount(user, 2), "ACCOUNTID"));
+            // An account set up on the server beforehand.
+            List<SmartLinkCommandParam> add = new List<SmartLinkCommandParam>() { new SmartLinkCommandParam("WEBKEY", user.WebKey),
+                new SmartLinkCommandParam("COMMAND", "ADDACCOUNT"), new SmartLinkCommandParam("PRIMARYNAME", "Branch office") };
+            string id = ((SmartLinkDataValue)DataService.BuildDictionnary(DataService.SendCommandAndGetResult(add))[0]["ACCOUNTID"]).Value;
+
+            ReturnSendData switched = dll.SwitchAccount(user, Int32.Parse(id));
+
+            Assert.Equal(new[] { id, "Branch office" }, new[] { Value(switched, "ACCOUNTID"), Value(switched, "PRIMARYNAME") });
+            Assert.NotEqual("OK", dll.SwitchAccount(user, Int32.MaxValue).Detail);
             Assert.Equal("OK", dll.GetLoginStatus(user).Detail);
         }
     }

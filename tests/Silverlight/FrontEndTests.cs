@@ -84,17 +84,13 @@ namespace Backend.Tests.Silverlight
         }
 
         [Fact]
-        public async Task AccountsAreListedAndSwitchedAsMainPageDoes()
+        public async Task AccountsAreListedAsMainPageDoes()
         {
             string key = await WebKeyAsync();
 
             List<SmartLinkServiceDTO> accounts = Call(cb => Client.BeginGetListOwnerExtended(key, "ACCOUNT", "", new List<string>() { "CredentialEnabled" }, false, cb, null), r => Client.EndGetListOwnerExtended(r));
             SmartLinkServiceDTO account = accounts.OrderBy(t => t.Columns["DESCRIPTION"]).First();
             Assert.Equal("1", account.Columns["CredentialEnabled"]);
-
-            int id = Int32.Parse(account.Columns["PKDATA"]);
-            List<SmartLinkServiceDTO> switched = Call(cb => Client.BeginSwitchAccount(key, id, cb, null), r => Client.EndSwitchAccount(r));
-            Assert.Equal(id.ToString(), switched[0].Columns["ACCOUNTID"]);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -7,6 +8,7 @@ using Pelreria.Enumeration;
 using HolidayRangeType = Pelreria.SmartLinkSDK.HolidayRangeType;
 using Pelreria.SmartLinkSDK;
 using Pelreria.SmartLinkSDK.Attributes;
+using Pelreria.SmartLinkSDK.DAL;
 using Xunit;
 
 namespace Backend.Tests.SmartLinkSDK
@@ -107,21 +109,24 @@ namespace Backend.Tests.SmartLinkSDK
         [Fact]
         public void ListClassIsWrittenAsXmlAndReadBack()
         {
-            CardNumberLabels labels = new CardNumberLabels(Table(
-                Row("CARDNUMBERID", "1", "FIRSTLANGUAGEDESCRIPTION", "Badge", "SECONDLANGUAGEDESCRIPTION", "Carte", "MANDATORY", "1")));
+            string key = TransportTests.Login();
+            DataService.SetCardNumberLabels(key, Table(
+                Row("CARDNUMBERID", "1", "FIRSTLANGUAGEDESCRIPTION", "Badge", "SECONDLANGUAGEDESCRIPTION", "Carte", "MANDATORY", "1"),
+                Row("CARDNUMBERID", "2", "FIRSTLANGUAGEDESCRIPTION", "Tag", "SECONDLANGUAGEDESCRIPTION", "Puce", "MANDATORY", "0")));
+            CardNumberLabels labels = new CardNumberLabels(DataService.GetCardNumberLabels(key));
             XmlSerializer serializer = new XmlSerializer(typeof(CardNumberLabels));
             StringWriter writer = new StringWriter();
 
             serializer.Serialize(writer, labels);
-            XElement label = Assert.Single(XElement.Parse(writer.ToString()).Elements("CardNumberLabel"));
+            XElement label = XElement.Parse(writer.ToString()).Elements("CardNumberLabel").First();
             CardNumberLabels read = (CardNumberLabels)serializer.Deserialize(new StringReader(writer.ToString()));
 
             Assert.Equal("true", label.Element("Mandatory").Value);
             Assert.Null(label.Element("ID"));
             Assert.Null(label.Element("Session"));
-            CardNumberLabel back = Assert.Single(read);
-            Assert.Equal("Carte", back.SecondaryName);
-            Assert.True(back.Mandatory);
+            Assert.Equal(new[] { "1 Badge", "2 Tag" }, read.Select(l => l.CardNumberId + " " + l.PrimaryName));
+            Assert.Equal("Carte", read[0].SecondaryName);
+            Assert.True(read[0].Mandatory);
         }
 
         [Fact]

@@ -231,9 +231,17 @@ namespace Pelreria.SmartLinkSDK.DAL
             return BuildRows(result, null, "CARDID");
         }
 
+        /// <summary>
+        /// Info and number label rows; number labels come back in the info labels' layout, so a
+        /// row's CARDINFOID is its CARDNUMBERID too, the name CardNumberLabels reads.
+        /// </summary>
         private static SmartLinkDataTable BuildDictionnaryForInfoLabels(StringBuilder result)
         {
-            return BuildRows(result, null, "CARDINFOID", "CARDNUMBERID");
+            SmartLinkDataTable table = BuildRows(result, null, "CARDINFOID", "CARDNUMBERID");
+            foreach (SmartLinkDataRow row in table)
+                if (row.ContainsKey("CARDINFOID") && !row.ContainsKey("CARDNUMBERID"))
+                    row["CARDNUMBERID"] = new SmartLinkDataValue(((SmartLinkDataValue)row["CARDINFOID"]).Value);
+            return table;
         }
 
         private static SmartLinkDataTable BuildDictionnaryForItemValueList(StringBuilder result)
