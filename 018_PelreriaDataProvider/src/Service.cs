@@ -97,7 +97,8 @@ namespace Pelreria.Data.Provider
 
         /// <summary>
         /// Sends a command that DataService has no method for: the web key, the command, then each
-        /// name and value pair in order.
+        /// name and value pair in order. A modify leaves out a null value, as the SDK leaves out a
+        /// field not set (ValueNotSet), so that the stored value stays.
         /// </summary>
         private static SmartLinkDataTable Send(UserLoginInfo user, string command, params string[] nameValues)
         {
@@ -110,7 +111,8 @@ namespace Pelreria.Data.Provider
             param.Add(new SmartLinkCommandParam("WEBKEY", user == null ? "" : user.WebKey));
             param.Add(new SmartLinkCommandParam("COMMAND", command));
             for (int i = 0; i + 1 < nameValues.Length; i += 2)
-                param.Add(new SmartLinkCommandParam(nameValues[i], nameValues[i + 1] ?? ""));
+                if (nameValues[i + 1] != null || !command.StartsWith("MODIFY"))
+                    param.Add(new SmartLinkCommandParam(nameValues[i], nameValues[i + 1] ?? ""));
             return param;
         }
 

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using Backend.Tests.WebStation;
 using Pelreria.Silverlight.Common;
 using Pelreria.Silverlight.Common.Converters;
+using Pelreria.Silverlight.Common.Localization;
 using Pelreria.Silverlight.Common.SmartLinkService;
 using Pelreria.Silverlight.Holidays;
 using Xunit;
@@ -91,6 +92,9 @@ namespace Backend.Tests.Silverlight
             List<SmartLinkServiceDTO> accounts = Call(cb => Client.BeginGetListOwnerExtended(key, "ACCOUNT", "", new List<string>() { "CredentialEnabled" }, false, cb, null), r => Client.EndGetListOwnerExtended(r));
             SmartLinkServiceDTO account = accounts.OrderBy(t => t.Columns["DESCRIPTION"]).First();
             Assert.Equal("1", account.Columns["CredentialEnabled"]);
+            // MainPage names the "no account" entry with the site's text.
+            Wait<bool>(done => { ApplicationResources.OnGetApplicationResourcesCompleted += (s, e) => done(true); Assert.NotNull(ApplicationResources.CurrentInstance); });
+            Assert.Equal("No account", ApplicationResources.CurrentInstance.Get("NoAccount"));
 
             int id = Int32.Parse(account.Columns["PKDATA"]);
             List<SmartLinkServiceDTO> switched = Call(cb => Client.BeginSwitchAccount(key, id, cb, null), r => Client.EndSwitchAccount(r));
@@ -133,6 +137,7 @@ namespace Backend.Tests.Silverlight
 
             Schedule read = Wait<Schedule>(done => manager.GetSchedule(key, id, (s, args) => done(s)));
             Assert.Equal(new object[] { 4, 480, 1020, true, false }, new object[] { read.Intervals.Count, read.Intervals[0].StartTime, read.Intervals[0].EndTime, read.Intervals[0].Monday, read.Intervals[0].Sunday });
+            Assert.Equal(site, Call(cb => Client.BeginGetSchedule(key, id, cb, null), r => Client.EndGetSchedule(r)).Single().Columns["GATEWAYSITEID"]);
 
             Wait<bool>(done => manager.DeleteSchedule(key, read, args => done(true)));
         }
