@@ -108,9 +108,20 @@ namespace Pelreria.Data.Provider.WCF
 
         #region Schedules, event triggers, access levels, holidays
 
-        public List<SmartLinkServiceDTO> AddSchedule(string EncryptedWebKey, SmartLinkServiceDTO scheduleDTO) { return Rows(connections.AddSchedule(User(EncryptedWebKey), new Schedule(scheduleDTO))); }
-        public void ModifySchedule(string EncryptedWebKey, SmartLinkServiceDTO scheduleDTO) { Check(connections.ModifySchedule(User(EncryptedWebKey), new Schedule(scheduleDTO))); }
-        public void DeleteSchedule(string EncryptedWebKey, string ScheduleID) { Check(connections.DeleteSchedule(User(EncryptedWebKey), ScheduleID)); }
+        public List<SmartLinkServiceDTO> AddSchedule(string EncryptedWebKey, SmartLinkServiceDTO scheduleDTO)
+        {
+            return Rows(connections.AddSchedule(User(EncryptedWebKey), new Schedule(scheduleDTO)));
+        }
+
+        public void ModifySchedule(string EncryptedWebKey, SmartLinkServiceDTO scheduleDTO)
+        {
+            Check(connections.ModifySchedule(User(EncryptedWebKey), new Schedule(scheduleDTO)));
+        }
+
+        public void DeleteSchedule(string EncryptedWebKey, string ScheduleID)
+        {
+            Check(connections.DeleteSchedule(User(EncryptedWebKey), ScheduleID));
+        }
 
         public List<SmartLinkServiceDTO> GetSchedule(string EncryptedWebKey, string scheduleID)
         {
@@ -119,17 +130,50 @@ namespace Pelreria.Data.Provider.WCF
             return new List<SmartLinkServiceDTO>() { ScheduleDTO(schedule) };
         }
 
-        public List<SmartLinkServiceDTO> AddEventTrigger(string EncryptedWebKey, SmartLinkServiceDTO eventTriggerDTO) { return Rows(connections.AddEventTrigger(User(EncryptedWebKey), new EventTrigger(eventTriggerDTO))); }
-        public void ModifyEventTrigger(string EncryptedWebKey, SmartLinkServiceDTO eventTriggerDTO) { Check(connections.ModifyEventTrigger(User(EncryptedWebKey), new EventTrigger(eventTriggerDTO))); }
-        public List<SmartLinkServiceDTO> GetEventTrigger(string EncryptedWebKey, string eventTriggerID) { return Rows(connections.GetEventTrigger(User(EncryptedWebKey), eventTriggerID)); }
-        public void DeleteEventTrigger(string EncryptedWebKey, string EventTriggerID) { Check(connections.DeleteEventTrigger(User(EncryptedWebKey), EventTriggerID)); }
+        public List<SmartLinkServiceDTO> AddEventTrigger(string EncryptedWebKey, SmartLinkServiceDTO eventTriggerDTO)
+        {
+            return Rows(connections.AddEventTrigger(User(EncryptedWebKey), new EventTrigger(eventTriggerDTO)));
+        }
 
-        public List<SmartLinkServiceDTO> AddAccessLevel(string EncryptedWebKey, SmartLinkServiceDTO accessLevelDTO) { return Rows(connections.AddAccessLevel(User(EncryptedWebKey), To<AccessLevel>(accessLevelDTO))); }
-        public void ModifyAccessLevel(string EncryptedWebKey, SmartLinkServiceDTO accessLevelDTO) { Check(connections.ModifyAccessLevel(User(EncryptedWebKey), To<AccessLevel>(accessLevelDTO))); }
-        public List<SmartLinkServiceDTO> GetAccessLevel(string EncryptedWebKey, string accessLevelID) { return Rows(connections.GetAccessLevel(User(EncryptedWebKey), accessLevelID)); }
+        public void ModifyEventTrigger(string EncryptedWebKey, SmartLinkServiceDTO eventTriggerDTO)
+        {
+            Check(connections.ModifyEventTrigger(User(EncryptedWebKey), new EventTrigger(eventTriggerDTO)));
+        }
 
-        public List<SmartLinkServiceDTO> AddHoliday(string EncryptedWebKey, SmartLinkServiceDTO holidayDTO) { return Rows(connections.AddHoliday(User(EncryptedWebKey), holidayDTO)); }
-        public void ModifyHoliday(string EncryptedWebKey, SmartLinkServiceDTO holidayDTO) { Check(connections.ModifyHoliday(User(EncryptedWebKey), holidayDTO)); }
+        public List<SmartLinkServiceDTO> GetEventTrigger(string EncryptedWebKey, string eventTriggerID)
+        {
+            return Rows(connections.GetEventTrigger(User(EncryptedWebKey), eventTriggerID));
+        }
+
+        public void DeleteEventTrigger(string EncryptedWebKey, string EventTriggerID)
+        {
+            Check(connections.DeleteEventTrigger(User(EncryptedWebKey), EventTriggerID));
+        }
+
+        public List<SmartLinkServiceDTO> AddAccessLevel(string EncryptedWebKey, SmartLinkServiceDTO accessLevelDTO)
+        {
+            return Rows(connections.AddAccessLevel(User(EncryptedWebKey), To<AccessLevel>(accessLevelDTO)));
+        }
+
+        public void ModifyAccessLevel(string EncryptedWebKey, SmartLinkServiceDTO accessLevelDTO)
+        {
+            Check(connections.ModifyAccessLevel(User(EncryptedWebKey), To<AccessLevel>(accessLevelDTO)));
+        }
+
+        public List<SmartLinkServiceDTO> GetAccessLevel(string EncryptedWebKey, string accessLevelID)
+        {
+            return Rows(connections.GetAccessLevel(User(EncryptedWebKey), accessLevelID));
+        }
+
+        public List<SmartLinkServiceDTO> AddHoliday(string EncryptedWebKey, SmartLinkServiceDTO holidayDTO)
+        {
+            return Rows(connections.AddHoliday(User(EncryptedWebKey), holidayDTO));
+        }
+
+        public void ModifyHoliday(string EncryptedWebKey, SmartLinkServiceDTO holidayDTO)
+        {
+            Check(connections.ModifyHoliday(User(EncryptedWebKey), holidayDTO));
+        }
 
         /// <summary>
         /// The holiday with the keys 022 writes and reads back.
@@ -139,17 +183,39 @@ namespace Pelreria.Data.Provider.WCF
             return Rows(connections.GetHolidayByID(User(EncryptedWebKey), holidayID), "PrimaryName", "SecondaryName", "HolidayDate", "HolidayRange", "HolidayRecurring");
         }
 
-        public void DeleteHoliday(string EncryptedWebKey, int holidayID) { Check(connections.DeleteHoliday(User(EncryptedWebKey), holidayID)); }
+        public void DeleteHoliday(string EncryptedWebKey, int holidayID)
+        {
+            Check(connections.DeleteHoliday(User(EncryptedWebKey), holidayID));
+        }
 
         #endregion
 
         #region Cards
 
-        public List<SmartLinkServiceDTO> AddCard(string EncryptedWebKey, SmartLinkServiceDTO cardDTO) { return Rows(connections.AddCard(User(EncryptedWebKey), To<UserCard>(cardDTO))); }
-        public List<SmartLinkServiceDTO> AddModifyCard(string EncryptedWebKey, SmartLinkServiceDTO cardDTO) { return Rows(connections.AddModifyCard(User(EncryptedWebKey), To<UserCard>(cardDTO))); }
-        public List<SmartLinkServiceDTO> DeleteCardByNumber(string EncryptedWebKey, SmartLinkServiceDTO cardDTO) { return Rows(connections.DeleteCardByNumber(User(EncryptedWebKey), To<UserCard>(cardDTO))); }
-        public List<SmartLinkServiceDTO> GetLastAddedCard(string EncryptedWebKey) { return Rows(connections.GetLastAddedCard(User(EncryptedWebKey))); }
-        public List<SmartLinkServiceDTO> GetCardInfoCSV(string EncryptedWebKey, string[] ids) { return Rows(connections.GetCardInfoCSV(User(EncryptedWebKey), ids)); }
+        public List<SmartLinkServiceDTO> AddCard(string EncryptedWebKey, SmartLinkServiceDTO cardDTO)
+        {
+            return Rows(connections.AddCard(User(EncryptedWebKey), To<UserCard>(cardDTO)));
+        }
+
+        public List<SmartLinkServiceDTO> AddModifyCard(string EncryptedWebKey, SmartLinkServiceDTO cardDTO)
+        {
+            return Rows(connections.AddModifyCard(User(EncryptedWebKey), To<UserCard>(cardDTO)));
+        }
+
+        public List<SmartLinkServiceDTO> DeleteCardByNumber(string EncryptedWebKey, SmartLinkServiceDTO cardDTO)
+        {
+            return Rows(connections.DeleteCardByNumber(User(EncryptedWebKey), To<UserCard>(cardDTO)));
+        }
+
+        public List<SmartLinkServiceDTO> GetLastAddedCard(string EncryptedWebKey)
+        {
+            return Rows(connections.GetLastAddedCard(User(EncryptedWebKey)));
+        }
+
+        public List<SmartLinkServiceDTO> GetCardInfoCSV(string EncryptedWebKey, string[] ids)
+        {
+            return Rows(connections.GetCardInfoCSV(User(EncryptedWebKey), ids));
+        }
 
         /// <summary>
         /// The signature captured on the card form.
@@ -168,39 +234,124 @@ namespace Pelreria.Data.Provider.WCF
 
         #region Doors, relays, inputs, outputs, controllers, sites
 
-        public List<SmartLinkServiceDTO> GetDoor(string EncryptedWebKey, string doorID) { return Rows(connections.GetDoor(User(EncryptedWebKey), doorID)); }
-        public List<SmartLinkServiceDTO> GetDoorById(string EncryptedWebKey, string doorID) { return Rows(connections.GetDoorById(User(EncryptedWebKey), doorID)); }
-        public List<SmartLinkServiceDTO> GetDoorList(string EncryptedWebKey, string ownerID) { return Rows(connections.GetListOwner(User(EncryptedWebKey), "DOOR", ownerID)); }
-        public void ModifyDoor(string EncryptedWebKey, SmartLinkServiceDTO doorDTO) { Check(connections.ModifyDoor(User(EncryptedWebKey), To<Door>(doorDTO))); }
-        public void DeleteDoor(string EncryptedWebKey, int doorID) { Check(connections.DeleteDoor(User(EncryptedWebKey), doorID)); }
+        public List<SmartLinkServiceDTO> GetDoor(string EncryptedWebKey, string doorID)
+        {
+            return Rows(connections.GetDoor(User(EncryptedWebKey), doorID));
+        }
 
-        public List<SmartLinkServiceDTO> GetRelay(string EncryptedWebKey, string relayID) { return Rows(connections.GetRelay(User(EncryptedWebKey), relayID)); }
-        public void ModifyRelay(string EncryptedWebKey, SmartLinkServiceDTO relayDTO) { Check(connections.ModifyRelay(User(EncryptedWebKey), To<Relay>(relayDTO))); }
-        public void DeleteRelay(string EncryptedWebKey, int relayID) { Check(connections.DeleteRelay(User(EncryptedWebKey), relayID)); }
+        public List<SmartLinkServiceDTO> GetDoorById(string EncryptedWebKey, string doorID)
+        {
+            return Rows(connections.GetDoorById(User(EncryptedWebKey), doorID));
+        }
 
-        public List<SmartLinkServiceDTO> GetInput(string EncryptedWebKey, string inputID) { return Rows(connections.GetInput(User(EncryptedWebKey), inputID)); }
-        public void ModifyInput(string EncryptedWebKey, SmartLinkServiceDTO inputDTO) { Check(connections.ModifyInput(User(EncryptedWebKey), To<Input>(inputDTO))); }
-        public void DeleteInput(string EncryptedWebKey, int inputID) { Check(connections.DeleteInput(User(EncryptedWebKey), inputID)); }
+        public List<SmartLinkServiceDTO> GetDoorList(string EncryptedWebKey, string ownerID)
+        {
+            return Rows(connections.GetListOwner(User(EncryptedWebKey), "DOOR", ownerID));
+        }
 
-        public List<SmartLinkServiceDTO> GetOutput(string EncryptedWebKey, string outputID) { return Rows(connections.GetOutput(User(EncryptedWebKey), outputID)); }
-        public void ModifyOutput(string EncryptedWebKey, SmartLinkServiceDTO outputDTO) { Check(connections.ModifyOutput(User(EncryptedWebKey), To<Output>(outputDTO))); }
-        public void DeleteOutput(string EncryptedWebKey, int outputID) { Check(connections.DeleteOutput(User(EncryptedWebKey), outputID)); }
+        public void ModifyDoor(string EncryptedWebKey, SmartLinkServiceDTO doorDTO)
+        {
+            Check(connections.ModifyDoor(User(EncryptedWebKey), To<Door>(doorDTO)));
+        }
 
-        public List<SmartLinkServiceDTO> GetController(string EncryptedWebKey, string controllerID) { return Rows(connections.GetController(User(EncryptedWebKey), controllerID)); }
-        public void ModifyController(string EncryptedWebKey, SmartLinkServiceDTO controllerDTO) { Check(connections.ModifyController(User(EncryptedWebKey), To<Controller>(controllerDTO))); }
-        public List<SmartLinkServiceDTO> AddControllerToSite(string EncryptedWebKey, int siteID, SmartLinkServiceDTO controllerDTO) { return Rows(connections.AddControllerToSite(User(EncryptedWebKey), siteID, To<Controller>(controllerDTO))); }
-        public List<SmartLinkServiceDTO> GetReaderDriver(string EncryptedWebKey, int controllerTypeID) { return Rows(connections.GetReaderDriver(User(EncryptedWebKey), controllerTypeID)); }
+        public void DeleteDoor(string EncryptedWebKey, int doorID)
+        {
+            Check(connections.DeleteDoor(User(EncryptedWebKey), doorID));
+        }
 
-        public List<SmartLinkServiceDTO> AddSite(string EncryptedWebKey, SmartLinkServiceDTO siteDTO) { return Rows(connections.AddSite(User(EncryptedWebKey), new Site(siteDTO))); }
-        public List<SmartLinkServiceDTO> ModifySite(string EncryptedWebKey, SmartLinkServiceDTO siteDTO) { return Rows(connections.ModifySite(User(EncryptedWebKey), new Site(siteDTO))); }
-        public List<SmartLinkServiceDTO> GetSite(string EncryptedWebKey, string siteID) { return Rows(connections.GetSite(User(EncryptedWebKey), siteID)); }
+        public List<SmartLinkServiceDTO> GetRelay(string EncryptedWebKey, string relayID)
+        {
+            return Rows(connections.GetRelay(User(EncryptedWebKey), relayID));
+        }
+
+        public void ModifyRelay(string EncryptedWebKey, SmartLinkServiceDTO relayDTO)
+        {
+            Check(connections.ModifyRelay(User(EncryptedWebKey), To<Relay>(relayDTO)));
+        }
+
+        public void DeleteRelay(string EncryptedWebKey, int relayID)
+        {
+            Check(connections.DeleteRelay(User(EncryptedWebKey), relayID));
+        }
+
+        public List<SmartLinkServiceDTO> GetInput(string EncryptedWebKey, string inputID)
+        {
+            return Rows(connections.GetInput(User(EncryptedWebKey), inputID));
+        }
+
+        public void ModifyInput(string EncryptedWebKey, SmartLinkServiceDTO inputDTO)
+        {
+            Check(connections.ModifyInput(User(EncryptedWebKey), To<Input>(inputDTO)));
+        }
+
+        public void DeleteInput(string EncryptedWebKey, int inputID)
+        {
+            Check(connections.DeleteInput(User(EncryptedWebKey), inputID));
+        }
+
+        public List<SmartLinkServiceDTO> GetOutput(string EncryptedWebKey, string outputID)
+        {
+            return Rows(connections.GetOutput(User(EncryptedWebKey), outputID));
+        }
+
+        public void ModifyOutput(string EncryptedWebKey, SmartLinkServiceDTO outputDTO)
+        {
+            Check(connections.ModifyOutput(User(EncryptedWebKey), To<Output>(outputDTO)));
+        }
+
+        public void DeleteOutput(string EncryptedWebKey, int outputID)
+        {
+            Check(connections.DeleteOutput(User(EncryptedWebKey), outputID));
+        }
+
+        public List<SmartLinkServiceDTO> GetController(string EncryptedWebKey, string controllerID)
+        {
+            return Rows(connections.GetController(User(EncryptedWebKey), controllerID));
+        }
+
+        public void ModifyController(string EncryptedWebKey, SmartLinkServiceDTO controllerDTO)
+        {
+            Check(connections.ModifyController(User(EncryptedWebKey), To<Controller>(controllerDTO)));
+        }
+
+        public List<SmartLinkServiceDTO> AddControllerToSite(string EncryptedWebKey, int siteID, SmartLinkServiceDTO controllerDTO)
+        {
+            return Rows(connections.AddControllerToSite(User(EncryptedWebKey), siteID, To<Controller>(controllerDTO)));
+        }
+
+        public List<SmartLinkServiceDTO> GetReaderDriver(string EncryptedWebKey, int controllerTypeID)
+        {
+            return Rows(connections.GetReaderDriver(User(EncryptedWebKey), controllerTypeID));
+        }
+
+        public List<SmartLinkServiceDTO> AddSite(string EncryptedWebKey, SmartLinkServiceDTO siteDTO)
+        {
+            return Rows(connections.AddSite(User(EncryptedWebKey), new Site(siteDTO)));
+        }
+
+        public List<SmartLinkServiceDTO> ModifySite(string EncryptedWebKey, SmartLinkServiceDTO siteDTO)
+        {
+            return Rows(connections.ModifySite(User(EncryptedWebKey), new Site(siteDTO)));
+        }
+
+        public List<SmartLinkServiceDTO> GetSite(string EncryptedWebKey, string siteID)
+        {
+            return Rows(connections.GetSite(User(EncryptedWebKey), siteID));
+        }
 
         #endregion
 
         #region Lists, accounts, events
 
-        public List<SmartLinkServiceDTO> GetList(string EncryptedWebKey, string COMPONENTID) { return Rows(connections.GetList(User(EncryptedWebKey), COMPONENTID)); }
-        public List<SmartLinkServiceDTO> GetListOwner(string EncryptedWebKey, string component, string ownerID) { return Rows(connections.GetListOwner(User(EncryptedWebKey), component, ownerID)); }
+        public List<SmartLinkServiceDTO> GetList(string EncryptedWebKey, string COMPONENTID)
+        {
+            return Rows(connections.GetList(User(EncryptedWebKey), COMPONENTID));
+        }
+
+        public List<SmartLinkServiceDTO> GetListOwner(string EncryptedWebKey, string component, string ownerID)
+        {
+            return Rows(connections.GetListOwner(User(EncryptedWebKey), component, ownerID));
+        }
 
         /// <summary>
         /// The list with each extended field under its name, as the front ends read it; the library
@@ -218,23 +369,42 @@ namespace Pelreria.Data.Provider.WCF
             return rows;
         }
 
-        public List<SmartLinkServiceDTO> SwitchAccount(string EncryptedWebKey, int accountID) { return Rows(connections.SwitchAccount(User(EncryptedWebKey), accountID)); }
-        public List<SmartLinkServiceDTO> GetTimeZone(string EncryptedWebKey) { return Rows(connections.GetTimeZone(User(EncryptedWebKey))); }
+        public List<SmartLinkServiceDTO> SwitchAccount(string EncryptedWebKey, int accountID)
+        {
+            return Rows(connections.SwitchAccount(User(EncryptedWebKey), accountID));
+        }
+
+        public List<SmartLinkServiceDTO> GetTimeZone(string EncryptedWebKey)
+        {
+            return Rows(connections.GetTimeZone(User(EncryptedWebKey)));
+        }
 
         /// <summary>
         /// The events SmartLink holds for the operator; Cumulative is not passed on, as the
         /// library's event read has no such choice.
         /// </summary>
-        public List<SmartLinkServiceDTO> GetEvents(string EncryptedWebKey, bool Cumulative) { return Rows(connections.GetEvents(User(EncryptedWebKey))); }
+        public List<SmartLinkServiceDTO> GetEvents(string EncryptedWebKey, bool Cumulative)
+        {
+            return Rows(connections.GetEvents(User(EncryptedWebKey)));
+        }
 
         /// <summary>
         /// Reads the pending events and drops them.
         /// </summary>
-        public void RemoveAllEvents(string EncryptedWebKey) { Check(connections.GetEvents(User(EncryptedWebKey))); }
+        public void RemoveAllEvents(string EncryptedWebKey)
+        {
+            Check(connections.GetEvents(User(EncryptedWebKey)));
+        }
 
-        public void SelectMessageFilter(string EncryptedWebKey, string messageFilter) { Check(connections.SelectMessageFilter(User(EncryptedWebKey), messageFilter)); }
+        public void SelectMessageFilter(string EncryptedWebKey, string messageFilter)
+        {
+            Check(connections.SelectMessageFilter(User(EncryptedWebKey), messageFilter));
+        }
 
-        public bool TestService() { return true; }
+        public bool TestService()
+        {
+            return true;
+        }
 
         #endregion
 

@@ -368,65 +368,225 @@ namespace Pelreria.Data.Provider
             return GetDoor(user, doorID);
         }
 
-        public ReturnSendData LockDoor(UserLoginInfo user, Door door) { return Run(() => DataService.LockDoor(user.WebKey, Id(door.PKDATA))); }
-        public ReturnSendData UnlockDoor(UserLoginInfo user, Door door) { return Run(() => DataService.UnlockDoor(user.WebKey, Id(door.PKDATA))); }
-        public ReturnSendData UnlockTemporaryDoor(UserLoginInfo user, Door door) { return Run(() => DataService.UnlockTemporaryDoor(user.WebKey, Id(door.PKDATA), door.Delay)); }
-        public ReturnSendData EnableDoor(UserLoginInfo user, Door door) { return Run(() => DataService.EnableDoor(user.WebKey, Id(door.PKDATA), false)); }
-        public ReturnSendData DisableDoor(UserLoginInfo user, Door door) { return Run(() => DataService.DisableDoor(user.WebKey, Id(door.PKDATA), false)); }
-        public ReturnSendData ReturnToScheduleDoor(UserLoginInfo user, Door door) { return Run(() => DataService.DoorReturnToSchedule(user.WebKey, Id(door.PKDATA))); }
-        public ReturnSendData OneTimeAccessDoor(UserLoginInfo userLoginInfo, Door door) { return Run(() => DataService.DoorOneTimeAccess(userLoginInfo.WebKey, Id(door.PKDATA))); }
+        public ReturnSendData LockDoor(UserLoginInfo user, Door door)
+        {
+            return Run(() => DataService.LockDoor(user.WebKey, Id(door.PKDATA)));
+        }
+
+        public ReturnSendData UnlockDoor(UserLoginInfo user, Door door)
+        {
+            return Run(() => DataService.UnlockDoor(user.WebKey, Id(door.PKDATA)));
+        }
+
+        public ReturnSendData UnlockTemporaryDoor(UserLoginInfo user, Door door)
+        {
+            return Run(() => DataService.UnlockTemporaryDoor(user.WebKey, Id(door.PKDATA), door.Delay));
+        }
+
+        public ReturnSendData EnableDoor(UserLoginInfo user, Door door)
+        {
+            return Run(() => DataService.EnableDoor(user.WebKey, Id(door.PKDATA), false));
+        }
+
+        public ReturnSendData DisableDoor(UserLoginInfo user, Door door)
+        {
+            return Run(() => DataService.DisableDoor(user.WebKey, Id(door.PKDATA), false));
+        }
+
+        public ReturnSendData ReturnToScheduleDoor(UserLoginInfo user, Door door)
+        {
+            return Run(() => DataService.DoorReturnToSchedule(user.WebKey, Id(door.PKDATA)));
+        }
+
+        public ReturnSendData OneTimeAccessDoor(UserLoginInfo userLoginInfo, Door door)
+        {
+            return Run(() => DataService.DoorOneTimeAccess(userLoginInfo.WebKey, Id(door.PKDATA)));
+        }
 
         public ReturnSendData ModifyDoor(UserLoginInfo user, Door door)
         {
             return Run(() => Send(user, "MODIFYDOOR", "DOORID", door.PKDATA, "PRIMARYNAME", door.PrimaryName, "SECONDARYNAME", door.SecondaryName));
         }
 
-        public ReturnSendData DeleteDoor(UserLoginInfo user, int doorID) { return Run(() => DataService.DeleteDoor(user.WebKey, doorID)); }
+        public ReturnSendData DeleteDoor(UserLoginInfo user, int doorID)
+        {
+            return Run(() => DataService.DeleteDoor(user.WebKey, doorID));
+        }
 
-        public ReturnSendData LockElevatorDoor(UserLoginInfo user, Elevator elevator) { return Run(() => DataService.LockElevatorDoor(user.WebKey, Id(elevator.PKDATA))); }
-        public ReturnSendData UnlockElevatorDoor(UserLoginInfo user, Elevator elevator) { return Run(() => DataService.UnlockElevatorDoor(user.WebKey, Id(elevator.PKDATA), elevator.FloorGroupID)); }
-        public ReturnSendData UnlockTempoElevatorDoor(UserLoginInfo user, Elevator elevator) { return Run(() => DataService.UnlockTemporaryElevatorDoor(user.WebKey, Id(elevator.PKDATA), elevator.FloorGroupID, elevator.Delay)); }
-        public ReturnSendData OneTimeAccessElevator(UserLoginInfo userLoginInfo, Elevator elevator) { return Run(() => DataService.DoorElevatorOneTimeAccess(userLoginInfo.WebKey, Id(elevator.PKDATA), elevator.FloorGroupID)); }
-        public ReturnSendData ReturnScheduleElevatorDoor(UserLoginInfo user, Elevator elevator) { return Run(() => DataService.ElevatorReturnToSchedule(user.WebKey, Id(elevator.PKDATA))); }
-        public ReturnSendData EnableElevatorDoor(UserLoginInfo user, Elevator elevator) { return Run(() => DataService.EnableDoor(user.WebKey, Id(elevator.PKDATA), false)); }
-        public ReturnSendData DisableElevatorDoor(UserLoginInfo user, Elevator elevator) { return Run(() => DataService.DisableDoor(user.WebKey, Id(elevator.PKDATA), false)); }
-        public ReturnSendData EnableFloors(UserLoginInfo user, Elevator elevator) { return Run(() => DataService.UnlockElevatorFloorWise(user.WebKey, Id(elevator.PKDATA), elevator.FloorList)); }
-        public ReturnSendData DisableFloors(UserLoginInfo user, Elevator elevator) { return Run(() => DataService.DisableElevatorFloorWise(user.WebKey, Id(elevator.PKDATA), elevator.FloorList)); }
+        public ReturnSendData LockElevatorDoor(UserLoginInfo user, Elevator elevator)
+        {
+            return Run(() => DataService.LockElevatorDoor(user.WebKey, Id(elevator.PKDATA)));
+        }
 
-        public ReturnSendData GetRelay(UserLoginInfo user, String relayID) { return Run(() => Send(user, "GETRELAY", "RELAYID", relayID)); }
-        public ReturnSendData GetRelayStatus(UserLoginInfo user, Relay relay) { return Run(() => Rows(DataService.GetRelayStatus(user.WebKey, Id(relay.PKDATA)))); }
-        public ReturnSendData DeactivateRelay(UserLoginInfo user, Relay relay) { return Run(() => DataService.DeactivateRelay(user.WebKey, Id(relay.PKDATA))); }
-        public ReturnSendData ActivateRelay(UserLoginInfo user, Relay relay) { return Run(() => Send(user, "ACTIVATERELAY", "RELAYID", relay.PKDATA)); }
-        public ReturnSendData ActivateTempoRelay(UserLoginInfo user, Relay relay) { return Run(() => Send(user, "ACTIVATETEMPORELAY", "RELAYID", relay.PKDATA, "RELAYDELAY", relay.Delay.ToString())); }
-        public ReturnSendData ReturnToSheduleRelay(UserLoginInfo user, Relay relay) { return Run(() => DataService.RelayReturnToSchedule(user.WebKey, Id(relay.PKDATA))); }
-        public ReturnSendData ModifyRelay(UserLoginInfo user, Relay relay) { return Run(() => Send(user, "MODIFYRELAY", "RELAYID", relay.PKDATA, "PRIMARYNAME", relay.PrimaryName, "SECONDARYNAME", relay.SecondaryName)); }
-        public ReturnSendData DeleteRelay(UserLoginInfo user, int relayID) { return Run(() => Send(user, "DELETERELAY", "RELAYID", relayID.ToString())); }
+        public ReturnSendData UnlockElevatorDoor(UserLoginInfo user, Elevator elevator)
+        {
+            return Run(() => DataService.UnlockElevatorDoor(user.WebKey, Id(elevator.PKDATA), elevator.FloorGroupID));
+        }
 
-        public ReturnSendData GetInput(UserLoginInfo user, String inputID) { return Run(() => Rows(DataService.GetInput(user.WebKey, Id(inputID)))); }
-        public ReturnSendData GetInputStatus(UserLoginInfo user, Input input) { return Run(() => Rows(DataService.GetInputStatus(user.WebKey, Id(input.PKDATA)))); }
-        public ReturnSendData ShuntInput(UserLoginInfo user, Input input) { return Run(() => DataService.ShuntInput(user.WebKey, Id(input.PKDATA))); }
-        public ReturnSendData UnShuntInput(UserLoginInfo user, Input input) { return Run(() => DataService.UnshuntInput(user.WebKey, Id(input.PKDATA))); }
-        public ReturnSendData SuperviseInput(UserLoginInfo user, Input input) { return Run(() => DataService.SuperviseInput(user.WebKey, Id(input.PKDATA))); }
-        public ReturnSendData ShuntInputTempo(UserLoginInfo user, Input input) { return Run(() => DataService.ShuntInputTemporary(user.WebKey, Id(input.PKDATA), input.Delay)); }
-        public ReturnSendData ModifyInput(UserLoginInfo user, Input input) { return Run(() => Send(user, "MODIFYINPUT", "INPUTID", input.PKDATA, "PRIMARYNAME", input.PrimaryName, "SECONDARYNAME", input.SecondaryName)); }
-        public ReturnSendData DeleteInput(UserLoginInfo user, int inputID) { return Run(() => DataService.DeleteInput(user.WebKey, inputID)); }
+        public ReturnSendData UnlockTempoElevatorDoor(UserLoginInfo user, Elevator elevator)
+        {
+            return Run(() => DataService.UnlockTemporaryElevatorDoor(user.WebKey, Id(elevator.PKDATA), elevator.FloorGroupID, elevator.Delay));
+        }
 
-        public ReturnSendData GetOutput(UserLoginInfo user, String outputID) { return Run(() => Send(user, "GETOUTPUT", "OUTPUTID", outputID)); }
-        public ReturnSendData ModifyOutput(UserLoginInfo user, Output output) { return Run(() => Send(user, "MODIFYOUTPUT", "OUTPUTID", output.PKDATA, "PRIMARYNAME", output.PrimaryName, "SECONDARYNAME", output.SecondaryName)); }
-        public ReturnSendData DeleteOutput(UserLoginInfo user, int outputID) { return Run(() => Send(user, "DELETEOUTPUT", "OUTPUTID", outputID.ToString())); }
+        public ReturnSendData OneTimeAccessElevator(UserLoginInfo userLoginInfo, Elevator elevator)
+        {
+            return Run(() => DataService.DoorElevatorOneTimeAccess(userLoginInfo.WebKey, Id(elevator.PKDATA), elevator.FloorGroupID));
+        }
 
-        public ReturnSendData GetController(UserLoginInfo user, String controllerID) { return Run(() => Send(user, "GETCONTROLLER", "CONTROLLERID", controllerID)); }
-        public ReturnSendData ModifyController(UserLoginInfo user, Controller controller) { return Run(() => Send(user, "MODIFYCONTROLLER", "CONTROLLERID", controller.PKDATA, "PRIMARYNAME", controller.PrimaryName, "SECONDARYNAME", controller.SecondaryName)); }
-        public ReturnSendData AddControllerToSite(UserLoginInfo User, Int32 siteID, Controller controller) { return Run(() => Send(User, "ADDCONTROLLER", "SITEID", siteID.ToString(), "PRIMARYNAME", controller.PrimaryName, "SECONDARYNAME", controller.SecondaryName)); }
-        public ReturnSendData GetReaderDriver(UserLoginInfo User, Int32 controllerTypeID) { return Run(() => Send(User, "GETREADERDRIVER", "CONTROLLERTYPEID", controllerTypeID.ToString())); }
+        public ReturnSendData ReturnScheduleElevatorDoor(UserLoginInfo user, Elevator elevator)
+        {
+            return Run(() => DataService.ElevatorReturnToSchedule(user.WebKey, Id(elevator.PKDATA)));
+        }
+
+        public ReturnSendData EnableElevatorDoor(UserLoginInfo user, Elevator elevator)
+        {
+            return Run(() => DataService.EnableDoor(user.WebKey, Id(elevator.PKDATA), false));
+        }
+
+        public ReturnSendData DisableElevatorDoor(UserLoginInfo user, Elevator elevator)
+        {
+            return Run(() => DataService.DisableDoor(user.WebKey, Id(elevator.PKDATA), false));
+        }
+
+        public ReturnSendData EnableFloors(UserLoginInfo user, Elevator elevator)
+        {
+            return Run(() => DataService.UnlockElevatorFloorWise(user.WebKey, Id(elevator.PKDATA), elevator.FloorList));
+        }
+
+        public ReturnSendData DisableFloors(UserLoginInfo user, Elevator elevator)
+        {
+            return Run(() => DataService.DisableElevatorFloorWise(user.WebKey, Id(elevator.PKDATA), elevator.FloorList));
+        }
+
+        public ReturnSendData GetRelay(UserLoginInfo user, String relayID)
+        {
+            return Run(() => Send(user, "GETRELAY", "RELAYID", relayID));
+        }
+
+        public ReturnSendData GetRelayStatus(UserLoginInfo user, Relay relay)
+        {
+            return Run(() => Rows(DataService.GetRelayStatus(user.WebKey, Id(relay.PKDATA))));
+        }
+
+        public ReturnSendData DeactivateRelay(UserLoginInfo user, Relay relay)
+        {
+            return Run(() => DataService.DeactivateRelay(user.WebKey, Id(relay.PKDATA)));
+        }
+
+        public ReturnSendData ActivateRelay(UserLoginInfo user, Relay relay)
+        {
+            return Run(() => Send(user, "ACTIVATERELAY", "RELAYID", relay.PKDATA));
+        }
+
+        public ReturnSendData ActivateTempoRelay(UserLoginInfo user, Relay relay)
+        {
+            return Run(() => Send(user, "ACTIVATETEMPORELAY", "RELAYID", relay.PKDATA, "RELAYDELAY", relay.Delay.ToString()));
+        }
+
+        public ReturnSendData ReturnToSheduleRelay(UserLoginInfo user, Relay relay)
+        {
+            return Run(() => DataService.RelayReturnToSchedule(user.WebKey, Id(relay.PKDATA)));
+        }
+
+        public ReturnSendData ModifyRelay(UserLoginInfo user, Relay relay)
+        {
+            return Run(() => Send(user, "MODIFYRELAY", "RELAYID", relay.PKDATA, "PRIMARYNAME", relay.PrimaryName, "SECONDARYNAME", relay.SecondaryName));
+        }
+
+        public ReturnSendData DeleteRelay(UserLoginInfo user, int relayID)
+        {
+            return Run(() => Send(user, "DELETERELAY", "RELAYID", relayID.ToString()));
+        }
+
+        public ReturnSendData GetInput(UserLoginInfo user, String inputID)
+        {
+            return Run(() => Rows(DataService.GetInput(user.WebKey, Id(inputID))));
+        }
+
+        public ReturnSendData GetInputStatus(UserLoginInfo user, Input input)
+        {
+            return Run(() => Rows(DataService.GetInputStatus(user.WebKey, Id(input.PKDATA))));
+        }
+
+        public ReturnSendData ShuntInput(UserLoginInfo user, Input input)
+        {
+            return Run(() => DataService.ShuntInput(user.WebKey, Id(input.PKDATA)));
+        }
+
+        public ReturnSendData UnShuntInput(UserLoginInfo user, Input input)
+        {
+            return Run(() => DataService.UnshuntInput(user.WebKey, Id(input.PKDATA)));
+        }
+
+        public ReturnSendData SuperviseInput(UserLoginInfo user, Input input)
+        {
+            return Run(() => DataService.SuperviseInput(user.WebKey, Id(input.PKDATA)));
+        }
+
+        public ReturnSendData ShuntInputTempo(UserLoginInfo user, Input input)
+        {
+            return Run(() => DataService.ShuntInputTemporary(user.WebKey, Id(input.PKDATA), input.Delay));
+        }
+
+        public ReturnSendData ModifyInput(UserLoginInfo user, Input input)
+        {
+            return Run(() => Send(user, "MODIFYINPUT", "INPUTID", input.PKDATA, "PRIMARYNAME", input.PrimaryName, "SECONDARYNAME", input.SecondaryName));
+        }
+
+        public ReturnSendData DeleteInput(UserLoginInfo user, int inputID)
+        {
+            return Run(() => DataService.DeleteInput(user.WebKey, inputID));
+        }
+
+        public ReturnSendData GetOutput(UserLoginInfo user, String outputID)
+        {
+            return Run(() => Send(user, "GETOUTPUT", "OUTPUTID", outputID));
+        }
+
+        public ReturnSendData ModifyOutput(UserLoginInfo user, Output output)
+        {
+            return Run(() => Send(user, "MODIFYOUTPUT", "OUTPUTID", output.PKDATA, "PRIMARYNAME", output.PrimaryName, "SECONDARYNAME", output.SecondaryName));
+        }
+
+        public ReturnSendData DeleteOutput(UserLoginInfo user, int outputID)
+        {
+            return Run(() => Send(user, "DELETEOUTPUT", "OUTPUTID", outputID.ToString()));
+        }
+
+        public ReturnSendData GetController(UserLoginInfo user, String controllerID)
+        {
+            return Run(() => Send(user, "GETCONTROLLER", "CONTROLLERID", controllerID));
+        }
+
+        public ReturnSendData ModifyController(UserLoginInfo user, Controller controller)
+        {
+            return Run(() => Send(user, "MODIFYCONTROLLER", "CONTROLLERID", controller.PKDATA, "PRIMARYNAME", controller.PrimaryName, "SECONDARYNAME", controller.SecondaryName));
+        }
+
+        public ReturnSendData AddControllerToSite(UserLoginInfo User, Int32 siteID, Controller controller)
+        {
+            return Run(() => Send(User, "ADDCONTROLLER", "SITEID", siteID.ToString(), "PRIMARYNAME", controller.PrimaryName, "SECONDARYNAME", controller.SecondaryName));
+        }
+
+        public ReturnSendData GetReaderDriver(UserLoginInfo User, Int32 controllerTypeID)
+        {
+            return Run(() => Send(User, "GETREADERDRIVER", "CONTROLLERTYPEID", controllerTypeID.ToString()));
+        }
 
         public ReturnSendData GetSite(UserLoginInfo user, String siteID)
         {
             return Run<Site>(() => Send(user, "GETSITE", "SITEID", siteID));
         }
 
-        public ReturnSendData AddSite(UserLoginInfo User, Site site) { return Run(() => Send(User, "ADDSITE", SiteValues(site))); }
-        public ReturnSendData ModifySite(UserLoginInfo User, Site site) { return Run(() => Send(User, "MODIFYSITE", new[] { "SITEID", site.PKDATA }.Concat(SiteValues(site)).ToArray())); }
+        public ReturnSendData AddSite(UserLoginInfo User, Site site)
+        {
+            return Run(() => Send(User, "ADDSITE", SiteValues(site)));
+        }
+
+        public ReturnSendData ModifySite(UserLoginInfo User, Site site)
+        {
+            return Run(() => Send(User, "MODIFYSITE", new[] { "SITEID", site.PKDATA }.Concat(SiteValues(site)).ToArray()));
+        }
 
         private static string[] SiteValues(Site site)
         {
@@ -463,9 +623,20 @@ namespace Pelreria.Data.Provider
             return Run(() => Send(User, "GETLISTOWNERBY", values.ToArray()));
         }
 
-        public ReturnSendData GetListGraphicURL(UserLoginInfo User) { return Run(() => Send(User, "GETLISTGRAPHICURL")); }
-        public ReturnSendData GetDescription(UserLoginInfo user, String pkdata) { return Run(() => Send(user, "GETDESCRIPTION", "PKDATA", pkdata)); }
-        public ReturnSendData GetAccessLevelDescription(UserLoginInfo user, String pkdata) { return Run(() => Send(user, "GETACCESSLEVELDESCRIPTION", "ACCESSLEVELID", pkdata)); }
+        public ReturnSendData GetListGraphicURL(UserLoginInfo User)
+        {
+            return Run(() => Send(User, "GETLISTGRAPHICURL"));
+        }
+
+        public ReturnSendData GetDescription(UserLoginInfo user, String pkdata)
+        {
+            return Run(() => Send(user, "GETDESCRIPTION", "PKDATA", pkdata));
+        }
+
+        public ReturnSendData GetAccessLevelDescription(UserLoginInfo user, String pkdata)
+        {
+            return Run(() => Send(user, "GETACCESSLEVELDESCRIPTION", "ACCESSLEVELID", pkdata));
+        }
 
         #endregion
 
@@ -497,9 +668,20 @@ namespace Pelreria.Data.Provider
             return Util.CastBoolToSmartLinkBool(value);
         }
 
-        public ReturnSendData AddSchedule(UserLoginInfo User, Schedule schedule) { return Run(() => Send(User, "ADDSCHEDULE", ScheduleValues(schedule))); }
-        public ReturnSendData ModifySchedule(UserLoginInfo User, Schedule schedule) { return Run(() => Send(User, "MODIFYSCHEDULE", new[] { "ScheduleID", schedule.ScheduleID }.Concat(ScheduleValues(schedule)).ToArray())); }
-        public ReturnSendData DeleteSchedule(UserLoginInfo User, String ScheduleID) { return Run(() => Send(User, "DELETESCHEDULE", "ScheduleID", ScheduleID)); }
+        public ReturnSendData AddSchedule(UserLoginInfo User, Schedule schedule)
+        {
+            return Run(() => Send(User, "ADDSCHEDULE", ScheduleValues(schedule)));
+        }
+
+        public ReturnSendData ModifySchedule(UserLoginInfo User, Schedule schedule)
+        {
+            return Run(() => Send(User, "MODIFYSCHEDULE", new[] { "ScheduleID", schedule.ScheduleID }.Concat(ScheduleValues(schedule)).ToArray()));
+        }
+
+        public ReturnSendData DeleteSchedule(UserLoginInfo User, String ScheduleID)
+        {
+            return Run(() => Send(User, "DELETESCHEDULE", "ScheduleID", ScheduleID));
+        }
 
         public Schedule GetSchedule(UserLoginInfo User, String ScheduleID)
         {
@@ -510,19 +692,45 @@ namespace Pelreria.Data.Provider
             return schedule;
         }
 
-        public ReturnSendData AddEventTrigger(UserLoginInfo User, EventTrigger eventTrigger) { return Run(() => Send(User, "ADDEVENTTRIGGER", TriggerValues(eventTrigger))); }
-        public ReturnSendData ModifyEventTrigger(UserLoginInfo User, EventTrigger eventTrigger) { return Run(() => Send(User, "MODIFYEVENTTRIGGER", new[] { "TriggerID", eventTrigger.ID }.Concat(TriggerValues(eventTrigger)).ToArray())); }
-        public ReturnSendData GetEventTrigger(UserLoginInfo User, String eventTriggerID) { return Run(() => Send(User, "GETEVENTTRIGGER", "TriggerID", eventTriggerID)); }
-        public ReturnSendData DeleteEventTrigger(UserLoginInfo User, String eventTriggerID) { return Run(() => Send(User, "DELETEEVENTTRIGGER", "TriggerID", eventTriggerID)); }
+        public ReturnSendData AddEventTrigger(UserLoginInfo User, EventTrigger eventTrigger)
+        {
+            return Run(() => Send(User, "ADDEVENTTRIGGER", TriggerValues(eventTrigger)));
+        }
+
+        public ReturnSendData ModifyEventTrigger(UserLoginInfo User, EventTrigger eventTrigger)
+        {
+            return Run(() => Send(User, "MODIFYEVENTTRIGGER", new[] { "TriggerID", eventTrigger.ID }.Concat(TriggerValues(eventTrigger)).ToArray()));
+        }
+
+        public ReturnSendData GetEventTrigger(UserLoginInfo User, String eventTriggerID)
+        {
+            return Run(() => Send(User, "GETEVENTTRIGGER", "TriggerID", eventTriggerID));
+        }
+
+        public ReturnSendData DeleteEventTrigger(UserLoginInfo User, String eventTriggerID)
+        {
+            return Run(() => Send(User, "DELETEEVENTTRIGGER", "TriggerID", eventTriggerID));
+        }
 
         private static string[] TriggerValues(EventTrigger trigger)
         {
             return new[] { "PrimaryName", trigger.PrimaryName, "SecondaryName", trigger.SecondaryName, "DisableTrigger", B(trigger.DisableTrigger) };
         }
 
-        public ReturnSendData AddAccessLevel(UserLoginInfo User, AccessLevel accessLevel) { return Run(() => Send(User, "ADDACCESSLEVEL", AccessLevelValues(accessLevel))); }
-        public ReturnSendData ModifyAccessLevel(UserLoginInfo User, AccessLevel accessLevel) { return Run(() => Send(User, "MODIFYACCESSLEVEL", new[] { "ACCESSLEVELID", accessLevel.AccessLevelID }.Concat(AccessLevelValues(accessLevel)).ToArray())); }
-        public ReturnSendData DeleteAccessLevel(UserLoginInfo User, String accessLevelID) { return Run(() => DataService.DeleteAccessLevel(User.WebKey, Id(accessLevelID))); }
+        public ReturnSendData AddAccessLevel(UserLoginInfo User, AccessLevel accessLevel)
+        {
+            return Run(() => Send(User, "ADDACCESSLEVEL", AccessLevelValues(accessLevel)));
+        }
+
+        public ReturnSendData ModifyAccessLevel(UserLoginInfo User, AccessLevel accessLevel)
+        {
+            return Run(() => Send(User, "MODIFYACCESSLEVEL", new[] { "ACCESSLEVELID", accessLevel.AccessLevelID }.Concat(AccessLevelValues(accessLevel)).ToArray()));
+        }
+
+        public ReturnSendData DeleteAccessLevel(UserLoginInfo User, String accessLevelID)
+        {
+            return Run(() => DataService.DeleteAccessLevel(User.WebKey, Id(accessLevelID)));
+        }
 
         /// <summary>
         /// Names, then one ITEM per entry: door, schedule and floor group ids tab-separated, as
@@ -556,10 +764,25 @@ namespace Pelreria.Data.Provider
             return accessLevel;
         }
 
-        public ReturnSendData GetHolidayByID(UserLoginInfo User, string holidayID) { return Run(() => Send(User, "GETHOLIDAY", "HOLIDAYID", holidayID)); }
-        public ReturnSendData AddHoliday(UserLoginInfo User, SmartLinkServiceDTO holidayDTO) { return Run(() => Send(User, "ADDHOLIDAY", holidayDTO.Columns.SelectMany(c => new[] { c.Key, c.Value }).ToArray())); }
-        public ReturnSendData ModifyHoliday(UserLoginInfo User, SmartLinkServiceDTO holidayDTO) { return Run(() => Send(User, "MODIFYHOLIDAY", holidayDTO.Columns.SelectMany(c => new[] { c.Key, c.Value }).ToArray())); }
-        public ReturnSendData DeleteHoliday(UserLoginInfo User, int holidayID) { return Run(() => Send(User, "DELETEHOLIDAY", "HOLIDAYID", holidayID.ToString())); }
+        public ReturnSendData GetHolidayByID(UserLoginInfo User, string holidayID)
+        {
+            return Run(() => Send(User, "GETHOLIDAY", "HOLIDAYID", holidayID));
+        }
+
+        public ReturnSendData AddHoliday(UserLoginInfo User, SmartLinkServiceDTO holidayDTO)
+        {
+            return Run(() => Send(User, "ADDHOLIDAY", holidayDTO.Columns.SelectMany(c => new[] { c.Key, c.Value }).ToArray()));
+        }
+
+        public ReturnSendData ModifyHoliday(UserLoginInfo User, SmartLinkServiceDTO holidayDTO)
+        {
+            return Run(() => Send(User, "MODIFYHOLIDAY", holidayDTO.Columns.SelectMany(c => new[] { c.Key, c.Value }).ToArray()));
+        }
+
+        public ReturnSendData DeleteHoliday(UserLoginInfo User, int holidayID)
+        {
+            return Run(() => Send(User, "DELETEHOLIDAY", "HOLIDAYID", holidayID.ToString()));
+        }
 
         /// <summary>
         /// DataService's GETLIST of the holidays under the parent (LISTPARENT), keeping those whose
