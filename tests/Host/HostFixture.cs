@@ -123,7 +123,8 @@ namespace Backend.Tests.Host
             }
         }
 
-        private static int FreePort()
+        /// <summary>A free local port.</summary>
+        internal static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

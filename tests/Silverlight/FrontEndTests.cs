@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
 using System.Runtime.ExceptionServices;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Backend.Tests.WebStation;
@@ -41,18 +38,6 @@ namespace Backend.Tests.Silverlight
 
         private static ISmartLinkServiceContract Client { get { return ClientWrapper.GetInstance().Client; } }
 
-        /// <summary>Logs the seeded operator on and reads the CurrentWebKey of the Holidays page's initParams.</summary>
-        private async Task<string> WebKeyAsync()
-        {
-            using (HttpClient client = _site.NewClient())
-            {
-                await _site.LogInAsync(client, SiteFixture.HolidaysOperator, "secret");
-                string page = await client.GetStringAsync("Holidays/Holidays.aspx");
-                string init = WebUtility.HtmlDecode(Regex.Match(page, "name=\"initParams\" value=\"([^\"]*)\"").Groups[1].Value);
-                return Regex.Match(init, "CurrentWebKey=([^,]*)").Groups[1].Value;
-            }
-        }
-
         /// <summary>Starts a front end's asynchronous call and waits for the value its callback gets.</summary>
         private static T Wait<T>(Action<Action<T>> start)
         {
@@ -87,7 +72,7 @@ namespace Backend.Tests.Silverlight
         [Fact]
         public async Task AccountsAreListedAsMainPageDoes()
         {
-            string key = await WebKeyAsync();
+            string key = await _site.WebKeyAsync();
 
             List<SmartLinkServiceDTO> accounts = Call(cb => Client.BeginGetListOwnerExtended(key, "ACCOUNT", "", new List<string>() { "CredentialEnabled" }, false, cb, null), r => Client.EndGetListOwnerExtended(r));
             SmartLinkServiceDTO account = accounts.OrderBy(t => t.Columns["DESCRIPTION"]).First();
@@ -100,7 +85,7 @@ namespace Backend.Tests.Silverlight
         [Fact]
         public async Task EventTriggerIsListedAddedModifiedAndDeletedByTheDataManager()
         {
-            string key = await WebKeyAsync();
+            string key = await _site.WebKeyAsync();
             EventTriggerManager manager = new EventTriggerManager();
 
             int? id = Wait<int?>(done => manager.AddEventTrigger(key, new EventTrigger() { PrimaryName = "Door forced" }, done));
@@ -116,7 +101,7 @@ namespace Backend.Tests.Silverlight
         [Fact]
         public async Task ScheduleIntervalIsChangedSavedAndReadBackByTheDataManager()
         {
-            string key = await WebKeyAsync();
+            string key = await _site.WebKeyAsync();
             ScheduleManager manager = new ScheduleManager();
             string site = Call(cb => Client.BeginAddSite(key, new SmartLinkServiceDTO() { Columns = new Dictionary<string, string>() { { "PrimaryName", "Schedules site" } } }, cb, null), r => Client.EndAddSite(r)).Single().Columns["SITEID"];
             Assert.Contains(Wait<List<Pelreria.Silverlight.Schedule.LightComponent>>(done => manager.GetSitesAsync(key, (sites, args) => done(sites))), s => s.ID.ToString() == site);
@@ -142,7 +127,7 @@ namespace Backend.Tests.Silverlight
         [Fact]
         public async Task HolidayIsAddedModifiedAndDeletedThroughTheCallsOfMainPage()
         {
-            string key = await WebKeyAsync();
+            string key = await _site.WebKeyAsync();
             Call(cb => Client.BeginAddSite(key, new SmartLinkServiceDTO() { Columns = new Dictionary<string, string>() { { "PrimaryName", "Holidays site" } } }, cb, null), r => Client.EndAddSite(r));
             SmartLinkServiceDTO site = Call(cb => Client.BeginGetListOwner(key, "GSISITE", "", cb, null), r => Client.EndGetListOwner(r)).First(s => s.Columns["DESCRIPTION"] == "Holidays site");
 

@@ -6,6 +6,7 @@ using Pelreria.Enumeration;
 using Pelreria.SmartLinkSDK;
 using Pelreria.SmartLinkSDK.DAL;
 using Xunit;
+using static Backend.Tests.SmartLinkSDK.ModelTests;
 
 namespace Backend.Tests.SmartLinkSDK
 {
@@ -16,21 +17,6 @@ namespace Backend.Tests.SmartLinkSDK
     {
         private const string NotSet = "SMARTLINK_VALUE_NOT_SET";
         private readonly string key = TransportTests.Login();
-
-        private static SmartLinkDataRow Row(params string[] pairs)
-        {
-            SmartLinkDataRow row = new SmartLinkDataRow();
-            for (int i = 0; i < pairs.Length; i += 2)
-                row.Add(pairs[i], new SmartLinkDataValue(pairs[i + 1]));
-            return row;
-        }
-
-        private static SmartLinkDataTable Table(params SmartLinkDataRow[] rows)
-        {
-            SmartLinkDataTable table = new SmartLinkDataTable();
-            table.AddRange(rows);
-            return table;
-        }
 
         private static string Value(SmartLinkDataRow row, string name)
         {

@@ -18,7 +18,7 @@ namespace Backend.Tests.SmartLinkSDK
     /// </summary>
     public class ModelTests
     {
-        private static SmartLinkDataRow Row(params string[] pairs)
+        internal static SmartLinkDataRow Row(params string[] pairs)
         {
             SmartLinkDataRow row = new SmartLinkDataRow();
             for (int i = 0; i < pairs.Length; i += 2)
@@ -26,7 +26,7 @@ namespace Backend.Tests.SmartLinkSDK
             return row;
         }
 
-        private static SmartLinkDataTable Table(params SmartLinkDataRow[] rows)
+        internal static SmartLinkDataTable Table(params SmartLinkDataRow[] rows)
         {
             SmartLinkDataTable table = new SmartLinkDataTable();
             table.AddRange(rows);

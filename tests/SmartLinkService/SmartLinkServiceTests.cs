@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
 using System.ServiceModel;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Backend.Tests.WebStation;
@@ -33,22 +30,10 @@ namespace Backend.Tests.SmartLinkService
             _client = new SmartLinkServiceContractClient(new BasicHttpBinding(), new EndpointAddress(site.BaseUrl + "SmartLinkService.svc"));
         }
 
-        /// <summary>Logs the seeded operator on and reads the CurrentWebKey of the Holidays page's initParams.</summary>
-        private async Task<string> WebKeyAsync()
-        {
-            using (HttpClient client = _site.NewClient())
-            {
-                await _site.LogInAsync(client, SiteFixture.HolidaysOperator, "secret");
-                string page = await client.GetStringAsync("Holidays/Holidays.aspx");
-                string init = WebUtility.HtmlDecode(Regex.Match(page, "name=\"initParams\" value=\"([^\"]*)\"").Groups[1].Value);
-                return Regex.Match(init, "CurrentWebKey=([^,]*)").Groups[1].Value;
-            }
-        }
-
         [Fact]
         public async Task SchedulesAreListedWithTheExtendedColumnsAsked()
         {
-            string key = await WebKeyAsync();
+            string key = await _site.WebKeyAsync();
             SmartLinkServiceDTO schedule = new Schedule(false) { GatewaySiteID = "1", PrimaryName = "Night shift", SecondaryName = "" }.ToSmartLinkDTO();
             string id = _client.EndAddSchedule(_client.BeginAddSchedule(key, schedule, null, null)).Single().Columns["SCHEDULEID"];
 

@@ -1,14 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using Backend.Tests.Host;
 using Xunit;
 
 namespace Backend.Tests.WebStation
@@ -45,7 +46,7 @@ namespace Backend.Tests.WebStation
             _work = Path.Combine(Path.GetTempPath(), "webstation-test-" + Guid.NewGuid().ToString("N"));
             SitePath = Path.Combine(_work, "site");
             Copy(source, SitePath);
-            int port = FreePort(), fastCgiPort = FreePort();
+            int port = HostFixture.FreePort(), fastCgiPort = HostFixture.FreePort();
             BaseUrl = "http://127.0.0.1:" + port + "/WebStation/";
 
             ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(source, "start.sh") + "\"")
@@ -96,6 +97,23 @@ namespace Backend.Tests.WebStation
             fields["txtPassword"] = password;
             fields["btnLogin"] = "Login";
             return await client.PostAsync("Login.aspx", new FormUrlEncodedContent(fields));
+        }
+
+        /// <summary>Logs the seeded operator on and reads the CurrentWebKey of the Holidays page's initParams.</summary>
+        public async Task<string> WebKeyAsync()
+        {
+            using (HttpClient client = NewClient())
+            {
+                await LogInAsync(client, HolidaysOperator, "secret");
+                return InitParams(await client.GetStringAsync("Holidays/Holidays.aspx"))["CurrentWebKey"];
+            }
+        }
+
+        /// <summary>The name=value pairs of the Silverlight object's initParams.</summary>
+        public static Dictionary<string, string> InitParams(string page)
+        {
+            string value = WebUtility.HtmlDecode(Regex.Match(page, "name=\"initParams\" value=\"([^\"]*)\"").Groups[1].Value);
+            return value.Split(',').Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1]);
         }
 
         private static string Attribute(string tag, string name)
@@ -165,15 +183,6 @@ namespace Backend.Tests.WebStation
                 if (name != "obj" && name != "src")
                     Copy(dir, Path.Combine(to, name));
             }
-        }
-
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 

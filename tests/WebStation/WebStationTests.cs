@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.ServiceModel;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Pelreria.Encrypt;
@@ -51,7 +50,7 @@ namespace Backend.Tests.WebStation
 
                 string page = await client.GetStringAsync("Holidays/Holidays.aspx");
 
-                Dictionary<string, string> init = InitParams(page);
+                Dictionary<string, string> init = SiteFixture.InitParams(page);
                 string webKey = new EncryptUtil().Decrypt(init["CurrentWebKey"], Setting("EncryptionKey"));
                 Assert.Matches("^[0-9A-F]{16}$", webKey);
                 Assert.True(init.ContainsKey("CurrentCulture") && init.ContainsKey("CurrentUICulture"));
@@ -93,7 +92,7 @@ namespace Backend.Tests.WebStation
             using (HttpClient client = _site.NewClient())
             {
                 await _site.LogInAsync(client, SiteFixture.HolidaysOperator, "secret");
-                string webKey = InitParams(await client.GetStringAsync("Holidays/Holidays.aspx"))["CurrentWebKey"];
+                string webKey = SiteFixture.InitParams(await client.GetStringAsync("Holidays/Holidays.aspx"))["CurrentWebKey"];
                 byte[] picture = File.ReadAllBytes(Path.Combine(_site.SitePath, "Customization", "DefaultCustomization", "Resources", "Repository", "header.png"));
                 ISmartLinkServiceContract service = new SmartLinkServiceContractClient(new BasicHttpBinding(), new EndpointAddress(_site.BaseUrl + "SmartLinkService.svc"));
                 service.EndUploadCardPictureFromFile(service.BeginUploadCardPictureFromFile(webKey, picture.Length, picture, "77", "image/png", null, null));
@@ -137,13 +136,6 @@ namespace Backend.Tests.WebStation
                     File.WriteAllText(file, shipped);
                 }
             }
-        }
-
-        /// <summary>The name=value pairs of the Silverlight object's initParams.</summary>
-        private static Dictionary<string, string> InitParams(string page)
-        {
-            string value = WebUtility.HtmlDecode(Regex.Match(page, "name=\"initParams\" value=\"([^\"]*)\"").Groups[1].Value);
-            return value.Split(',').Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1]);
         }
 
         private string Setting(string key)
