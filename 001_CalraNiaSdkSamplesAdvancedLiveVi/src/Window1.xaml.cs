@@ -301,7 +301,7 @@ namespace CalraNia.Sdk.Samples.AdvancedLiveVideo
 
                         DragDrop.DoDragDrop(this._dragItem, dragItemArray, DragDropEffects.Move);
                     }
-                    else
+                    else if (null != this._dragItem.Tag)
                     {
                         string[] dragItemArray = new string[1];
                         dragItemArray[0] = this._dragItem.Tag.ToString();
