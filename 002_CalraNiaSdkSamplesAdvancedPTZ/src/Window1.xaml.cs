@@ -211,6 +211,8 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
             // before isReady.Set(), so they are complete when WaitOne returns.
             Thread thr = new Thread(delegate()
             {
+              try
+              {
                 RecorderFactory rFactory = new RecorderFactoryClass();
                 RecorderClass rCamera;
                 switch (recorderType)
@@ -239,12 +241,20 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
                             break;
                         }
                 }
+              }
+              catch (Exception)
+              {
+                result = false;
+              }
+              finally
+              {
                 isReady.Set();
+              }
             });
             thr.SetApartmentState(ApartmentState.MTA);
             thr.Start();
             // Blocks the calling thread with no timeout until the factory thread signals. If the
-            // factory thread throws before Set, this wait never returns.
+            // factory thread throws, it still signals and the result is false.
             isReady.WaitOne();
             return result;
         }
@@ -504,9 +514,13 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
                 return;
             }
 
-            // The dwell text is parsed strictly, so non-numeric input throws here rather than
-            // being reported.
-            int dwellTime = int.Parse(_sequenceDwellTime.Text, CultureInfo.CurrentCulture);
+            // The dwell text is parsed strictly, and non-numeric input is reported to the user.
+            int dwellTime;
+            if (!int.TryParse(_sequenceDwellTime.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out dwellTime))
+            {
+                MessageBox.Show("The dwell time must be a whole number", "Error");
+                return;
+            }
             int presetNumber = int.Parse(_presetNumberCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
             // A new sequence is created by adding its first step, numbered 0, under the first free
             // sequence number from FillSequenceComboBox. That number is -1 until the combo has
@@ -564,7 +578,12 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
                 return;
             }
 
-            int dwellTime = int.Parse(_sequenceDwellTime.Text, CultureInfo.CurrentCulture);
+            int dwellTime;
+            if (!int.TryParse(_sequenceDwellTime.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out dwellTime))
+            {
+                MessageBox.Show("The dwell time must be a whole number", "Error");
+                return;
+            }
             int presetNumber = int.Parse(_presetNumberCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
             int sequenceNumber = int.Parse(_sequenceNumberCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
             // Appends using the step count captured at the last steps refresh.
@@ -628,9 +647,19 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
                 return;
             }
 
-            int dwellTime = int.Parse(_sequenceDwellTime.Text, CultureInfo.CurrentCulture);
+            int dwellTime;
+            if (!int.TryParse(_sequenceDwellTime.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out dwellTime))
+            {
+                MessageBox.Show("The dwell time must be a whole number", "Error");
+                return;
+            }
             int presetNumber = int.Parse(_presetNumberCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
             int sequenceNumber = int.Parse(_sequenceNumberCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
+            if (string.IsNullOrEmpty(_sequenceStepsCombo.SelectionBoxItem.ToString()))
+            {
+                MessageBox.Show("No sequence step has been selected", "Error");
+                return;
+            }
             // The step is a position from the steps combo, not read from the camera.
             int stepNumber = int.Parse(_sequenceStepsCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
             ResultCode result = _ptzControl.UpdateSequence(_currentCamera, sequenceNumber, stepNumber, presetNumber, dwellTime);
