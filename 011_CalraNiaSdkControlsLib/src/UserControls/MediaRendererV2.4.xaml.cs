@@ -171,7 +171,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                     string timezone;
                     var resultCode = _videoControlInstance != null ? _videoControlInstance.GetStreamingPaneDetails(out streamingPanes, out streamingMasterPane, out isFramePaneVisible, out timezone) : ResultCode.SDKObjectDoesNotExist;
 
-                    if (isFramePaneVisible)
+                    if (!isFramePaneVisible)
                     {
                         streamingPanes = null;
                         streamingMasterPane = -1;
