@@ -144,6 +144,11 @@ namespace CalraNia.Sdk.ControlsLib.UserControls {
             // Dispose(bool).
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// Set once the release of the hosted control has been queued.
+        /// </summary>
+        private bool _isReleaseQueued;
         
         /// <summary>
         /// These fields are disposed inside the work queued by Dispose(bool), not directly in its
@@ -158,16 +163,17 @@ namespace CalraNia.Sdk.ControlsLib.UserControls {
             // Disposal is skipped in the designer, where no native video control is hosted.
             if (cleanup && !System.ComponentModel.DesignerProperties.GetIsInDesignMode(this))
             {
-                // If the native control never reported a successful creation, there is nothing to
-                // shut down. After the first real disposal the flag below is cleared, so any later
-                // call also returns here.
-                if (!_isAxControlInitialized)
+                // The release runs whether or not the native control reported a successful
+                // creation. After the first disposal the flag below is set, so any later call
+                // returns here.
+                if (_isReleaseQueued)
                 {
                     return;
                 }
 
-                // The flag is cleared before anything else, so a second Dispose call made while
+                // The flags are set before anything else, so a second Dispose call made while
                 // the release is still queued returns at the check above.
+                _isReleaseQueued = true;
                 _isAxControlInitialized = false;
 
                 // Shutdown is signalled before the release is queued, so the signal always comes
@@ -257,9 +263,8 @@ namespace CalraNia.Sdk.ControlsLib.UserControls {
             {
                 try
                 {
-                    // Only a successful creation marks the control as initialized and so enables a
-                    // later Dispose. OnCreated is still raised on failure, carrying the mapped
-                    // error.
+                    // Only a successful creation marks the control as initialized. OnCreated is
+                    // still raised on failure, carrying the mapped error.
                     if (e.result == ResultCode.NoError)
                     {
                         owner._isAxControlInitialized = true;
