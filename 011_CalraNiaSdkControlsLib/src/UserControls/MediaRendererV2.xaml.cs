@@ -338,7 +338,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
             // skips it and never sets _isAxControlInitialized.
             ShutdownGuard(() =>
                               {
-                                  if (!IsValidControl()) return;
+                                  if (_videoControlInstance == null || _axControl == null) return;
 
                                   var hr = _videoControlInstance.RegisterHWND(e.hWnd);
                                   if (hr != CalraNia.Sdk.ResultCode.SDK_SUCCESS)
