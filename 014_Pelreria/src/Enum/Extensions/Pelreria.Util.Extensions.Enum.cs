@@ -18,9 +18,10 @@ namespace Enum.Extensions
         {
             try
             {
-                // Casting to byte through object unboxes exactly, so it succeeds only for enums
-                // backed by byte; any other underlying type throws and the method returns false.
-                return (((byte)(object)type & (byte)(object)value) == (byte)(object)value);
+                // Both values are widened to 64 bits, so enums of any integral underlying type
+                // are compared; values that don't convert throw and the method returns false.
+                long bits = Convert.ToInt64(value);
+                return ((Convert.ToInt64(type) & bits) == bits);
             }
             catch
             {
