@@ -659,7 +659,8 @@ namespace Pelreria.Util.EntraPass.Relay
 
         if (_armIsThere)
         {
-          // imgArm is added without an ImageUrl being set anywhere in this control.
+          imgArm.ImageUrl = RelayActivateAlarmSystemArm_Image;
+          imgArm.ToolTip = RelayActivateAlarmSystemArm_TXT;
           Controls.Add(imgArm);
         }
       }  
