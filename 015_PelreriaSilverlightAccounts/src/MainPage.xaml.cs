@@ -165,6 +165,7 @@ namespace Pelreria.Silverlight.Accounts
             // Relies on exactly one entry with ID 0; a second one would make SingleOrDefault
             // throw.
             AccountModel account = this.Accounts.Where(a => a.ID == NO_ACCOUNT_ID).SingleOrDefault();
+            this.cboAccounts.SelectedItem = account;
             SwitchAccount(account);            
         }
     }

@@ -543,13 +543,7 @@ namespace Pelreria.Silverlight.Holidays
             ConfirmationWindow cw = sender as ConfirmationWindow;
             if (cw.DialogResult == true)
             {                
-                // The tree selection is captured before DoCancel changes it and restored
-                // afterwards, with the handler detached.
-                Holiday newHoliday = holidaysTreeView.SelectedItem as Holiday;
                 DoCancel();
-                holidaysTreeView.SelectionChanged -= new SelectionChangedEventHandler(holidaysTreeView_SelectionChanged);
-                holidaysTreeView.SelectedItem = newHoliday;
-                holidaysTreeView.SelectionChanged += new SelectionChangedEventHandler(holidaysTreeView_SelectionChanged);
             }
             else
             {
