@@ -650,6 +650,10 @@ namespace Pelreria.Silverlight.Schedule
                     dataManager.UpdateSchedule(CurrentWebKey, CurrentSchedule, updateCallback);
                 }
             }
+            else
+            {
+                SetWaitingMode(false);
+            }
         }
 
         #endregion Save
@@ -930,8 +934,12 @@ namespace Pelreria.Silverlight.Schedule
 
         private void saveAsConfirmationWindow_Closed(object sender, EventArgs e)
         {
-            // The copy continues no matter which button closed the confirmation.
-            DoSaveAsRecord();
+            // The copy continues only when the confirmation was accepted.
+            if (((ConfirmationWindow)sender).DialogResult == true)
+            {
+                DoSaveAsRecord();
+            }
+            ((ConfirmationWindow)sender).Closed -= new EventHandler(saveAsConfirmationWindow_Closed);
         }
 
         private void DoSaveAsRecord()
