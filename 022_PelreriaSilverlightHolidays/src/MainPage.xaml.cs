@@ -504,9 +504,9 @@ namespace Pelreria.Silverlight.Holidays
             {
                 RemoveNewHolidayFromList();
 
-                // After a new holiday is discarded, the first holiday of the system-holidays entry
-                // (index 0) is reloaded, not one from the current site.
-                Holiday holiday = CurrentSitesList[0].Holidays.FirstOrDefault();
+                // After a new holiday is discarded, the first holiday of the current site is
+                // reloaded.
+                Holiday holiday = CurrentSite.Holidays.FirstOrDefault();
                 if (holiday != null)
                 {
                     GetCurrentHoliday(int.Parse(holiday.ID));
@@ -520,7 +520,7 @@ namespace Pelreria.Silverlight.Holidays
             if (CurrentSite.Holidays.FirstOrDefault() != null)
             {
                 holidaysTreeView.SelectionChanged -= new SelectionChangedEventHandler(holidaysTreeView_SelectionChanged);
-                holidaysTreeView.SelectedItem = newHoliday;
+                holidaysTreeView.SelectedItem = CurrentSite.Holidays.FirstOrDefault(t => t.ID == CurrentHoliday.ID) ?? CurrentSite.Holidays.FirstOrDefault();
                 holidaysTreeView.SelectionChanged += new SelectionChangedEventHandler(holidaysTreeView_SelectionChanged);
             }
             else
@@ -698,11 +698,19 @@ namespace Pelreria.Silverlight.Holidays
             newHoliday.PrimaryName = CurrentHoliday.PrimaryName;
             newHoliday.SecondaryName = CurrentHoliday.SecondaryName;
             newHoliday.SiteID = CurrentHoliday.SiteID;
+            Holiday previousHoliday = CurrentHoliday;
             CurrentHoliday = newHoliday;
             HolidayChildWindow ccw = new HolidayChildWindow(CurrentSitesList, CurrentSite.ID,
                                                     newHoliday, false);
             ccw.Show();
             ccw.Closed += new EventHandler(saveAsChildWindow_Closed);
+            ccw.Closed += (s, args) =>
+            {
+                if (ccw.DialogResult != true)
+                {
+                    CurrentHoliday = previousHoliday;
+                }
+            };
         }
 
         private void saveAsChildWindow_Closed(object sender, EventArgs e)
@@ -744,8 +752,17 @@ namespace Pelreria.Silverlight.Holidays
             {
                 // This callback reads the result before switching to the UI thread. Only the tree
                 // and control updates are marshalled through the Dispatcher.
-                var holidaysDto = client.EndGetListOwner(result).OrderBy(t => t.Columns["DESCRIPTION"].ToString());
-                ClientWrapper.GetInstance().Close();
+                IEnumerable<SmartLinkServiceDTO> holidaysDto;
+                try
+                {
+                    holidaysDto = client.EndGetListOwner(result).OrderBy(t => t.Columns["DESCRIPTION"].ToString());
+                    ClientWrapper.GetInstance().Close();
+                }
+                catch (Exception exc)
+                {
+                    this.Dispatcher.BeginInvoke(() => OnSmartLinkServiceException(this, new ExceptionEventArgs(exc)));
+                    return;
+                }
                 IsDirty = false;
                 HolidayList holidayList = new HolidayList();
 
