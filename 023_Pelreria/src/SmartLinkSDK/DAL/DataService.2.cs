@@ -253,7 +253,7 @@ namespace Pelreria.SmartLinkSDK.DAL
                 result = GetSmartLinkCallImpl().SendDataToSmartWebDLL(stringData, null);
             }
             catch (Exception)
-            { }
+            { throw; }
 
             // The call fails here through CheckForError when the reply reports an error. The badge
             // data is returned in the raw CommandResult.
