@@ -28,13 +28,12 @@ namespace Pelreria.SmartLinkSDK.DAL
             ArrayList lines = SplitBuf(result);
             string ParamID = string.Empty;
             SmartLinkDataRow rec = null;
-            // One graphic table is created for the whole reply and the same instance is attached
-            // to every record. A graphic row read after the second record therefore shows up under
-            // the first record as well.
+            // Each record gets its own graphic table, created when its separator line is read, so
+            // a graphic row shows up only under the record it follows.
             SmartLinkDataTable _dt = new SmartLinkDataTable();
             SmartLinkDataRow _row = null;
-            // Once a COMPONENTID line has been seen, this stays true for the rest of the reply.
-            // From then on every later non-separator key is stored on the current graphic row and
+            // Once a COMPONENTID line has been seen, this stays true until the next separator line.
+            // Until then every later non-separator key is stored on the current graphic row and
             // never on the record.
             bool GraphicFound = false;
 
@@ -63,12 +62,14 @@ namespace Pelreria.SmartLinkSDK.DAL
                         // line appears.
                         ret.Add(rec);
 
+                        _dt = new SmartLinkDataTable();
+                        GraphicFound = false;
                         rec.Add("GRAPHICOBJECTS", _dt);
 
                     }
                     else
                     {
-                        // A COMPONENTID line opens a new graphic row in the shared table. Only
+                        // A COMPONENTID line opens a new graphic row in the record's table. Only
                         // this key starts a graphic row, and all keys after it fill that row.
                         if (subParams[0].ToString().ToUpper() == "COMPONENTID")
                         {
@@ -83,9 +84,9 @@ namespace Pelreria.SmartLinkSDK.DAL
                         }
                         else
                         {
-                            // This is reached only before any COMPONENTID line, so these are the
-                            // record's own fields. Keys are stored in upper case, so lookups must
-                            // use upper-case names.
+                            // This is reached only before the current record's first COMPONENTID
+                            // line, so these are the record's own fields. Keys are stored in upper
+                            // case, so lookups must use upper-case names.
                             rec.Add(subParams[0].ToString().ToUpper(), new SmartLinkDataValue(subParams[1].ToString()));
                         }
                     }
