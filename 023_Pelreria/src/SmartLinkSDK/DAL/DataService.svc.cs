@@ -531,8 +531,8 @@ namespace Pelreria.SmartLinkSDK.DAL
 		public static CommandResult SetGraphicBackground(string STRSessionKey, string STRGraphicID, string STRPictyreLength, string STRPictureType,
 													Stream SStream)
 		{
-			// Result stays null if building the command or sending it throws, because the
-			// exception is swallowed.
+			// If building the command or sending it throws, the exception is passed on to the
+			// caller.
 			CommandResult result = null;
 			try
 			{
@@ -548,9 +548,8 @@ namespace Pelreria.SmartLinkSDK.DAL
 				// as the caller supplied them, with no check against the stream.
 				result = GetSmartLinkCallImpl().SendDataToSmartWebDLL(strCommand, SStream);
 			}
-			catch (Exception) { }
-			// This dereferences result, so a failure inside the try surfaces here as a
-			// NullReferenceException instead of the original exception.
+			catch (Exception) { throw; }
+			// This dereferences result, which is only reached once the try has completed.
 			CheckForError(result.ResultCode, result.ResultBuffer.ToString(), result.CommandSent, "0");
 			return result;
 		}
