@@ -18,9 +18,9 @@ namespace Pelreria.SmartLinkSDK
         public Hierarchy() {}
         public Hierarchy(SmartLinkDataTable table) 
         {
-            // Starts at 1 and stops before Keys.Count / 3, so with 12 columns items 1 to 3 are
+            // Starts at 1 and runs up to Keys.Count / 3, so with 12 columns items 1 to 4 are
             // read. An empty table throws on table[0].
-            for (int m_iterator = 1; m_iterator < (table[0].Keys.Count / NUMBER_OF_FIELDS_PER_ITEM); m_iterator++)
+            for (int m_iterator = 1; m_iterator <= (table[0].Keys.Count / NUMBER_OF_FIELDS_PER_ITEM); m_iterator++)
             {
                 HierarchyItem hierarchyItem = new HierarchyItem();
 
