@@ -90,14 +90,15 @@ namespace Pelreria.WCF.SmartService.Host
                 portTCP = ServiceInfos.TCPEndpointPort;
             }
 
-            // Any exception from Open is swallowed, so the service keeps running with only the
+            // Any exception from Open is logged, and the service keeps running with only the
             // REST endpoint.
             try
             {
                 sdkHost.Open(portTCP);
             }
-            catch
+            catch (System.Exception ex)
             {
+                EventLog.WriteEntry("Opening the TCP endpoint on port " + portTCP + " failed: " + ex, System.Diagnostics.EventLogEntryType.Error);
             }
 
         }
