@@ -584,8 +584,9 @@ namespace Pelreria.WCF.REST
 			}
 			catch (Exception)
 			{
+				throw;
 			}
-			// This stays null when any step throws, and callers return that null as the response.
+			// Any exception from a step is passed on to the caller.
 			return HistoryStream;
 		}
 
@@ -612,8 +613,8 @@ namespace Pelreria.WCF.REST
 					items[i] = "{ \"CAMERAID" + items[i].TrimEnd(',');
 					var presetstr = "\"Presets\":{ \"Preset\": [";
 					var sequencestr = "\"Sequences\":{ \"Sequence\": [";
-					// Commas and colons are used as split points, so each pair is taken to hold no
-					// comma of its own, and a description no colon.
+					// Commas split the pairs, since a comma inside a value comes encoded as &#44;,
+					// and each pair is split at its first colon.
 					var key = items[i].Split(new[] { ',' });
 					foreach(var strpair in key)
 					{
@@ -623,13 +624,13 @@ namespace Pelreria.WCF.REST
 							// Example: the pair "PRESET3":"Gate" splits into "PRESET3" and "Gate".
 							// Removing the prefix leaves 3" with its closing quote, which gives
 							// {"PRESETINDEX":"3","PRESETDESCRIPTION":"Gate"}.
-							var temp = strpair.Split(new[] { ':' });
+							var temp = strpair.Split(new[] { ':' }, 2);
 							temp[0] = temp[0].Replace("\"PRESET", "");
 							presetstr = presetstr + "{\"PRESETINDEX\":\"" + temp[0] + ",\"PRESETDESCRIPTION\":" + temp[1] + "},";
 						}
 						else if (!strpair.Contains("\"SEQUENCECOUNT") && (strpair.StartsWith("\"SEQUENCE")))
 						{
-							var temp = strpair.Split(new[] { ':' });
+							var temp = strpair.Split(new[] { ':' }, 2);
 							temp[0] = temp[0].Replace("\"SEQUENCE", "");
 							sequencestr = sequencestr + "{\"SEQUENCEINDEX\":\"" + temp[0] + ",\"SEQUENCEDESCRIPTION\":" + temp[1] + "},";
 						}
