@@ -121,9 +121,10 @@ namespace Pelreria.WCF.SmartService.Host
                 Trace.WriteLine(hostServiceUriPdf.ToString() + " is up and waiting for request.\n");
 
 
-                // The source is deleted, then WriteEntry registers it again under the
+                // An existing source is deleted, then WriteEntry registers it again under the
                 // "SmartServiceLog" log.
-                EventLog.DeleteEventSource("Pelreria.SmartService");
+                if (EventLog.SourceExists("Pelreria.SmartService"))
+                    EventLog.DeleteEventSource("Pelreria.SmartService");
                 EventLog eventLogWCF = new EventLog("SmartServiceLog");
                 eventLogWCF.Source = "Pelreria.SmartService";
                 eventLogWCF.WriteEntry(hostServiceUri.ToString() + " is up and waiting for request.\n", EventLogEntryType.Information);
@@ -132,7 +133,8 @@ namespace Pelreria.WCF.SmartService.Host
             }
             catch (Exception ex)
             {
-                EventLog.DeleteEventSource("Pelreria.SmartService");
+                if (EventLog.SourceExists("Pelreria.SmartService"))
+                    EventLog.DeleteEventSource("Pelreria.SmartService");
                 EventLog eventLogWCF = new EventLog("SmartServiceLog");
                 eventLogWCF.Source = "Pelreria.SmartService";
                 eventLogWCF.WriteEntry(ex.Message, EventLogEntryType.Error);
