@@ -49,9 +49,9 @@ namespace WebStation
             string smartlinkip = ConfigurationManager.AppSettings["SmartlinkIP"];
             string smartlinkdom = ConfigurationManager.AppSettings["SmartlinkDomain"];
             SmartDllConnections allConnections = new SmartDllConnections();
-            // The domain setting takes precedence over the IP. A missing key yields null, which is
-            // not String.Empty and so is passed through as is.
-            if (smartlinkdom != String.Empty)
+            // The domain setting takes precedence over the IP and is skipped when missing or empty.
+            // A missing IP key yields null, which is not String.Empty and so is passed through as is.
+            if (!String.IsNullOrEmpty(smartlinkdom))
             {
                 allConnections.SetIPorDomain(smartlinkdom);
             }
