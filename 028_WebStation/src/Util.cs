@@ -67,8 +67,8 @@ namespace WebStation
               {
 
                   string newUrl = "";
-                  // Only "//" in the part after "~" is collapsed; the join with ApplicationPath is
-                  // not checked, so an ApplicationPath of "/" with "~/a" gives "//a".
+                  // "//" in the part after "~" is collapsed here; the join with ApplicationPath is
+                  // collapsed again below, so an ApplicationPath of "/" with "~/a" gives "/a".
                   if (System.Web.HttpContext.Current != null)
                       newUrl = System.Web.HttpContext.Current.Request.ApplicationPath +
                              originalUrl.Substring(1).Replace("//", "/");
@@ -76,7 +76,7 @@ namespace WebStation
                       throw new ArgumentException("Invalid URL: Relative URL not allowed.");
 
                   // *** Just to be sure fix up any double slashes
-                  return newUrl;
+                  return newUrl.Replace("//", "/");
               }
               return originalUrl;
           }
