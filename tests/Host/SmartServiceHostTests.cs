@@ -66,13 +66,16 @@ namespace Backend.Tests.Host
         {
             string id = AddDVR("Parking");
             host.Send("PUT", "UpdateCamera?sdKey=" + key + "&id=81", "<Camera><CameraID>81</CameraID><DVRID>" + id + "</DVRID>"
-                + "<Presets><Preset><PresetIndex>3</PresetIndex><PresetDescription>Ramp</PresetDescription></Preset></Presets>"
+                + "<Presets><Preset><PresetIndex>3</PresetIndex><PresetDescription>Ramp</PresetDescription></Preset>"
+                + "<Preset><PresetIndex>4</PresetIndex><PresetDescription>Gate: north</PresetDescription></Preset></Presets>"
                 + "<Sequences><Sequence><SequenceIndex>1</SequenceIndex><SequenceDescription>Tour</SequenceDescription></Sequence></Sequences></Camera>");
 
             XElement camera = host.Get("GetDVRCameraDetails?sdKey=" + key + "&id=" + id + "&version=").Element("Cameras").Element("CameraDetails");
             Assert.Equal("81", (string)camera.Element("CameraID"));
             Assert.Equal("3", (string)camera.Element("Presets").Element("Preset").Element("PresetIndex"));
             Assert.Equal("Ramp", (string)camera.Element("Presets").Element("Preset").Element("PresetDescription"));
+            // A colon inside a description stays in it.
+            Assert.Equal("Gate: north", (string)camera.Element("Presets").Elements("Preset").Last().Element("PresetDescription"));
             Assert.Equal("Tour", (string)camera.Element("Sequences").Element("Sequence").Element("SequenceDescription"));
 
             string identifier = WebUtility.UrlEncode(new EncryptUtil().Encrypt("operator-7", key));
