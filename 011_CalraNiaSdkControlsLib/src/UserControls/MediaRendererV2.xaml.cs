@@ -333,7 +333,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void axControl_OnCreated(object sender, AxCalraNia.Sdk.VideoControlEvents_OnCreatedEvent e)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             // Registration runs inside the shutdown guard, so a control already shutting down
             // skips it and never sets _isAxControlInitialized.
             ShutdownGuard(() =>
@@ -383,7 +383,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _axControl_AudioNotificationEvent(object sender, AxCalraNia.Sdk.VideoControlEvents_AudioNotificationEventEvent e)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             // These fire-and-forget handlers are not added to _eventTasks and do not use the
             // shutdown guard, so shutdown does not wait for them; IsValidControl is the only
             // check.
@@ -402,7 +402,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _axControl_MediaStateChange(object sender, AxCalraNia.Sdk.VideoControlEvents_MediaStateChangeEvent e)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (IsValidControl())
@@ -445,7 +445,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _axControl_MediaConnectError(object sender, AxCalraNia.Sdk.VideoControlEvents_MediaConnectErrorEvent e)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (IsValidControl())
@@ -462,7 +462,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _axControl_MediaPipelineError(object sender, AxCalraNia.Sdk.VideoControlEvents_MediaPipelineErrorEvent e)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (IsValidControl())
@@ -479,7 +479,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void videoControl_MediaPaneFeatureInfo(CalraNia.Sdk.IVideoPaneFeature args, CalraNia.Sdk.ResultCode result)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (IsValidControl())
@@ -566,7 +566,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void videoControl_StreamingStatus(int speed, bool isPaused, CalraNia.Sdk.ResultCode result)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             // Unlike StreamingStopped, the cancellation check here is inside the shutdown guard; a
             // cancellation exception is caught and traced by ShutdownGuard, so this task completes
             // normally rather than as Canceled.
@@ -600,7 +600,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _videoControl_StreamingSelectionChange(bool isValidSelection, CalraNia.Sdk.ResultCode result)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             // Same pattern as StreamingStatus: the token check runs inside ShutdownGuard, so
             // cancellation is traced, not propagated.
             var eventTask = Task.Factory.StartNew(() => ShutdownGuard(() =>
@@ -630,7 +630,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void videoControl_CameraControlSession(int paneId, CalraNia.Sdk.ResultCode result)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (IsValidControl())
@@ -648,7 +648,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _videoControl_PlaybackStatus(int currentOffset, int maxoffset, int speed, bool isPaused, CalraNia.Sdk.ResultCode result)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             // Playback progress fires often; each report becomes its own tracked task, so the task
             // list grows until completed entries are pruned by RemoveCompletedTask.
             var eventTask = Task.Factory.StartNew(() => ShutdownGuard(() =>
@@ -679,7 +679,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         private void _axControl_MouseWheelMove(object sender, AxCalraNia.Sdk.VideoControlEvents_MouseWheelMoveEvent e)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           if (MouseWheelMove != null && IsValidControl())
@@ -709,7 +709,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// <param name="action">VideoPtzControlAction that contains the information about the action.</param>
         private void _videoControlInstance_ExternalCameraControlAction(CalraNia.Sdk.VideoPtzControlAction action)
         {
-#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.5 is built instead.
+#if false // Written against another version of the SDK's events; the closure in MediaRendererV2.EventsAndDisposal is built instead.
             Task.Factory.StartNew(() =>
                                       {
                                           // Exceptions from host handlers are traced here so they

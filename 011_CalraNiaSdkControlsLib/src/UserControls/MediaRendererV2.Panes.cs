@@ -187,7 +187,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
 
             return retval;
         }
-#if false // Repeats of members that MediaRendererV2.3 builds in fuller form.
+#if false // Repeats of members that MediaRendererV2.Ptz builds in fuller form.
         public MediaResultCode SetToolTipStrings(int paneId, Array toolTipsStrings)
         {
             if (!IsValidControl()) return MediaResultCode.SystemNotReady;

@@ -55,7 +55,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
 
         #region IMediaManager methods
 
-#if false // A stub; MediaRendererV2.6 builds this member in full.
+#if false // A stub; MediaRendererV2.Panes builds this member in full.
         public virtual MediaResultCode SetPaneLayout(string paneLayout)
         {
             // These members only run the shutdown guard around a fixed NotImplemented result.
@@ -63,14 +63,14 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         }
 #endif
 
-#if false // A stub; MediaRendererV2.6 builds this member in full.
+#if false // A stub; MediaRendererV2.Panes builds this member in full.
         public virtual MediaResultCode SetPanePermissions(int paneId, PanePermissions panePermissions)
         {
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
         }
 #endif
 
-#if false // A stub; MediaRendererV2.6 builds this member in full.
+#if false // A stub; MediaRendererV2.Panes builds this member in full.
         public virtual MediaResultCode MediaStreamRender(int paneId, string mediaUri)
         {
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
@@ -82,7 +82,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
         }
 
-#if false // A stub; MediaRendererV2.6 builds this member in full.
+#if false // A stub; MediaRendererV2.Panes builds this member in full.
         public virtual MediaResultCode MediaStreamStop(int paneId)
         {
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
@@ -405,7 +405,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
             return result;
         }
 
-#if false // A stub; MediaRendererV2.6 builds this member in full.
+#if false // A stub; MediaRendererV2.Panes builds this member in full.
         public MediaResultCode MovePIP(int paneId, int controlId)
         {
             return ShutdownGuardResult(() => MediaResultCode.NotImplemented);
