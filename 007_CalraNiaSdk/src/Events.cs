@@ -230,7 +230,7 @@ namespace CalraNia.Sdk
 
     #endregion
 
-    #region The providers' Finalize halves (their Dispose calls Finalize)
+    #region The providers' ReleaseConnectionPoint, which their Dispose calls
 
     internal static class EventProviderRelease
     {
@@ -251,11 +251,9 @@ namespace CalraNia.Sdk
         }
     }
 
-    // The providers' Finalize is a plain method that Dispose calls, as in the first commit's code.
-#pragma warning disable 465
     internal sealed partial class VideoControlEvents_EventProvider
     {
-        private void Finalize()
+        private void ReleaseConnectionPoint()
         {
             EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((VideoControlEvents_SinkHelper)s).m_dwCookie);
         }
@@ -263,7 +261,7 @@ namespace CalraNia.Sdk
 
     internal sealed partial class StreamingEvents_EventProvider
     {
-        private void Finalize()
+        private void ReleaseConnectionPoint()
         {
             EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((StreamingEvents_SinkHelper)s).m_dwCookie);
         }
@@ -271,7 +269,7 @@ namespace CalraNia.Sdk
 
     internal sealed partial class PlaybackEvents_EventProvider
     {
-        private void Finalize()
+        private void ReleaseConnectionPoint()
         {
             EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((PlaybackEvents_SinkHelper)s).m_dwCookie);
         }
@@ -279,7 +277,7 @@ namespace CalraNia.Sdk
 
     internal sealed partial class VideoPtzEvents_EventProvider
     {
-        private void Finalize()
+        private void ReleaseConnectionPoint()
         {
             EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((VideoPtzEvents_SinkHelper)s).m_dwCookie);
         }
@@ -287,7 +285,7 @@ namespace CalraNia.Sdk
 
     internal sealed partial class ExternalVideoPtzEvents_EventProvider
     {
-        private void Finalize()
+        private void ReleaseConnectionPoint()
         {
             EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((ExternalVideoPtzEvents_SinkHelper)s).m_dwCookie);
         }
@@ -295,7 +293,7 @@ namespace CalraNia.Sdk
 
     internal sealed partial class MediaSearchEvents_EventProvider
     {
-        private void Finalize()
+        private void ReleaseConnectionPoint()
         {
             EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((MediaSearchEvents_SinkHelper)s).m_dwCookie);
         }
@@ -303,7 +301,7 @@ namespace CalraNia.Sdk
 
     internal sealed partial class PtzEvents_EventProvider
     {
-        private void Finalize()
+        private void ReleaseConnectionPoint()
         {
             EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((PtzEvents_SinkHelper)s).m_dwCookie);
         }
@@ -311,12 +309,11 @@ namespace CalraNia.Sdk
 
     internal sealed partial class _IFrameProviderEvents_EventProvider
     {
-        private void Finalize()
+        private void ReleaseConnectionPoint()
         {
             EventProviderRelease.Release(this, ref m_ConnectionPoint, ref m_aEventSinkHelpers, s => ((_IFrameProviderEvents_SinkHelper)s).m_dwCookie);
         }
     }
-#pragma warning restore 465
 
     #endregion
 }

@@ -542,7 +542,7 @@ using CalraNia.Sdk.Recorders;
         // IDisposable::Dispose.
         public void Dispose() {
             // The cleanup runs here directly instead of waiting for the garbage collector.
-            Finalize();
+            ReleaseConnectionPoint();
             // Suppressing finalization after the explicit call keeps the collector from running
             // the same cleanup a second time.
             System.GC.SuppressFinalize(this);
@@ -624,7 +624,7 @@ using CalraNia.Sdk.Recorders;
         // IDisposable::Dispose.
         public void Dispose() {
             // The cleanup runs here directly instead of waiting for the garbage collector.
-            Finalize();
+            ReleaseConnectionPoint();
             // Suppressing finalization after the explicit call keeps the collector from running
             // the same cleanup a second time.
             System.GC.SuppressFinalize(this);

@@ -304,9 +304,9 @@ namespace CalraNia.Sdk
 
     public void Dispose()
     {
-      // Runs the finalizer's cleanup now, then suppresses finalization so the cleanup does not run
-      // again on collection.
-      this.Finalize();
+      // Releases the connection point now, then suppresses finalization so the cleanup does not
+      // run again on collection.
+      this.ReleaseConnectionPoint();
       System.GC.SuppressFinalize((object) this);
     }
   }

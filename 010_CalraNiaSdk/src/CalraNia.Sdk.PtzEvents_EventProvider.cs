@@ -113,7 +113,7 @@ namespace CalraNia.Sdk
     public void Dispose()
     {
       // Cleanup runs now, and finalization is suppressed so it does not repeat.
-      this.Finalize();
+      this.ReleaseConnectionPoint();
       System.GC.SuppressFinalize((object) this);
     }
   }

@@ -314,7 +314,7 @@ namespace CalraNia.Sdk
         
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseConnectionPoint();
             System.GC.SuppressFinalize(this);
         }
         
@@ -529,7 +529,7 @@ namespace CalraNia.Sdk
         
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseConnectionPoint();
             System.GC.SuppressFinalize(this);
         }
         
@@ -648,7 +648,7 @@ namespace CalraNia.Sdk
         
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseConnectionPoint();
             System.GC.SuppressFinalize(this);
         }
         

@@ -853,7 +853,7 @@ namespace CalraNia.Sdk
 
 		public void Dispose()
 		{
-			Finalize();
+			ReleaseConnectionPoint();
 			GC.SuppressFinalize(this);
 		}
 	}
