@@ -214,23 +214,23 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
               try
               {
                 RecorderFactory rFactory = new RecorderFactoryClass();
-                RecorderClass rCamera;
+                RecorderClass recorder;
                 switch (recorderType)
                 {
                     case 0: //Intellex
                         {
                             // Intellex takes fixed admin and event ports, and only the media port
                             // comes from the GUI.
-                            rCamera = rFactory.CreateIntellex(unitAddress, DefaultAdminPort, mediaPort, DefaultEventPort) as RecorderClass;
-                            _ptzControl = rCamera;
+                            recorder = rFactory.CreateIntellex(unitAddress, DefaultAdminPort, mediaPort, DefaultEventPort) as RecorderClass;
+                            _ptzControl = recorder;
                             break;
                         }
                     case 1: //Video EdgeNVR
                         {
                             // VideoEdge NVR takes credentials instead of ports, so the media port
                             // parsed above is not passed here.
-                            rCamera = rFactory.CreateVideoEdgeNvr(unitAddress, userName, password) as RecorderClass;
-                            _ptzControl = rCamera;
+                            recorder = rFactory.CreateVideoEdgeNvr(unitAddress, userName, password) as RecorderClass;
+                            _ptzControl = recorder;
                             break;
                         }
                     default:

@@ -54,18 +54,18 @@ namespace Pelreria.WCF.SmartService.Host
                 name = ServiceInfos.ServiceName;
             }
 
-            string port;
+            string address;
 
             if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings["ServiceAddress"]))
             {
-                port = ConfigurationManager.AppSettings["ServiceAddress"];
+                address = ConfigurationManager.AppSettings["ServiceAddress"];
             }
             else
             {
-                port = ServiceInfos.ServiceAddress;
+                address = ServiceInfos.ServiceAddress;
             }
 
-            RESTHost.Open(port, name);
+            RESTHost.Open(address, name);
 
         }
 

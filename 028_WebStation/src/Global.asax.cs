@@ -99,14 +99,14 @@ namespace WebStation
                 var path = Context.Request.Path;
                 var queryString = Context.Request.Url.Query ?? "";
                 // Matches anywhere in the path, ignoring case. For "/app/Svc.asmx/GetData",
-                // whereAsmx is 8, realFile becomes "/app/Svc.asmx" and virtualPath becomes
+                // extensionIndex is 8, realFile becomes "/app/Svc.asmx" and virtualPath becomes
                 // "/GetData".
-                int whereAsmx = path.IndexOf(extension, StringComparison.CurrentCultureIgnoreCase);
-                if (whereAsmx >= 0)
+                int extensionIndex = path.IndexOf(extension, StringComparison.CurrentCultureIgnoreCase);
+                if (extensionIndex >= 0)
                 {
-                    string realFile = path.Substring(0, whereAsmx + extension.Length);
+                    string realFile = path.Substring(0, extensionIndex + extension.Length);
                     string virtualPath =
-                        Context.Request.Path.Substring(whereAsmx + extension.Length);
+                        Context.Request.Path.Substring(extensionIndex + extension.Length);
                     // Url.Query keeps its leading "?", but RewritePath expects the query string
                     // without it.
                     if (queryString.StartsWith("?"))

@@ -69,9 +69,9 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                     if (MediaResultCode.Success == result)
                     {
                         if (!string.IsNullOrEmpty(dateTimeStringUTC))
-                            dateTimeUTC = FormatMediaKitDateTime(dateTimeStringUTC);
+                            dateTimeUTC = ParseMediaKitDateTime(dateTimeStringUTC);
                         if (!string.IsNullOrEmpty(dateTimeStringLocal))
-                            dateTimeLocal = FormatMediaKitDateTime(dateTimeStringLocal);
+                            dateTimeLocal = ParseMediaKitDateTime(dateTimeStringLocal);
 
                     }
                 }
@@ -1120,9 +1120,9 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
                         if (MediaResultCode.Success == result)
                         {
                             if (!string.IsNullOrEmpty(dateTimeStringUTC))
-                                dateTimeUTC = FormatMediaKitDateTime(dateTimeStringUTC);
+                                dateTimeUTC = ParseMediaKitDateTime(dateTimeStringUTC);
                             if (!string.IsNullOrEmpty(dateTimeStringLocal))
-                                dateTimeLocal = FormatMediaKitDateTime(dateTimeStringLocal);
+                                dateTimeLocal = ParseMediaKitDateTime(dateTimeStringLocal);
 
                         }
                     }

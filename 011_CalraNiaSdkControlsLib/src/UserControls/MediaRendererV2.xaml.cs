@@ -113,7 +113,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
         /// </summary>
         /// <param name="inputDate">Input date is in YYYYMMDDHHmmSSsss format. If shorter than 17 characters, returns DateTime.MinValue</param>
         /// <returns>A .NET DateTime object representation of inputDate</returns>
-        internal static DateTime FormatMediaKitDateTime(string inputDate)
+        internal static DateTime ParseMediaKitDateTime(string inputDate)
         {
             var returnDate = DateTime.MinValue;
 

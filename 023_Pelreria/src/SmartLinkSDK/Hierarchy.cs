@@ -20,13 +20,13 @@ namespace Pelreria.SmartLinkSDK
         {
             // Starts at 1 and runs up to Keys.Count / 3, so with 12 columns items 1 to 4 are
             // read. An empty table throws on table[0].
-            for (int m_iterator = 1; m_iterator <= (table[0].Keys.Count / NUMBER_OF_FIELDS_PER_ITEM); m_iterator++)
+            for (int itemNumber = 1; itemNumber <= (table[0].Keys.Count / NUMBER_OF_FIELDS_PER_ITEM); itemNumber++)
             {
                 HierarchyItem hierarchyItem = new HierarchyItem();
 
-                hierarchyItem.Description = (table[0]["DESCRIPTION" + (m_iterator).ToString()] as SmartLinkDataValue).Value;
-                hierarchyItem.ObjectType = (table[0]["OBJECT" + (m_iterator).ToString()] as SmartLinkDataValue).Value;
-                hierarchyItem.UniqueId = (table[0]["UNIQUEID" + (m_iterator).ToString()] as SmartLinkDataValue).Value;
+                hierarchyItem.Description = (table[0]["DESCRIPTION" + (itemNumber).ToString()] as SmartLinkDataValue).Value;
+                hierarchyItem.ObjectType = (table[0]["OBJECT" + (itemNumber).ToString()] as SmartLinkDataValue).Value;
+                hierarchyItem.UniqueId = (table[0]["UNIQUEID" + (itemNumber).ToString()] as SmartLinkDataValue).Value;
 
                 this.Add(hierarchyItem);
             }

@@ -26,12 +26,12 @@ namespace Pelreria.SmartLinkSDK.DAL
             // SplitBuf is expected to yield one string per reply line. Each element is cast to
             // string by the foreach, so any other element type would throw.
             ArrayList lines = SplitBuf(result);
-            string ParamID = string.Empty;
+            string recordKey = string.Empty;
             SmartLinkDataRow rec = null;
             // Each record gets its own graphic table, created when its separator line is read, so
             // a graphic row shows up only under the record it follows.
-            SmartLinkDataTable _dt = new SmartLinkDataTable();
-            SmartLinkDataRow _row = null;
+            SmartLinkDataTable graphicTable = new SmartLinkDataTable();
+            SmartLinkDataRow graphicRow = null;
             // Once a COMPONENTID line has been seen, this stays true until the next separator line.
             // Until then every later non-separator key is stored on the current graphic row and
             // never on the record.
@@ -51,8 +51,8 @@ namespace Pelreria.SmartLinkSDK.DAL
                     // afterwards. Separator matching ignores case, since both sides are
                     // upper-cased.
                     if (rec == null)
-                        ParamID = subParams[0].ToString().ToUpper();
-                    if (ParamID == subParams[0].ToString().ToUpper())
+                        recordKey = subParams[0].ToString().ToUpper();
+                    if (recordKey == subParams[0].ToString().ToUpper())
                     {
                         rec = new SmartLinkDataRow();
                         rec.Add(subParams[0].ToString().ToUpper(), new SmartLinkDataValue(subParams[1].ToString()));
@@ -62,9 +62,9 @@ namespace Pelreria.SmartLinkSDK.DAL
                         // line appears.
                         ret.Add(rec);
 
-                        _dt = new SmartLinkDataTable();
+                        graphicTable = new SmartLinkDataTable();
                         GraphicFound = false;
-                        rec.Add("GRAPHICOBJECTS", _dt);
+                        rec.Add("GRAPHICOBJECTS", graphicTable);
 
                     }
                     else
@@ -74,13 +74,13 @@ namespace Pelreria.SmartLinkSDK.DAL
                         if (subParams[0].ToString().ToUpper() == "COMPONENTID")
                         {
                             GraphicFound = true;
-                            _row = new SmartLinkDataRow();
-                            _dt.Add(_row);
-                            _row.Add(subParams[0].ToString().ToUpper(), new SmartLinkDataValue(subParams[1].ToString()));
+                            graphicRow = new SmartLinkDataRow();
+                            graphicTable.Add(graphicRow);
+                            graphicRow.Add(subParams[0].ToString().ToUpper(), new SmartLinkDataValue(subParams[1].ToString()));
                         }
                         else if (GraphicFound)
                         {
-                            _row.Add(subParams[0].ToString().ToUpper(), new SmartLinkDataValue(subParams[1].ToString()));
+                            graphicRow.Add(subParams[0].ToString().ToUpper(), new SmartLinkDataValue(subParams[1].ToString()));
                         }
                         else
                         {

@@ -615,8 +615,8 @@ namespace Pelreria.WCF.REST
 					var sequencestr = "\"Sequences\":{ \"Sequence\": [";
 					// Commas split the pairs, since a comma inside a value comes encoded as &#44;,
 					// and each pair is split at its first colon.
-					var key = items[i].Split(new[] { ',' });
-					foreach(var strpair in key)
+					var pairs = items[i].Split(new[] { ',' });
+					foreach(var strpair in pairs)
 					{
 						//Avoid the Preset Counts being added
 						if(!strpair.Contains("\"PRESETCOUNT")&& (strpair.StartsWith("\"PRESET")))
@@ -699,18 +699,18 @@ namespace Pelreria.WCF.REST
 						// Each STARTDATE begins one VideoPlayback object that holds every pair up
 						// to the next STARTDATE. Fields before the first STARTDATE stay at the top
 						// level.
-						var Cams = STRCommandJSON.Split(new[] { "\"STARTDATE" }, StringSplitOptions.None);
-						STRCommandJSON = Cams[0];
-						if (Cams.Length > 1)
+						var Playbacks = STRCommandJSON.Split(new[] { "\"STARTDATE" }, StringSplitOptions.None);
+						STRCommandJSON = Playbacks[0];
+						if (Playbacks.Length > 1)
 						{
 							STRCommandJSON = STRCommandJSON + "\"VideoPlaybacks\":{ \"VideoPlayback\": [";
-							for (int i = 1; i < Cams.Length; i++)
+							for (int i = 1; i < Playbacks.Length; i++)
 							{
-								Cams[i] = "{ \"STARTDATE" + Cams[i].TrimEnd(',');
+								Playbacks[i] = "{ \"STARTDATE" + Playbacks[i].TrimEnd(',');
 								var cameraList = "\"Cameras\":{ \"Camera\": [";
-								var key = Cams[i].Split(new[] { ',' });
+								var pairs = Playbacks[i].Split(new[] { ',' });
 								var index = 0;
-								foreach (var strpair in key)
+								foreach (var strpair in pairs)
 								{
 									if (strpair.StartsWith("\"CAMERANUMBER"))
 									{
@@ -737,8 +737,8 @@ namespace Pelreria.WCF.REST
 						STRCommandJSON = STRCommandJSON + "}";
 					}
 
-					EventVideoPlayback DVRCameraDetailsd = js.CommandResultJOResultToObject<EventVideoPlayback>(STRCommandJSON);
-					History = js.ObjectToXMLStream(DVRCameraDetailsd, "EventVideoPlayback", CR.ResultBuffer);
+					EventVideoPlayback EventVideoPlaybackd = js.CommandResultJOResultToObject<EventVideoPlayback>(STRCommandJSON);
+					History = js.ObjectToXMLStream(EventVideoPlaybackd, "EventVideoPlayback", CR.ResultBuffer);
 				}
 			}
 			catch (Exception ex)

@@ -76,8 +76,7 @@ namespace Pelreria.Util.EntraPass
 
             try
             {
-                string dirPath = filePath;
-                using (FileStream hxFile = new FileStream(dirPath, FileMode.Open, FileAccess.Read))                //---> Buil an input stream for the data.
+                using (FileStream hxFile = new FileStream(filePath, FileMode.Open, FileAccess.Read))                //---> Buil an input stream for the data.
                 {
                     // The cast to int limits a file to about 2 GB, and a single Read call is
                     // assumed to fill the whole buffer.
@@ -157,7 +156,7 @@ namespace Pelreria.Util.EntraPass
             int iNumberOfMonth = 0;
             int iNumberOfDay = 0;
             int iNumberOfMin = 0;
-            int iNumberOfSec = 0;
+            int iNumberOfLowerDay = 0;
 
             foreach (char myChar in format.ToCharArray())
             {
@@ -182,7 +181,7 @@ namespace Pelreria.Util.EntraPass
                 // count the number of d in the format
                 if (myChar.ToString() == "d")
                 {
-                    iNumberOfSec += 1;
+                    iNumberOfLowerDay += 1;
                 }
 
             }
@@ -208,7 +207,7 @@ namespace Pelreria.Util.EntraPass
             }
 
             // Complete the format for the day with dd
-            if (iNumberOfSec == 1)
+            if (iNumberOfLowerDay == 1)
             {
                 // With en-US "M/d/yyyy", this branch and the month branch give "MM/dd/yyyy".
                 format = format.Replace("d", "dd");
