@@ -532,7 +532,7 @@ namespace Pelreria.Silverlight.Schedule
 
             for (Int32 i = 0; i < remainder; i++)
             {
-                ScheduleInterval interval = new ScheduleInterval(i + (int)intervalCount + 1, scheduleID, 0, 0, false, false, false, false, false, false, false, false, false, false, false, allValid);
+                ScheduleInterval interval = new ScheduleInterval(i + intervalCount + 1, scheduleID, 0, 0, false, false, false, false, false, false, false, false, false, false, false, allValid);
                 this.Intervals.Add(interval);
             }
         }
@@ -749,7 +749,7 @@ namespace Pelreria.Silverlight.Schedule
                 {
                     if (this.Intervals.Count == NUMBER_OF_INTERVALS_NORMAL)
                         for (Int32 i = 0; i < (NUMBER_OF_INTERVALS_EXTENDED - NUMBER_OF_INTERVALS_NORMAL); i++)
-                            this.Intervals.Add(new ScheduleInterval() { IntervalIndex = i + (int)NUMBER_OF_INTERVALS_NORMAL + 1, ScheduleID = this.ScheduleID });
+                            this.Intervals.Add(new ScheduleInterval() { IntervalIndex = i + NUMBER_OF_INTERVALS_NORMAL + 1, ScheduleID = this.ScheduleID });
                 }
                 else
                 {

@@ -336,32 +336,32 @@ namespace Pelreria.Silverlight.Schedule
 
         private void gridSchedules_Loaded(object sender, RoutedEventArgs e)
         {
-            ((DataGridColumn)gridSchedules.Columns[0]).HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[1]).HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[1]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblTimeInterval");
-            ((DataGridColumn)gridSchedules.Columns[2]).HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[3]).HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[3]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderSunday");
-            ((DataGridColumn)gridSchedules.Columns[4]).HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[4]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderMonday");
-            ((DataGridColumn)gridSchedules.Columns[5]).HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[5]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderTuesday");
-            ((DataGridColumn)gridSchedules.Columns[6]).HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[6]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderWednesday");
-            ((DataGridColumn)gridSchedules.Columns[7]).HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[7]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderThursday");
-            ((DataGridColumn)gridSchedules.Columns[8]).HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[8]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderFriday");
-            ((DataGridColumn)gridSchedules.Columns[9]).HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[9]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderSaturday");
-            ((DataGridColumn)gridSchedules.Columns[10]).HeaderStyle = Application.Current.Resources["HolidayHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[10]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderHol1");
-            ((DataGridColumn)gridSchedules.Columns[11]).HeaderStyle = Application.Current.Resources["HolidayHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[11]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderHol2");
-            ((DataGridColumn)gridSchedules.Columns[12]).HeaderStyle = Application.Current.Resources["HolidayHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[12]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderHol3");
-            ((DataGridColumn)gridSchedules.Columns[13]).HeaderStyle = Application.Current.Resources["HolidayHeaderStyle"] as Style;
-            ((DataGridColumn)gridSchedules.Columns[13]).Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderHol4");
+            gridSchedules.Columns[0].HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
+            gridSchedules.Columns[1].HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
+            gridSchedules.Columns[1].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblTimeInterval");
+            gridSchedules.Columns[2].HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
+            gridSchedules.Columns[3].HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
+            gridSchedules.Columns[3].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderSunday");
+            gridSchedules.Columns[4].HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
+            gridSchedules.Columns[4].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderMonday");
+            gridSchedules.Columns[5].HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
+            gridSchedules.Columns[5].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderTuesday");
+            gridSchedules.Columns[6].HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
+            gridSchedules.Columns[6].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderWednesday");
+            gridSchedules.Columns[7].HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
+            gridSchedules.Columns[7].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderThursday");
+            gridSchedules.Columns[8].HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
+            gridSchedules.Columns[8].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderFriday");
+            gridSchedules.Columns[9].HeaderStyle = Application.Current.Resources["GridViewHeaderStyle"] as Style;
+            gridSchedules.Columns[9].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderSaturday");
+            gridSchedules.Columns[10].HeaderStyle = Application.Current.Resources["HolidayHeaderStyle"] as Style;
+            gridSchedules.Columns[10].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderHol1");
+            gridSchedules.Columns[11].HeaderStyle = Application.Current.Resources["HolidayHeaderStyle"] as Style;
+            gridSchedules.Columns[11].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderHol2");
+            gridSchedules.Columns[12].HeaderStyle = Application.Current.Resources["HolidayHeaderStyle"] as Style;
+            gridSchedules.Columns[12].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderHol3");
+            gridSchedules.Columns[13].HeaderStyle = Application.Current.Resources["HolidayHeaderStyle"] as Style;
+            gridSchedules.Columns[13].Header = Pelreria.Silverlight.Common.Localization.ApplicationResources.CurrentInstance.Get("SchedulelblDaysHeaderHol4");
 
         }
 

@@ -33,7 +33,7 @@ namespace Pelreria.Silverlight.Holidays
         private const int CO_SystemHolidaysID = 0;
         public Site CurrentSite { get; set; }
         public Holiday CurrentHoliday { get; set; }
-        public bool IsReadOnly { get { return !((AccessExtendedRights)((App)Application.Current).HolidayRight.Value).HasFlag(AccessExtendedRights.ReadOnly); } }
+        public bool IsReadOnly { get { return !((App)Application.Current).HolidayRight.Value.HasFlag(AccessExtendedRights.ReadOnly); } }
         public Holiday newHoliday { get; set; }
         public bool SetToCurrentHoliday { get; set; }
         public bool IsDirty { get; set; }
@@ -218,7 +218,7 @@ namespace Pelreria.Silverlight.Holidays
 
         private void initializePageFromRights(AccessExtendedRights? accessRights)
         {
-            if (!((AccessExtendedRights)accessRights.Value).HasFlag(AccessExtendedRights.ReadOnly))
+            if (!accessRights.Value.HasFlag(AccessExtendedRights.ReadOnly))
             {
                 // The pass walks every visual descendant of LayoutRoot. It sets IsReadOnly on any
                 // control that has that property, and it disables combo boxes, radio buttons and

@@ -31,7 +31,7 @@ namespace Pelreria.SmartLinkSDK
                 this.Description = (row["DESCRIPTION"] as SmartLinkDataValue).Value.ToString();
                 // The OPERATIONS cell holds a nested table; when it is empty or absent, Operations
                 // stays null instead of holding an empty list.
-                SmartLinkDataTable dt = (SmartLinkDataTable)(object)row["OPERATIONS"];
+                SmartLinkDataTable dt = (SmartLinkDataTable)row["OPERATIONS"];
                 if (dt != null && dt.Count > 0)
                     this.Operations = new OperationInfos(dt);
             }

@@ -105,9 +105,8 @@ namespace Pelreria.SmartLinkSDK
         {
             foreach (KTESWiegand item in this)
             {
-                var ixmlable = (IXmlSerializable)item;
                 writer.WriteStartElement("KTESWiegand");
-                ixmlable.WriteXml(writer);
+                item.WriteXml(writer);
                 writer.WriteEndElement();
             }
         }

@@ -94,7 +94,7 @@ namespace WebStation.Holidays
             if (CheckLoginState(uc))
             {
                 // Validate if the user has the access rights to the page.
-                if (!((AccessExtendedRights)uc.HolidayRight).Has(AccessExtendedRights.View))
+                if (!uc.HolidayRight.Has(AccessExtendedRights.View))
                 {
                     Session["AlertNoAccess"] = true;
                     // Redirect ends the response here, so the user never reaches the parameter

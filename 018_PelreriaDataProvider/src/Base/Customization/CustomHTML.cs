@@ -19,8 +19,8 @@ namespace Pelreria.Data.Provider.Base.Customization
         public string FileContentFormatted { get; set; }
         internal CustomHTML(XElement xmlElement, String CustomizationFileDirectory, bool loadFullContent, string CustomizationName)
         {
-            XMLHelper.BuildObjectFromXML((ICustomizable)this, xmlElement);
-            XMLHelper.BuildObjectFromXML((ISaveToFileContent)this, xmlElement, CustomizationFileDirectory);
+            XMLHelper.BuildObjectFromXML(this, xmlElement);
+            XMLHelper.BuildObjectFromXML(this, xmlElement, CustomizationFileDirectory);
             // The file body is read only when asked for, so listing items stays cheap; otherwise
             // FileContent keeps whatever the XML loading left.
             if (loadFullContent)

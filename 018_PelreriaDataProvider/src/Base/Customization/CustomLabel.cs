@@ -20,7 +20,7 @@ namespace Pelreria.Data.Provider.Base.Customization
             // The dictionary is created before the shared fields are read, so Text is never null
             // after XML loading; the public constructor leaves it null.
             Text = new Dictionary<string, Localized>();
-            XMLHelper.BuildObjectFromXML((ICustomizable)this, xmlElement);
+            XMLHelper.BuildObjectFromXML(this, xmlElement);
             // Requires a Text child element; without one Element returns null and the loop throws.
             foreach (XElement el in xmlElement.Element("Text").Elements())
             {

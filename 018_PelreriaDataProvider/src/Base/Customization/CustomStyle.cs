@@ -19,8 +19,8 @@ namespace Pelreria.Data.Provider.Base.Customization
         /// </summary>
         internal CustomStyle(XElement xmlElement, string CustomizationFileDirectory, bool loadFullContent)
         {
-            XMLHelper.BuildObjectFromXML((ICustomizable)this, xmlElement);
-            XMLHelper.BuildObjectFromXML((ISaveToFileContent)this, xmlElement, CustomizationFileDirectory);
+            XMLHelper.BuildObjectFromXML(this, xmlElement);
+            XMLHelper.BuildObjectFromXML(this, xmlElement, CustomizationFileDirectory);
 
             // When loadFullContent is false FileContent stays null and the file is never read.
             if (loadFullContent)

@@ -14,7 +14,7 @@ namespace Pelreria.Data.Provider.Base.Customization
             // on non-numeric text.
             obj.ID = Int32.Parse(xmlElement.Attributes("ID").Single().Value.ToString());
 
-            XElement CategoryElement = (XElement)xmlElement.Element("Category");
+            XElement CategoryElement = xmlElement.Element("Category");
             // A missing Category element leaves Category null rather than keeping an earlier
             // value.
             if (CategoryElement != null)
@@ -26,7 +26,7 @@ namespace Pelreria.Data.Provider.Base.Customization
                 obj.Category = null;
             }
 
-            XElement NamesElement = (XElement)xmlElement.Element("Names");
+            XElement NamesElement = xmlElement.Element("Names");
             if (NamesElement != null)
             {
                 obj.Names = new Names(NamesElement);
@@ -39,7 +39,7 @@ namespace Pelreria.Data.Provider.Base.Customization
 
         public static void BuildObjectFromXML(ISaveToFileContent obj, XElement xmlElement, string CustomizationFileDirectory)
         {
-            XElement fileNameElement = (XElement)xmlElement.Element("FileName");
+            XElement fileNameElement = xmlElement.Element("FileName");
             // A missing FileName element sets FileName to null, which the caller must handle
             // before building a path.
             if (fileNameElement != null)
@@ -55,11 +55,11 @@ namespace Pelreria.Data.Provider.Base.Customization
 
         public static void BuildObjectFromXML(IFileUploadable obj, XElement xmlElement)
         {
-            XElement fileNameElement = (XElement)xmlElement.Element("FileName");
+            XElement fileNameElement = xmlElement.Element("FileName");
             // Unlike the ISaveToFileContent overload, a missing FileName element throws here.
             obj.FileName = fileNameElement.Value;
 
-            XElement extensions = (XElement)xmlElement.Element("AllowedExtensions");
+            XElement extensions = xmlElement.Element("AllowedExtensions");
             obj.AllowedExtension = new AllowedExtensions(extensions);
         }
 

@@ -301,7 +301,7 @@ namespace Pelreria.SmartLinkSDK.DAL
                         {
                             // The "D" format sends the enum's numeric value, so flag combinations
                             // go out as one integer.
-                            parameters.Add(new SmartLinkCommandParam() { Value = ((Enum)categories).ToString("D"), Name = "CATEGORIES" });
+                            parameters.Add(new SmartLinkCommandParam() { Value = categories.ToString("D"), Name = "CATEGORIES" });
                         }
                     }
                 }
@@ -370,7 +370,7 @@ namespace Pelreria.SmartLinkSDK.DAL
             {
                 // The numeric value of the flags is sent, for example a combination of the flags 1
                 // and 4 goes out as "5".
-                parameters.Add(new SmartLinkCommandParam() { Value = ((Enum)categories).ToString("D"), Name = "CATEGORIES" });
+                parameters.Add(new SmartLinkCommandParam() { Value = categories.ToString("D"), Name = "CATEGORIES" });
             }
             if (!string.IsNullOrEmpty(physicalAddress))
             {

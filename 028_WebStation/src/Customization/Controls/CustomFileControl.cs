@@ -58,7 +58,7 @@ namespace WebStation.Customization.Controls
                     if (this.CustomFileKeyID != null)
                     {
                         // Single() throws unless exactly one CustomFile matches the ID.
-                        URL = CustomizationManager.GetVirtualPath(CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomFile>().Where(i => ((ICustomizable)i).ID == CustomFileKeyID).Single(), CustomizationSingleton.CurrentCustomization, CustomBaseDir, Util.GetCustomizationVirtualURL()); //The webstation UC virtual url
+                        URL = CustomizationManager.GetVirtualPath(CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomFile>().Where(i => i.ID == CustomFileKeyID).Single(), CustomizationSingleton.CurrentCustomization, CustomBaseDir, Util.GetCustomizationVirtualURL()); //The webstation UC virtual url
                     }
                     else
                     {
@@ -88,7 +88,7 @@ namespace WebStation.Customization.Controls
                     {
                         // No base directory is passed here, so the local path does not depend on
                         // whether customization is enabled.
-                        result = CustomizationManager.GetLocalPath(CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomFile>().Where(i => ((ICustomizable)i).ID == CustomFileKeyID).Single(), CustomizationSingleton.CurrentCustomization);
+                        result = CustomizationManager.GetLocalPath(CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomFile>().Where(i => i.ID == CustomFileKeyID).Single(), CustomizationSingleton.CurrentCustomization);
                     }
                     else
                     {

@@ -89,7 +89,7 @@ namespace WebStation.Customization.Controls
                     Dictionary<string, Localized> label
                     = CustomizationSingleton.CurrentCustomization.CustomItems
                     .OfType<CustomLabel>()
-                    .Where(i => ((ICustomizable)i).ID == CustomLabelID)
+                    .Where(i => i.ID == CustomLabelID)
                     .Single()
                     .Text;
 

@@ -64,7 +64,7 @@ namespace WebStation.Customization.Controls
                     // cached for the page and kept across postbacks. Single throws when no
                     // CustomSetting, or more than one, has this ID, and the cast through
                     // ICustomizable is what exposes the ID.
-                    ViewState.Add("SettingValue", CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomSetting>().Where(i => ((ICustomizable)i).ID == this.CustomSettingID).Single().SettingValue);
+                    ViewState.Add("SettingValue", CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomSetting>().Where(i => i.ID == this.CustomSettingID).Single().SettingValue);
                 }
                 return (string)ViewState["SettingValue"];
             }
@@ -81,7 +81,7 @@ namespace WebStation.Customization.Controls
                 {
                     // The type is cached under its own key, so reading SettingType alone never
                     // loads the value.
-                    ViewState.Add("SettingType", CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomSetting>().Where(i => ((ICustomizable)i).ID == this.CustomSettingID).Single().SettingType);
+                    ViewState.Add("SettingType", CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomSetting>().Where(i => i.ID == this.CustomSettingID).Single().SettingType);
                 }
                 return (string)ViewState["SettingType"];
             }

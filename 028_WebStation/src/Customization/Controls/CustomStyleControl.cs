@@ -35,7 +35,7 @@ namespace WebStation.Customization.Controls
                 {
                     // Single() throws unless exactly one CustomStyle has this ID, and it requires
                     // the current customization to be available.
-                    string[] FileContents = CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomStyle>().Where(i => ((ICustomizable)i).ID == CustomStyleID).Single().FileContent;
+                    string[] FileContents = CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomStyle>().Where(i => i.ID == CustomStyleID).Single().FileContent;
                     // The lines are joined with "\n", so the style text is built once and then
                     // kept in view state for later reads and postbacks.
                     ViewState.Add("StyleContent", String.Join("\n", FileContents));
@@ -69,7 +69,7 @@ namespace WebStation.Customization.Controls
                         CustomBaseDir = this.Context.Request.ApplicationPath.Replace("/", String.Empty) + "/" + "Customization";
                     }
 
-                    String URL = CustomizationManager.GetVirtualPath(CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomStyle>().Where(i => ((ICustomizable)i).ID == CustomStyleID).Single(), CustomizationSingleton.CurrentCustomization, CustomBaseDir, Util.GetCustomizationVirtualURL()); //The webstation UC virtual url
+                    String URL = CustomizationManager.GetVirtualPath(CustomizationSingleton.CurrentCustomization.CustomItems.OfType<CustomStyle>().Where(i => i.ID == CustomStyleID).Single(), CustomizationSingleton.CurrentCustomization, CustomBaseDir, Util.GetCustomizationVirtualURL()); //The webstation UC virtual url
                     // Cached in view state, so a later change to the customization is not seen by
                     // this control instance.
                     ViewState.Add("VirtualPath", URL);
