@@ -98,9 +98,9 @@ namespace Pelreria.Silverlight.Accounts
                 this.Accounts.Add(account);
             }
             // The "no account" entry is inserted after sorting so it always sits at index 0, which
-            // InitializePageView and BindData rely on; its ID of 0 matches NO_ACCOUNT_ID so logout
-            // can find it.
-            this.Accounts.Insert(0, new AccountModel { ID = 0, Description = ApplicationResources.CurrentInstance.Get("NoAccount"), CredentialEnabled = this.OperatorBadgeCanBeRequested });
+            // InitializePageView and BindData rely on; its ID is NO_ACCOUNT_ID, so logout can find
+            // it.
+            this.Accounts.Insert(0, new AccountModel { ID = NO_ACCOUNT_ID, Description = ApplicationResources.CurrentInstance.Get("NoAccount"), CredentialEnabled = this.OperatorBadgeCanBeRequested });
         }
 
         private void BindData()

@@ -788,7 +788,7 @@ namespace Pelreria.Silverlight.Holidays
                     if(holidayList.Count == 0)
                     {
                         ShowNotification(ApplicationResources.CurrentInstance.Get("NoDataAvailable"),
-                            NotificationTypes.Info, 3);
+                            NotificationTypes.Info, DEFAULT_NOTIFICATION_DELAY);
                         CurrentSite.IsLoadOnDemandEnabled = false;
                         ClearCurrentAccessLevelFields();
                         CurrentHoliday = null;
