@@ -206,9 +206,7 @@ namespace CalraNia.Sdk.Samples.AdvancedLiveVideo
         /// <param name="e">The instance containing the event data.</param>
         private void HandleMediaControlMediaConnectError(object sender, MediaManagerEventArgs e)
         {
-            string text = string.Empty;
-
-            text = "Could not connect to the requested recorder address. \nAn connection error was encountered.";
+            string text = "Could not connect to the requested recorder address. \nAn connection error was encountered.";
             text = text + "\n\tThe error code was: " + e.Result.ToString();
             text = text + "\n\tThe error occurred in the stream in pane: " + e.PaneId.ToString(CultureInfo.CurrentCulture);
 
@@ -222,9 +220,7 @@ namespace CalraNia.Sdk.Samples.AdvancedLiveVideo
         /// <param name="e">The instance containing the event data.</param>
         private void HandleMediaControlMediaPipelineError(object sender, MediaManagerEventArgs e)
         {
-            string text = string.Empty;
-
-            text = "An error was encountered.";
+            string text = "An error was encountered.";
             text = text + "\n\tThe error code was: " + e.Result.ToString();
             text = text + "\n\tThe error occurred in the stream in pane: " + e.PaneId.ToString(CultureInfo.CurrentCulture);
 
@@ -527,12 +523,10 @@ namespace CalraNia.Sdk.Samples.AdvancedLiveVideo
             switch (info.Model)
             {
                 case UnitType.Intellex:
-                    RecorderClass intellex = recorderFactory.CreateIntellex(info.Address, info.AdminPort, info.MediaPort, info.EventPort) as RecorderClass;
-                    return intellex;
+                    return recorderFactory.CreateIntellex(info.Address, info.AdminPort, info.MediaPort, info.EventPort) as RecorderClass;
 
                 case UnitType.VideoEdgeNvr:
-                    RecorderClass videoEdgeNvr = recorderFactory.CreateVideoEdgeNvr(info.Address, info.UserName, info.Password, info.AdminPort) as RecorderClass;
-                    return videoEdgeNvr;
+                    return recorderFactory.CreateVideoEdgeNvr(info.Address, info.UserName, info.Password, info.AdminPort) as RecorderClass;
 
                 default:
                     MessageBox.Show("Unknown unit type", "Error");

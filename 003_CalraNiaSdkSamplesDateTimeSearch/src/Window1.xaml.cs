@@ -179,8 +179,7 @@ namespace CalraNia.Sdk.Samples.DateTimeSearch
 
         private void HandleMediaControlMediaPipelineError(object sender, MediaManagerEventArgs e)
         {
-            String errorText = "";
-            errorText = "An error was encountered.";
+            String errorText = "An error was encountered.";
             errorText += "\n\tThe error code was: " + e.Result;
             errorText += "\n\tThe error occurred in the stream in pane: " + e.PaneId.ToString(CultureInfo.CurrentCulture);
 
@@ -466,7 +465,6 @@ namespace CalraNia.Sdk.Samples.DateTimeSearch
             for (int ii = 0; ii < streamIds.Length; ++ii)
             {
                 ComboBoxItem comboBoxItem = new ComboBoxItem();
-                comboBoxItem = new ComboBoxItem();
                 comboBoxItem.Content = streamIds.GetValue(ii).ToString();
                 _fileStreamSelector.Items.Add(comboBoxItem);
             }

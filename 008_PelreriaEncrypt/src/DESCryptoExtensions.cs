@@ -14,9 +14,7 @@ namespace Pelreria.Encrypt
             
             Object[] args = { key, cryptoProvider.Mode, iv, cryptoProvider.FeedbackSize, 0 };
             
-            ICryptoTransform result = mi.Invoke(cryptoProvider, args) as ICryptoTransform;
-
-            return result;
+            return mi.Invoke(cryptoProvider, args) as ICryptoTransform;
         }
 
         public static ICryptoTransform CreateWeakEncryptor(this TripleDESCryptoServiceProvider cryptoProvider)

@@ -453,8 +453,7 @@ namespace CalraNia.Sdk.Samples.SimpleLiveVideo
         // Connect to stream error event handler
         private void HandleMediaControlMediaConnectError(object sender, MediaManagerEventArgs e)
         {
-            string tmpMessageBoxText = "";
-            tmpMessageBoxText = "Could not connect to the requested recorder address. \n" +
+            string tmpMessageBoxText = "Could not connect to the requested recorder address. \n" +
                 "An connection error was encountered.";
             tmpMessageBoxText += "\n\tThe error code was: " + e.Result.ToString();
             tmpMessageBoxText += "\n\tThe error occurred in the stream in pane: " + e.PaneId.ToString(CultureInfo.CurrentCulture);
@@ -465,8 +464,7 @@ namespace CalraNia.Sdk.Samples.SimpleLiveVideo
         // Connect to stream pipeline error event handler
         private void HandleMediaControlMediaPipelineError(object sender, MediaManagerEventArgs e)
         {
-            string tmpMessageBoxText = "";
-            tmpMessageBoxText = "An error was encountered.";
+            string tmpMessageBoxText = "An error was encountered.";
             tmpMessageBoxText += "\n\tThe error code was: " + e.Result.ToString();
             tmpMessageBoxText += "\n\tThe error occurred in the stream in pane: " + e.PaneId.ToString(CultureInfo.CurrentCulture);
 

@@ -36,10 +36,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
             bottomRight = new Point(0, 0);
             // This method is not wrapped in the shutdown guard, so it can be called during
             // shutdown and still returns Failure.
-            var result = MediaResultCode.Failure;
-
-
-            return result;
+            return MediaResultCode.Failure;
         }
 
         /// <summary>
@@ -53,9 +50,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
             // Failure code, so callers always see a non-success code from this method.
             return ShutdownGuardResult(() =>
             {
-                var result = MediaResultCode.Failure;
-
-                return result;
+                return MediaResultCode.Failure;
             });
         }
 
@@ -70,9 +65,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
             // result rather than running the body.
             return ShutdownGuardResult(() =>
             {
-                var result = MediaResultCode.Failure;
-
-                return result;
+                return MediaResultCode.Failure;
             });
         }
 

@@ -103,9 +103,7 @@ namespace CalraNia.Sdk.ControlsLib.UserControls
             // when that name has no match.
             if (resultCode == CalraNia.Sdk.ResultCode.SDK_SUCCESS) return MediaResultCode.SDK_SUCCESS;
 
-            var rCode = GetEnumCode(resultCode.ToString(), MediaResultCode.SDK_FAILED);
-
-            return rCode;
+            return GetEnumCode(resultCode.ToString(), MediaResultCode.SDK_FAILED);
         }
 
         /// <summary>

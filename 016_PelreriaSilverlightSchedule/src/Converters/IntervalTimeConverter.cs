@@ -76,9 +76,7 @@ namespace Pelreria.Silverlight.Schedule.Converters
                 // and non-digits throw.
                 int minutes = int.Parse(timeAsString.Substring(3, 2));
                 int hours = int.Parse(timeAsString.Substring(0, 2));
-                int timeAsMinutes = ((hours * 60) + minutes);
-
-                return timeAsMinutes;
+                return (hours * 60) + minutes;
             }
             return null;
         }

@@ -29,11 +29,9 @@ namespace Pelreria.SmartLinkSDK
 
             foreach (SmartLinkCommandParam param in commandParams)
             {
-                string blockCommand = "";
                 // Names and values are not escaped, so an '=' or 0x1C inside them lands in the
                 // frame unchanged.
-                blockCommand = param.Name + "=" + param.Value + US;
-                command += blockCommand;
+                command += param.Name + "=" + param.Value + US;
             }
             command += ETX;
             return command;

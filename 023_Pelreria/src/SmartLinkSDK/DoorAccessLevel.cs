@@ -52,16 +52,11 @@ namespace Pelreria.SmartLinkSDK
         #region Public Methods
         /// <summary>
         /// Builds the row with the Get operation, so fields limited to other operations are left
-        /// out. The row created on the first line is discarded and replaced by the builder's
-        /// result, so the returned row is always the builder's.
+        /// out.
         /// </summary>
         public SmartLinkDataRow ToSmartLinkDataRow()
         {
-            var row = new SmartLinkDataRow();
-
-            row = ObjectBuilder.BuildSmartLinkObject(this, SmartLinkDataOperation.Get);
-
-            return row;
+            return ObjectBuilder.BuildSmartLinkObject(this, SmartLinkDataOperation.Get);
         }
         #endregion
 

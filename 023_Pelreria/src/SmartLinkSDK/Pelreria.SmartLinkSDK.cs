@@ -657,8 +657,7 @@ namespace Pelreria.SmartLinkSDK
                 builder.Append('\x1C');
             }
             builder.Append('\x03');
-            var str = builder.ToString();
-            return str;
+            return builder.ToString();
         }
     }
 }

@@ -12,8 +12,7 @@ namespace Pelreria.Util
 
 		public static bool KeyExists( string key )
 		{
-			bool exists = false;
-			exists = KeyExists( RegistryHive.LocalMachine, key, RegistryView.Registry32 );
+			bool exists = KeyExists( RegistryHive.LocalMachine, key, RegistryView.Registry32 );
 			if ( !exists )
 				exists = KeyExists( RegistryHive.LocalMachine, key, RegistryView.Registry64 );
 			return exists;
@@ -31,8 +30,7 @@ namespace Pelreria.Util
     
 		public static bool CheckValue(string key, string valueName, string valueData)
 		{
-			bool exists = false;
-			exists = CheckValue(RegistryHive.LocalMachine, key, valueName, valueData, RegistryView.Registry32);
+			bool exists = CheckValue(RegistryHive.LocalMachine, key, valueName, valueData, RegistryView.Registry32);
 			if (!exists)
 				exists = CheckValue(RegistryHive.LocalMachine, key, valueName, valueData, RegistryView.Registry64);
 			return exists;

@@ -46,8 +46,7 @@ namespace Pelreria.Data.Provider.Base.Customization
         {
             try
             {
-                String htmlFilePath = String.Empty;
-                htmlFilePath = CustomizationFileDirectory +
+                String htmlFilePath = CustomizationFileDirectory +
                     @"\Resources\HTML\" + ID.ToString() + @"\" + FileName;
                 return File.ReadAllLines(htmlFilePath);
             }

@@ -46,13 +46,11 @@ namespace Pelreria.Data.Provider.Base.Customization
 
         public string[] GetContent(string CustomizationFileDirectory)
         {
-            var customCSSFilePath = string.Empty;
             // Path is Directory\Resources\CSS\ID\FileName; for ID 7 and "a.css" under "C:\c" that
             // is "C:\c\Resources\CSS\7\a.css".
-            customCSSFilePath = CustomizationFileDirectory + "\\Resources\\CSS\\" + ID.ToString() +"\\" + FileName;
+            var customCSSFilePath = CustomizationFileDirectory + "\\Resources\\CSS\\" + ID.ToString() +"\\" + FileName;
             // Throws if the file or folder is missing; an empty file gives an empty array.
-            var customCSSFileContent = File.ReadAllLines(customCSSFilePath);
-            return customCSSFileContent;
+            return File.ReadAllLines(customCSSFilePath);
         }
     }
 }

@@ -45,15 +45,11 @@ namespace Pelreria.Data.Provider.Base.Customization
 
         public string[] GetContent(string CustomizationFileDirectory)
         {
-            string filePath = string.Empty;
-
             // Builds <directory>\Resources\XML\<ID>\<FileName>; with ID 7 and "a.xml" that is
             // "<dir>\Resources\XML\7\a.xml". A null FileName leaves the path ending in a
             // backslash.
-            filePath = CustomizationFileDirectory + "\\Resources\\XML\\" + ID.ToString() +  "\\" + FileName;
-            string[] fileContent = File.ReadAllLines(filePath);
-
-            return fileContent;
+            string filePath = CustomizationFileDirectory + "\\Resources\\XML\\" + ID.ToString() +  "\\" + FileName;
+            return File.ReadAllLines(filePath);
         }
     }
 }

@@ -105,13 +105,11 @@ namespace Pelreria.Data.Provider.Base.Customization
             try
             {
                 // Load the root component path
-                Customization currentCustomization = null;
                 // The path must be absolute; the resulting Uri is handed to the Customization so
                 // later saves can compare against it and locate its resources.
                 Uri customizationFileUri = new Uri(CustomizationFilePath, System.UriKind.Absolute);
                 XDocument customizationXML = XDocument.Load(customizationFileUri.AbsoluteUri);
-                currentCustomization = new Customization(customizationXML, customizationFileUri, loadFullContent);
-                return currentCustomization;
+                return new Customization(customizationXML, customizationFileUri, loadFullContent);
             }
             catch (Exception e)
             {

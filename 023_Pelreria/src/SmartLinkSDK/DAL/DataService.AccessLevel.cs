@@ -198,8 +198,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 
             StringBuilder result = SendCommandAndGetResult(commandParams);
 
-            SmartLinkDataTable dataTable = BuildDictionnary(result);
-            return dataTable;
+            return BuildDictionnary(result);
         }
 
         /// <summary>

@@ -399,8 +399,7 @@ namespace Pelreria.SmartLinkSDK.DAL
                 }
             }
             var resultBuffer = SendCommandAndGetResult(parameters);
-            SmartLinkDataTable resultTable = BuildDictionnary(resultBuffer, null);
-            return resultTable;
+            return BuildDictionnary(resultBuffer, null);
         }
 
 
@@ -416,8 +415,7 @@ namespace Pelreria.SmartLinkSDK.DAL
             parameters.Add(new SmartLinkCommandParam() { Value = "CardBarcodeList", Name = "COMMAND" });
             StringBuilder stringBufferReceived = SendCommandAndGetResult(parameters);
             // The barcode reply is parsed as an item and value list, not as the usual table.
-            SmartLinkDataTable Result = BuildDictionnaryForItemValueList(stringBufferReceived);
-            return Result;
+            return BuildDictionnaryForItemValueList(stringBufferReceived);
         }
 
         /// <summary>
@@ -439,9 +437,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 
             StringBuilder stringBufferReceived = SendCommandAndGetResult(parameters);
 
-            SmartLinkDataTable result = BuildDictionnary(stringBufferReceived, null);
-
-            return result;
+            return BuildDictionnary(stringBufferReceived, null);
         }
 
         /// <summary>
@@ -461,9 +457,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 
             StringBuilder stringBufferReceived = SendCommandAndGetResult(parameters);
 
-            SmartLinkDataTable result = BuildDictionnary(stringBufferReceived, null);
-
-            return result;
+            return BuildDictionnary(stringBufferReceived, null);
         }
 
         /// <summary>
@@ -483,9 +477,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 
             StringBuilder stringBufferReceived = SendCommandAndGetResult(parameters);
 
-            SmartLinkDataTable result = BuildDictionnaryForInfoLabels(stringBufferReceived);
-
-            return result;
+            return BuildDictionnaryForInfoLabels(stringBufferReceived);
         }
 
         /// <summary>
@@ -505,9 +497,7 @@ namespace Pelreria.SmartLinkSDK.DAL
             StringBuilder stringBufferReceived = SendCommandAndGetResult(parameters);
             // Card number labels come back in the same layout as info labels, so the same parser
             // is reused.
-            SmartLinkDataTable result = BuildDictionnaryForInfoLabels(stringBufferReceived);
-
-            return result;
+            return BuildDictionnaryForInfoLabels(stringBufferReceived);
         }
 
         /// <summary>Implementation of the GetDoorAccess Command

@@ -477,9 +477,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 
             StringBuilder sbresult = SendCommandAndGetResult(param);
 
-            SmartLinkDataTable rec = BuildDictionnary(sbresult);
-
-            return rec;
+            return BuildDictionnary(sbresult);
         }
 
         /// <summary>
@@ -682,9 +680,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 
 
             StringBuilder sbresult = SendCommandAndGetResult(param);
-            SmartLinkDataTable rec = BuildDictionnary(sbresult);
-
-            return rec;
+            return BuildDictionnary(sbresult);
         }
 
         #endregion
@@ -704,9 +700,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 
 
             StringBuilder sbresult = SendCommandAndGetResult(param);
-            SmartLinkDataTable rec = BuildDictionnary(sbresult);
-
-            return rec;
+            return BuildDictionnary(sbresult);
         }
 
         /// <summary>
@@ -723,9 +717,7 @@ namespace Pelreria.SmartLinkSDK.DAL
             param.Add(new SmartLinkCommandParam() { Value = RollCallIndex, Name = "ROLLCALLINDEX" });
 
             StringBuilder sbresult = SendCommandAndGetResult(param);
-            SmartLinkDataTable rec = BuildDictionnary(sbresult);
-
-            return rec;
+            return BuildDictionnary(sbresult);
         }
 
         #endregion

@@ -137,8 +137,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 			commandParams.Add(new SmartLinkCommandParam { Value = SessionKey, Name = "WEBKEY" });
 			commandParams.Add(new SmartLinkCommandParam { Value = "GetListPanelForAccess", Name = "COMMAND" });
 			StringBuilder result = SendCommandAndGetResult(commandParams);
-			SmartLinkDataTable dictionary = BuildDictionnary(result, null);
-			return dictionary;
+			return BuildDictionnary(result, null);
 		}
 
 		public static SmartLinkDataTable GetListUserForPanel(string SessionKey, int panelID)
@@ -148,8 +147,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 			commandParams.Add(new SmartLinkCommandParam { Value = "GetListUserForPanel", Name = "COMMAND" });
 			commandParams.Add(new SmartLinkCommandParam { Value = panelID.ToString(), Name = "PanelID" });
 			StringBuilder result = SendCommandAndGetResult(commandParams);
-			SmartLinkDataTable dictionary = BuildDictionnary(result, null);
-			return dictionary;
+			return BuildDictionnary(result, null);
 		}
 
 		public static SmartLinkDataTable GetIntegrationList(string SessionKey, int gatewayID)
@@ -159,8 +157,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 			commandParams.Add(new SmartLinkCommandParam { Value = "GetIntegrationList", Name = "COMMAND" });
 			commandParams.Add(new SmartLinkCommandParam { Value = gatewayID.ToString(), Name = "GatewayId" });
 			StringBuilder result = SendCommandAndGetResult(commandParams);
-			SmartLinkDataTable dictionary = BuildDictionnary(result, null);
-			return dictionary;
+			return BuildDictionnary(result, null);
 		}
 
 		public static SmartLinkDataRow GetIntegrationDetails(string SessionKey, int gatewayID, int integrationID)
@@ -341,8 +338,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 			commandParams.Add(new SmartLinkCommandParam { Value = "GetOperationsPanelComponentByOwner", Name = "COMMAND" });
 			commandParams.Add(new SmartLinkCommandParam { Value = ownerID.ToString(), Name = "OwnerId" });
 			StringBuilder result = SendCommandAndGetResult(commandParams);
-			SmartLinkDataTable dictionary = BuildDictionnary(result, null);
-			return dictionary;
+			return BuildDictionnary(result, null);
 		}
 
 		/// <summary>
@@ -448,8 +444,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 			commandParams.Add(new SmartLinkCommandParam { Value = SessionKey, Name = "WEBKEY" });
 			commandParams.Add(new SmartLinkCommandParam { Value = "KTESWiegandList", Name = "COMMAND" });
 			StringBuilder result = SendCommandAndGetResult(commandParams);
-			SmartLinkDataTable dictionary = BuildDictionnaryForItemValueList(result);
-			return dictionary;
+			return BuildDictionnaryForItemValueList(result);
 		}
 
 		public static SmartLinkDataRow GetGraphic(string SessionKey, int graphicId)
@@ -577,8 +572,7 @@ namespace Pelreria.SmartLinkSDK.DAL
 			commandParams.Add(new SmartLinkCommandParam { Value = SessionKey, Name = "WEBKEY" });
 			commandParams.Add(new SmartLinkCommandParam { Value = "GetGraphicDblClickDefinition", Name = "COMMAND" });
 			StringBuilder result = SendCommandAndGetResult(commandParams);
-			SmartLinkDataTable dictionary = BuildDictionnary(result, null);
-			return dictionary;
+			return BuildDictionnary(result, null);
 		}
 
 		public static int ExecuteDblClickAction(string SessionKey, int GraphicId, int ComponentId, int temporaryOperationTime)

@@ -732,8 +732,7 @@ namespace Pelreria.Util.Context
         /// </summary>
         private string GetTemplateID(string accountID)
         {
-            string result = "0";
-            return result;
+            return "0";
         }
 
         /// <summary>

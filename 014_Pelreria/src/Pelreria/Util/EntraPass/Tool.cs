@@ -37,7 +37,7 @@ namespace Pelreria.Util.EntraPass
         {
             char[] cSeparator;
             // Secondary access levels are separated by a tab (character 9), not by character 28.
-            cSeparator = new char[] { Convert.ToChar(9) };
+            cSeparator = new char[] { Constants.TAB_CHAR };
             //-- definition of array list that contain access level
             //-- (value that by the sting that have 9)
             ArrayList arrAccessLevel = new ArrayList();
@@ -54,7 +54,7 @@ namespace Pelreria.Util.EntraPass
         {
             char[] cSeparator;
             // Schedules use the same tab separator as the secondary access levels.
-            cSeparator = new char[] { Convert.ToChar(9) };
+            cSeparator = new char[] { Constants.TAB_CHAR };
             //-- definition of array list that contain access level
             //-- (value that by the sting that have 9)
             ArrayList arrAccessLevel = new ArrayList();
@@ -284,8 +284,7 @@ namespace Pelreria.Util.EntraPass
 
 		private static string GetYear(string strDate)
 		{
-			string year = DateTime.Parse(strDate).Year.ToString();
-			return year;
+			return DateTime.Parse(strDate).Year.ToString();
 		}
 
 	}

@@ -142,14 +142,12 @@ namespace Pelreria.Util.Web
         private byte[] GetCardPictureCapture(HttpContext context)
         {
             // The session value is expected to be Base64; other text makes FromBase64String throw.
-            byte[] imgCapture = Convert.FromBase64String(context.Session["NewPicCapture"].ToString());
-            return imgCapture;
+            return Convert.FromBase64String(context.Session["NewPicCapture"].ToString());
         }
 
         private byte[] GetCardSignaturePad(HttpContext context)
         {
-            byte[] imgCapture = Convert.FromBase64String(context.Session["NewSignature"].ToString());
-            return imgCapture;
+            return Convert.FromBase64String(context.Session["NewSignature"].ToString());
         }
 
 

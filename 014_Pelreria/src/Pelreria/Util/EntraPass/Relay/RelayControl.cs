@@ -459,8 +459,7 @@ namespace Pelreria.Util.EntraPass.Relay
     /// </summary>
     private void setProperty()
     {
-      ReturnSendData result = new ReturnSendData();
-      result = GetRelayStatus();
+      ReturnSendData result = GetRelayStatus();
 
       // Any other Detail leaves relayVisible false, so the control renders nothing at all.
       if (result.Detail == "OK") // all is ok

@@ -576,8 +576,7 @@ namespace CalraNia.Sdk.Samples.GenerateAlarmSample
             // This returns silently when no recorder exists.
             if (_recorder == null)
                 return;
-            var msg = "";
-            msg = "An error was encountered.";
+            var msg = "An error was encountered.";
             // Concatenating the enum gives its member name, or the number when the value has no
             // name.
             msg = msg + "\nThe error code was: " + resultCode;
