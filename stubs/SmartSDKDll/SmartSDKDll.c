@@ -3,7 +3,7 @@
  *
  * The real library is the client of a server that commands access-control panels; it cannot be
  * had here. This plain stand-in exports the entry points that
- * 023_Pelreria/src/SmartLinkSDK/DAL/UnSafe/SmartLinkSDKImports.cs declares (cdecl, ANSI strings)
+ * Pelreria.SmartLinkSDK/DAL/UnSafe/SmartLinkSDKImports.cs declares (cdecl, ANSI strings)
  * and answers every command from what earlier commands told it, in memory, with no canned data:
  *  - request: STX, then NAME=VALUE each followed by FS (0x1C), then ETX; names and commands match
  *    without regard to case; reply: NAME=VALUE pairs joined by FS, a new row where the first key
@@ -24,7 +24,7 @@
  *  - pictures, signatures, graphic backgrounds and commissioning pictures are kept per id and come
  *    back through SDKSendDataArrayStatic as header pairs, ETX, then the bytes.
  *  - after each change the callbacks given to SDKEnableCallback get an event record (the fields of
- *    023 Event.cs) and, for control commands, the new state record.
+ *    Event.cs) and, for control commands, the new state record.
  *  - a command not modelled here answers success with no fields.
  */
 #define _GNU_SOURCE
@@ -76,7 +76,7 @@ static const struct { const char *verb, *cls, *field, *value; } ctls[] = {
 static const char *door_st[] = {"ELEVATOR", "0", "OPENSTATE", "CLOSE", "LOCKSTATE", "LOCK", "READERDISABLE", "0", "ARMED", "0", 0};
 static const char *input_st[] = {"STATE", "NORMAL", "SUPERVISION", "1", "ARMED", "0", 0};
 static const char *relay_st[] = {"STATE", "DEACTIVATE", "ACTIVATETEMPO", "0", "ALARMSYSTEMID", "", 0};
-/* Fields that 014 UserContext.LogOn reads from the login row, besides WEBKEY and OPERATORNAME. */
+/* Fields that UserContext.LogOn reads from the login row, besides WEBKEY and OPERATORNAME. */
 static const char *login_fields =
     "SECURITYLEVELNAME LASTLOGIN RESETPASSWORD LABELCARDINFO1 LABELCARDINFO2 LABELCARDINFO3 LABELCARDINFO4 "
     "LABELCARDINFO5 LABELCARDINFO6 LABELCARDINFO7 LABELCARDINFO8 LABELCARDINFO9 LABELCARDINFO10 CARDNUMBER1 "
@@ -428,7 +428,7 @@ static int handle(const char *frame, const unsigned char *in, int inlen, sb *out
         const char *c = get(&q, "COMPONENTID");
         snprintf(kind, sizeof kind, "%s", c && *c ? c : cmd + 7);
         upper(kind);
-        if (!strcmp(kind, "4")) strcpy(kind, "VIRTUALKEYPAD");       /* numeric ids of 014 Constants */
+        if (!strcmp(kind, "4")) strcpy(kind, "VIRTUALKEYPAD");       /* numeric ids of Constants */
         if (!strcmp(kind, "37")) strcpy(kind, "PANELCOMPONENT");
         if (!strcmp(kind, "GSISITE")) { strcpy(kind, "SITE"); del(&q, "LISTOWNER"); }   /* gateway sites: ADDSITE records */
         list(out, kind, &q);

@@ -16,7 +16,7 @@ using Xunit;
 namespace Backend.Tests.DataProvider
 {
     /// <summary>
-    /// 014's operator session (UserContext) and its elevator and relay controls against the native
+    /// The provider's operator session (UserContext) and its elevator and relay controls against the native
     /// SmartLink stand-in.
     /// </summary>
     public class OperatorSessionTests

@@ -14,7 +14,7 @@ using Schedule = Pelreria.Silverlight.Schedule.Schedule;
 namespace Backend.Tests.SmartLinkService
 {
     /// <summary>
-    /// WebStation's SmartLinkService.svc through 013's proxy (SmartLinkServiceContractClient on
+    /// WebStation's SmartLinkService.svc through the common library's proxy (SmartLinkServiceContractClient on
     /// basicHttpBinding). The front ends' own jobs (schedules, holidays, event triggers, accounts)
     /// are in tests/Silverlight; these are what they do not reach.
     /// </summary>
@@ -37,7 +37,7 @@ namespace Backend.Tests.SmartLinkService
             SmartLinkServiceDTO schedule = new Schedule(false) { GatewaySiteID = "1", PrimaryName = "Night shift", SecondaryName = "" }.ToSmartLinkDTO();
             string id = _client.EndAddSchedule(_client.BeginAddSchedule(key, schedule, null, null)).Single().Columns["SCHEDULEID"];
 
-            // As 016's DataManager.GetAllSchedules asks for them.
+            // As the Schedule front end's DataManager.GetAllSchedules asks for them.
             List<SmartLinkServiceDTO> listed = _client.EndGetListOwnerExtended(_client.BeginGetListOwnerExtended(key, "SCHEDULE", "", new List<string>() { "GSI", "INFO1", "INFO2" }, false, null, null));
 
             Assert.Contains(listed, s => s.Columns["PKDATA"] == id && new[] { "GSI", "INFO1", "INFO2" }.All(s.Columns.ContainsKey));

@@ -15,7 +15,7 @@ using Xunit;
 namespace Backend.Tests.WebStation
 {
     /// <summary>
-    /// Starts WebStation with its own start command (028_WebStation/start.sh: fastcgi-mono-server4
+    /// Starts WebStation with its own start command (WebStation/start.sh: fastcgi-mono-server4
     /// behind nginx) on two free local ports, serving a copy of the built site folder (SitePath) so
     /// that tests may change its files, and stops it when disposed. Share it through the
     /// "WebStation" collection: [Collection(SiteCollection.Name)] and a SiteFixture constructor
@@ -159,16 +159,16 @@ namespace Backend.Tests.WebStation
             try { Directory.Delete(_work, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
         }
 
-        /// <summary>028_WebStation, found upwards from the test assembly's folder.</summary>
+        /// <summary>WebStation, found upwards from the test assembly's folder.</summary>
         private static string FindSite()
         {
             for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
             {
-                string site = Path.Combine(dir.FullName, "028_WebStation");
+                string site = Path.Combine(dir.FullName, "WebStation");
                 if (File.Exists(Path.Combine(site, "start.sh")))
                     return site;
             }
-            throw new DirectoryNotFoundException("028_WebStation not found above " + AppDomain.CurrentDomain.BaseDirectory);
+            throw new DirectoryNotFoundException("WebStation not found above " + AppDomain.CurrentDomain.BaseDirectory);
         }
 
         /// <summary>Copies the site folder without its sources and build leftovers.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for the third-party Silverlight controls (namespaces Telerik.Windows and
 // Telerik.Windows.Controls, XAML namespace http://schemas.telerik.com/2008/xaml/presentation) that
-// 016 and 022 use: RadBusyIndicator, RadMaskedTextBox, RadSlider, RadContextMenu, RadMenuItem,
+// Pelreria.Silverlight.Schedule and .Holidays use: RadBusyIndicator, RadMaskedTextBox, RadSlider, RadContextMenu, RadMenuItem,
 // RadPanelBarItem and their event types, over WPF's controls. The tree view is in the Navigation
 // stand-in beside this one.
 using System;

@@ -1,8 +1,8 @@
 // Stand-in for the third-party Silverlight tree view (namespace Telerik.Windows.Controls, XAML
-// namespace http://schemas.telerik.com/2008/xaml/presentation) that 022 uses: RadTreeView,
+// namespace http://schemas.telerik.com/2008/xaml/presentation) that Pelreria.Silverlight.Holidays uses: RadTreeView,
 // RadTreeViewItem, RadTreeViewItemPreparedEventArgs, SelectionChangedEventArgs/Handler and
 // HierarchicalDataTemplate, over WPF's ItemsControl. Kept apart from the other controls because its
-// SelectionChangedEventArgs would clash with WPF's in 016, which does not use the tree.
+// SelectionChangedEventArgs would clash with WPF's in Pelreria.Silverlight.Schedule, which does not use the tree.
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
