@@ -458,8 +458,8 @@ namespace CalraNia.Sdk.Samples.AdvancedLiveVideo
             }
 
             // Get the camera list
-            Array intArray;
-            rc = theUnit.GetCameraList(out intArray);
+            Array cameraIndexes;
+            rc = theUnit.GetCameraList(out cameraIndexes);
             if (rc != ResultCode.Success)
             {
                 MessageBox.Show("Failed to get camera list from recorder: " + unitName, "Error");
@@ -473,7 +473,7 @@ namespace CalraNia.Sdk.Samples.AdvancedLiveVideo
             // only the cameras that succeeded.
             this._recorderTree.Items.Add(unitItem);
 
-            foreach (int cameraIndex in intArray)
+            foreach (int cameraIndex in cameraIndexes)
             {
                 string cameraName;
                 ICamera c = theUnit as ICamera;

@@ -464,13 +464,13 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
             if (!_initialised)
                 return;
 
-            UpdateSequenceStepsCombo test = new UpdateSequenceStepsCombo(this.FillSequenceStepsComboBox);
+            UpdateSequenceStepsCombo fillStepsCombo = new UpdateSequenceStepsCombo(this.FillSequenceStepsComboBox);
             try
             {
                 // The steps refresh is queued at Background priority rather than run inline.
                 // FillSequenceStepsComboBox reads SelectionBoxItem, which then reflects the newly
                 // chosen sequence. The current camera is captured as the argument when queued.
-                this.Dispatcher.BeginInvoke(test, System.Windows.Threading.DispatcherPriority.Background, new object[] { this._currentCamera });
+                this.Dispatcher.BeginInvoke(fillStepsCombo, System.Windows.Threading.DispatcherPriority.Background, new object[] { this._currentCamera });
             }
             //yeah, this is bad.  Wish I knew a better way off this thread.
             catch (System.Reflection.TargetInvocationException) { }

@@ -659,12 +659,12 @@ namespace CalraNia.Sdk.Samples.SimpleLiveVideo
             _paneNumberCombo.Items.Clear();
 
             // Pane number
-            for (int tmpPn = 1; tmpPn <= _currentLayoutPaneCount; tmpPn++)
+            for (int paneNumber = 1; paneNumber <= _currentLayoutPaneCount; paneNumber++)
             {
                 // The content is read back by GetPaneNumber, so it must stay a plain digit string.
-                ComboBoxItem tmpCbi = new ComboBoxItem();
-                tmpCbi.Content = tmpPn.ToString(System.Globalization.CultureInfo.CurrentCulture);
-                _paneNumberCombo.Items.Add(tmpCbi);
+                ComboBoxItem paneItem = new ComboBoxItem();
+                paneItem.Content = paneNumber.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                _paneNumberCombo.Items.Add(paneItem);
             }
 
             // Select Pane 1 - default to it

@@ -348,8 +348,8 @@ namespace CalraNia.Sdk.Samples.GenerateAlarmSample
         private bool ValidateRecorderData()
         {
             // Only emptiness is checked, so a whitespace-only address passes.
-            bool bflag = !String.IsNullOrEmpty(_unitAddress.Text);
-            if (!bflag)
+            bool isValid = !String.IsNullOrEmpty(_unitAddress.Text);
+            if (!isValid)
             {
                 MessageBox.Show("You must provide a DNS name or IP address for the recorder",
                                 "Error",
@@ -362,10 +362,10 @@ namespace CalraNia.Sdk.Samples.GenerateAlarmSample
             int portNumber = -1;
             // NumberStyles.None accepts digits only: "8080" parses, while " 80", "+80" and "-1"
             // fail. There is no upper limit, so 70000 is accepted.
-            bflag = (!String.IsNullOrEmpty(_adminPort.Text)) &&
+            isValid = (!String.IsNullOrEmpty(_adminPort.Text)) &&
                     (Int32.TryParse(_adminPort.Text, NumberStyles.None, CultureInfo.CurrentCulture, out portNumber)) &&
                     (!(portNumber < 0));
-            if (!bflag)
+            if (!isValid)
             {
                 MessageBox.Show("You must provide an administration port number",
                                 "Error",
@@ -382,8 +382,8 @@ namespace CalraNia.Sdk.Samples.GenerateAlarmSample
             // VideoEdge NVR.
             if (_userName.IsEnabled)
             {
-                bflag = !String.IsNullOrEmpty(_userName.Text);
-                if (!bflag)
+                isValid = !String.IsNullOrEmpty(_userName.Text);
+                if (!isValid)
                 {
                     MessageBox.Show("You must provide a username for the specified recorder",
                                     "Error",
@@ -396,8 +396,8 @@ namespace CalraNia.Sdk.Samples.GenerateAlarmSample
             }
             if (_password.IsEnabled)
             {
-                bflag = !String.IsNullOrEmpty(_password.Text);
-                if (!bflag)
+                isValid = !String.IsNullOrEmpty(_password.Text);
+                if (!isValid)
                 {
                     MessageBox.Show("You must provide a password for the specified recorder",
                                     "Error",

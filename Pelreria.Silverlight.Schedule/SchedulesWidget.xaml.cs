@@ -170,18 +170,18 @@ namespace Pelreria.Silverlight.Schedule
             // Info1 with no entry in CurrentScheduleList is dropped without notice, so the
             // per-site keys must already be in place before this callback runs.
             List<LightComponent> sched = schedules.Where(s => s.Info2 != "0").ToList(); // exclude logic schedules.
-            foreach (var third in sched)
+            foreach (var schedule in sched)
             {
-                if (CurrentScheduleList.ContainsKey(third.Info1))
+                if (CurrentScheduleList.ContainsKey(schedule.Info1))
                 {
-                    CurrentScheduleList[third.Info1].Add(third);
+                    CurrentScheduleList[schedule.Info1].Add(schedule);
                 }
             }
             // Schedules with Info2 "0" are filed by GSI instead, and only when GSI is not "0". The
             // same kind of schedule with GSI "0" appears in no list.
-            var Tds = schedules.Where(s => s.GSI != "0" && s.Info2 == "0").ToList();
+            var gsiSchedules = schedules.Where(s => s.GSI != "0" && s.Info2 == "0").ToList();
 
-            foreach (var elem in Tds)
+            foreach (var elem in gsiSchedules)
             {
                 if (CurrentScheduleList.ContainsKey(elem.GSI))
                 {
@@ -369,11 +369,11 @@ namespace Pelreria.Silverlight.Schedule
         {
             // Column 2 is the image column defined in the XAML. It is shown, with its context
             // menu, only when the schedule can be edited and is not AllValid.
-            DataGridColumn octValidColumn = gridSchedules.Columns[2];
+            DataGridColumn validColumn = gridSchedules.Columns[2];
             if (!IsReadOnly && CurrentSchedule != null && !CurrentSchedule.AllValid)
             {
-                octValidColumn.Visibility = Visibility.Visible;
-                Image imgValid = octValidColumn.GetCellContent(e.Row) as Image;
+                validColumn.Visibility = Visibility.Visible;
+                Image imgValid = validColumn.GetCellContent(e.Row) as Image;
                 if (imgValid != null)
                 {
                     // The menu items carry the row's data item in Tag. The click handlers cast it
@@ -383,7 +383,7 @@ namespace Pelreria.Silverlight.Schedule
             }
             else
             {
-                octValidColumn.Visibility = Visibility.Collapsed;
+                validColumn.Visibility = Visibility.Collapsed;
             }
         }
 

@@ -122,9 +122,9 @@ namespace Pelreria.Encrypt
 
             for (int i = 0; i < source.Length; i++)
             {
-                byte temparray = source[i];
-                temparray += (byte)(i + 1);
-                toReturn[i] = temparray;
+                byte shiftedByte = source[i];
+                shiftedByte += (byte)(i + 1);
+                toReturn[i] = shiftedByte;
             }
 
             return toReturn;

@@ -17,51 +17,51 @@ namespace Pelreria.Silverlight.Converters
             // The value must be a boxed DeviceTypes, because unboxing null throws
             // NullReferenceException and unboxing any other type throws InvalidCastException.
             DeviceTypes enumValue = (DeviceTypes)value;
-            string strTemp = "";
+            string imagePath = "";
 
             switch (enumValue)
                 {
                 case DeviceTypes.CONTROLLER:
                     {
-                    strTemp = "/Images/Controller.png";
+                    imagePath = "/Images/Controller.png";
                     break;
                     }
 
                 case DeviceTypes.DOOR:
                     {
-                    strTemp = "/Images/Door.png";
+                    imagePath = "/Images/Door.png";
                     break;
                     }
 
                 case DeviceTypes.SITE:
                     {
-                    strTemp = "/Images/Site.png";
+                    imagePath = "/Images/Site.png";
                     break;
                     }
 
                 case DeviceTypes.INPUT:
                     {
                     // Every input is shown with the in-alarm image, whatever its state.
-                    strTemp = "/Images/InputInAlarm.png";
+                    imagePath = "/Images/InputInAlarm.png";
                     break;
                     }
 
                 case DeviceTypes.OUTPUT:
                     {
-                    strTemp = "/Images/Output.png";
+                    imagePath = "/Images/Output.png";
                     break;
                     }
 
                 case DeviceTypes.RELAY:
                     {
-                    strTemp = "/Images/Relay Yellow.png";
+                    imagePath = "/Images/Relay Yellow.png";
                     break;
                     }
                 }
 
             // The path is relative, so it resolves against the application package, and each call
             // builds a new BitmapImage.
-            return new BitmapImage(new Uri(strTemp, UriKind.Relative));
+            return new BitmapImage(new Uri(imagePath, UriKind.Relative));
             }
 
         /// <summary>

@@ -14,17 +14,17 @@ namespace Pelreria.Silverlight.Schedule.Converters
         {
             // The value is parsed from its text, so null or non-boolean text throws here before
             // the parameter is checked.
-            var par = bool.Parse(value.ToString());
+            var isVisible = bool.Parse(value.ToString());
 
             if (parameter != null)
             {
                 switch (parameter.ToString())
                 {
                     case "Checked":
-                        return par ? Visibility.Visible : Visibility.Collapsed;
+                        return isVisible ? Visibility.Visible : Visibility.Collapsed;
             
                     case "UnChecked":
-                        return par ? Visibility.Collapsed : Visibility.Visible;
+                        return isVisible ? Visibility.Collapsed : Visibility.Visible;
 
                     default:
                         // Any other parameter, including none at all, leaves the item visible.

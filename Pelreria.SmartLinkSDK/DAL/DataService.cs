@@ -575,9 +575,9 @@ namespace Pelreria.SmartLinkSDK.DAL
 
             // Each access level ID is sent as its own repeated "accessLevelId" parameter. A null
             // array throws here.
-            foreach (string cml in accessLevelIDs)
+            foreach (string accessLevelId in accessLevelIDs)
             {
-                param.Add(new SmartLinkCommandParam() { Value = cml, Name = "accessLevelId" });
+                param.Add(new SmartLinkCommandParam() { Value = accessLevelId, Name = "accessLevelId" });
             }
             if (!string.IsNullOrEmpty(shortReturn))
             {
