@@ -70,19 +70,19 @@ namespace WebStation
         private void Application_BeginRequest(Object Sender, EventArgs e)
         {
             //Customization
-            CustomSettingControl culture = null;
-            // Builds the control only when customization is loaded, because reading culture.Value
+            CustomSettingControl cultureSetting = null;
+            // Builds the control only when customization is loaded, because reading cultureSetting.Value
             // depends on the loaded customization.
             if (CustomizationSingleton.CustomizationIsLoaded)
             {
-                culture = new CustomSettingControl() { CustomSettingID = 2 };
+                cultureSetting = new CustomSettingControl() { CustomSettingID = 2 };
             }
             //Forcing the culture of the UI in Browser
-            if ((culture != null) && (culture.Value != "auto"))
+            if ((cultureSetting != null) && (cultureSetting.Value != "auto"))
             {
                 // The value must be a culture name the framework accepts, such as "fr-FR". An
                 // unknown name throws here on every request.
-                CultureInfo ci = new CultureInfo(culture.Value);
+                CultureInfo ci = new CultureInfo(cultureSetting.Value);
                 // Both cultures are set so that formatting and resource lookup agree. They apply
                 // only to the current request thread.
                 System.Threading.Thread.CurrentThread.CurrentCulture = ci;

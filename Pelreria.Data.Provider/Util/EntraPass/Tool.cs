@@ -104,11 +104,11 @@ namespace Pelreria.Util.EntraPass
             string mask = "";
             // The pattern is upper-cased first so that lowercase "d" and "M"/"m" can be counted
             // and replaced as "D" and "M" only.
-            string culture = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.ToString().ToUpper();
+            string datePattern = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.ToString().ToUpper();
             int iNumberOfMonth = 0;
             int iNumberOfDay = 0;
 
-            foreach (char myChar in culture.ToCharArray())
+            foreach (char myChar in datePattern.ToCharArray())
             {
                 // count the number of M in the mask
                 if (myChar.ToString() == "M")
@@ -128,18 +128,18 @@ namespace Pelreria.Util.EntraPass
             {
                 // One-digit parts are widened so the mask has a fixed width, e.g. "M/d/yyyy"
                 // becomes "MM/DD/YYYY" and then "99/99/9999".
-                culture = culture.Replace("M", "MM");
+                datePattern = datePattern.Replace("M", "MM");
             }
 
             // Complete the mask for the day withD....D
             if (iNumberOfDay == 1)
             {
-                culture = culture.Replace("D", "DD");
+                datePattern = datePattern.Replace("D", "DD");
             }
 
             // Every digit position becomes 9, and "-" and "." are turned into "/", so "dd.MM.yyyy"
             // gives "99/99/9999".
-            mask = culture.Replace("Y", "9").Replace("M", "9").Replace("D", "9").Replace("-", "/").Replace(".", "/").ToString();
+            mask = datePattern.Replace("Y", "9").Replace("M", "9").Replace("D", "9").Replace("-", "/").Replace(".", "/").ToString();
 
             return mask;
         }
