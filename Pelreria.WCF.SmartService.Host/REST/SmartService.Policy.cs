@@ -10,7 +10,7 @@ namespace Pelreria.WCF.REST
 	/// </summary>
 	public partial class SmartService
 	{
-		private static readonly ILog LogManager = log4net.LogManager.GetLogger(typeof(SmartService));
+		private static readonly ILog Log = log4net.LogManager.GetLogger(typeof(SmartService));
 
 		/// <summary>
 		/// clientaccesspolicy.xml, shipped beside the host's executable.

@@ -105,7 +105,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex,LogManager);
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex,Log);
 			}
 			return History;
 		}
@@ -143,7 +143,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex,LogManager);
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex,Log);
 			}
 			return History;
 		}
@@ -182,7 +182,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, LogManager);
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, Log);
 			}
 			return History;
 		}
@@ -227,7 +227,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, LogManager);
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, Log);
 			}
 			return History;
 		}
@@ -269,7 +269,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, LogManager);
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, Log);
 			}
 			return History;
 		}
@@ -306,7 +306,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, LogManager);
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, Log);
 			}
 			return History;
 		}
@@ -351,7 +351,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex,LogManager);
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex,Log);
 			}
 			return History;
 		}
@@ -417,7 +417,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex,LogManager);
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex,Log);
 			}
 			return History;
 		}
@@ -470,7 +470,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex,LogManager);
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex,Log);
 			}
 			return History;
 		}
@@ -549,7 +549,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, LogManager);
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, Log);
 			}
 			return History;
 		}
@@ -744,7 +744,7 @@ namespace Pelreria.WCF.REST
 			catch (Exception ex)
 			{
 				JSmartLink js = new JSmartLink();
-				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, LogManager);                                                                            
+				js.ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, ex, Log);                                                                            
 			}
 			return History;
 		}

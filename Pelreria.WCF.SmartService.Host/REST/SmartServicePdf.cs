@@ -15,13 +15,13 @@ namespace Pelreria.WCF.REST
     /// </summary>
     public class SmartServicePdf : ISmartServicePdf
     {
-        private static readonly ILog LogManager = log4net.LogManager.GetLogger(typeof(SmartServicePdf));
+        private static readonly ILog Log = log4net.LogManager.GetLogger(typeof(SmartServicePdf));
 
         public byte[] GetPdf(string sdKey, PdfDataAndDescription pdfDataAndDescription)
         {
             if (string.IsNullOrEmpty(sdKey) || pdfDataAndDescription == null || pdfDataAndDescription.Data == null || pdfDataAndDescription.Data.Count == 0)
             {
-                new JSmartLink().ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, new ArgumentException("No data to print."), LogManager);
+                new JSmartLink().ThrowWebFaultExceptionAsXMLStandardFault(MethodBase.GetCurrentMethod().Name, new ArgumentException("No data to print."), Log);
             }
             if (GlobalFontSettings.FontResolver == null)
             {
