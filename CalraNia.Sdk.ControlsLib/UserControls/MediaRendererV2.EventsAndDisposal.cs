@@ -144,11 +144,6 @@ namespace CalraNia.Sdk.ControlsLib.UserControls {
             // Dispose(bool).
             GC.SuppressFinalize(this);
         }
-
-        /// <summary>
-        /// Set once the release of the hosted control has been queued.
-        /// </summary>
-        private bool _isReleaseQueued;
         
         /// <summary>
         /// These fields are disposed inside the work queued by Dispose(bool), not directly in its
@@ -164,16 +159,13 @@ namespace CalraNia.Sdk.ControlsLib.UserControls {
             if (cleanup && !System.ComponentModel.DesignerProperties.GetIsInDesignMode(this))
             {
                 // The release runs whether or not the native control reported a successful
-                // creation. After the first disposal the flag below is set, so any later call
-                // returns here.
-                if (_isReleaseQueued)
+                // creation. Only this method signals shutdown, so once it has, any later call
+                // returns here, also while the release is still queued.
+                if (_shuttingDown)
                 {
                     return;
                 }
 
-                // The flags are set before anything else, so a second Dispose call made while
-                // the release is still queued returns at the check above.
-                _isReleaseQueued = true;
                 _isAxControlInitialized = false;
 
                 // Shutdown is signalled before the release is queued, so the signal always comes
