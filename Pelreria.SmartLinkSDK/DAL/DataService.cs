@@ -30,7 +30,7 @@ namespace Pelreria.SmartLinkSDK.DAL
             SmartLinkDataRow rec = null;
             // Each record gets its own graphic table, created when its separator line is read, so
             // a graphic row shows up only under the record it follows.
-            SmartLinkDataTable graphicTable = new SmartLinkDataTable();
+            SmartLinkDataTable graphicTable = null;
             SmartLinkDataRow graphicRow = null;
             // Once a COMPONENTID line has been seen, this stays true until the next separator line.
             // Until then every later non-separator key is stored on the current graphic row and
