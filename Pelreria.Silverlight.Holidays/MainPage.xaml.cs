@@ -689,7 +689,8 @@ namespace Pelreria.Silverlight.Holidays
         private void DoSaveAs()
         {
             // Save As copies every field except the ID, which becomes "-1" so the copy is added as
-            // a new record. The copy replaces CurrentHoliday before the dialog opens.
+            // a new record. The copy becomes CurrentHoliday only when the dialog is accepted
+            // (saveAsChildWindow_Closed).
             newHoliday = new Holiday();
             newHoliday.HolidayDate = CurrentHoliday.HolidayDate;
             newHoliday.HolidayRecurring = CurrentHoliday.HolidayRecurring;
@@ -698,19 +699,10 @@ namespace Pelreria.Silverlight.Holidays
             newHoliday.PrimaryName = CurrentHoliday.PrimaryName;
             newHoliday.SecondaryName = CurrentHoliday.SecondaryName;
             newHoliday.SiteID = CurrentHoliday.SiteID;
-            Holiday previousHoliday = CurrentHoliday;
-            CurrentHoliday = newHoliday;
             HolidayChildWindow ccw = new HolidayChildWindow(CurrentSitesList, CurrentSite.ID,
                                                     newHoliday, false);
             ccw.Show();
             ccw.Closed += new EventHandler(saveAsChildWindow_Closed);
-            ccw.Closed += (s, args) =>
-            {
-                if (ccw.DialogResult != true)
-                {
-                    CurrentHoliday = previousHoliday;
-                }
-            };
         }
 
         private void saveAsChildWindow_Closed(object sender, EventArgs e)
