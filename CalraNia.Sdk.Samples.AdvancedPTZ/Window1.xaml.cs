@@ -514,13 +514,9 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
                 return;
             }
 
-            // The dwell text is parsed strictly, and non-numeric input is reported to the user.
             int dwellTime;
-            if (!int.TryParse(_sequenceDwellTime.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out dwellTime))
-            {
-                MessageBox.Show("The dwell time must be a whole number", "Error");
+            if (!TryReadDwellTime(out dwellTime))
                 return;
-            }
             int presetNumber = int.Parse(_presetNumberCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
             // A new sequence is created by adding its first step, numbered 0, under the first free
             // sequence number from FillSequenceComboBox. That number is -1 until the combo has
@@ -579,11 +575,8 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
             }
 
             int dwellTime;
-            if (!int.TryParse(_sequenceDwellTime.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out dwellTime))
-            {
-                MessageBox.Show("The dwell time must be a whole number", "Error");
+            if (!TryReadDwellTime(out dwellTime))
                 return;
-            }
             int presetNumber = int.Parse(_presetNumberCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
             int sequenceNumber = int.Parse(_sequenceNumberCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
             // Appends using the step count captured at the last steps refresh.
@@ -597,6 +590,17 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
             FillSequenceStepsComboBox(_currentCamera);
         }
         #endregion // HandleAddSequenceStepClick
+
+        /// <summary>
+        /// Reads the dwell text strictly; non-numeric input is reported to the user and gives false.
+        /// </summary>
+        private bool TryReadDwellTime(out int dwellTime)
+        {
+            if (int.TryParse(_sequenceDwellTime.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out dwellTime))
+                return true;
+            MessageBox.Show("The dwell time must be a whole number", "Error");
+            return false;
+        }
 
         #region HandleDeleteSequenceStepClick
         private void HandleDeleteSequenceStepClick(object sender, RoutedEventArgs e)
@@ -648,11 +652,8 @@ namespace CalraNia.Sdk.Samples.AdvancedPTZ
             }
 
             int dwellTime;
-            if (!int.TryParse(_sequenceDwellTime.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out dwellTime))
-            {
-                MessageBox.Show("The dwell time must be a whole number", "Error");
+            if (!TryReadDwellTime(out dwellTime))
                 return;
-            }
             int presetNumber = int.Parse(_presetNumberCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
             int sequenceNumber = int.Parse(_sequenceNumberCombo.SelectionBoxItem.ToString(), CultureInfo.CurrentCulture);
             if (string.IsNullOrEmpty(_sequenceStepsCombo.SelectionBoxItem.ToString()))
