@@ -278,9 +278,11 @@ namespace Pelreria.Silverlight.Holidays
 
                     this.holidaysTreeView.ItemsSource = null;
                     this.holidaysTreeView.ItemsSource = CurrentSitesList;
-                    // Selecting the first site in code does not run the selection handler's load
-                    // path, so that site's holidays are requested here directly.
-                    holidaysTreeView.SelectedItem = CurrentSitesList.FirstOrDefault();
+                    // The first site is selected with the SelectionChanged handler detached, so its
+                    // holidays are requested once, here, and not by the handler as well.
+                    holidaysTreeView.SelectionChanged -= new SelectionChangedEventHandler(holidaysTreeView_SelectionChanged);
+                    holidaysTreeView.SelectedItem = CurrentSite = CurrentSitesList.FirstOrDefault();
+                    holidaysTreeView.SelectionChanged += new SelectionChangedEventHandler(holidaysTreeView_SelectionChanged);
                     if (holidaysTreeView.SelectedItem != null)
                     {
                         GetHolidaysForTheSite();
