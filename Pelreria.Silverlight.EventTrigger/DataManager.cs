@@ -19,9 +19,17 @@ namespace Pelreria.Silverlight.EventTrigger
             AsyncCallback Callback =
                 delegate(IAsyncResult result)
                 {
-                    // If the End call throws, Close and the caller's callback are both skipped.
-                    List<SmartLinkServiceDTO> getResult = ClientWrapper.GetInstance().Client.EndGetListOwner(result);
-                    ClientWrapper.GetInstance().Close();
+                    // If the End call throws, the client is still closed; the caller's callback is
+                    // skipped and the exception goes on to the application.
+                    List<SmartLinkServiceDTO> getResult;
+                    try
+                    {
+                        getResult = ClientWrapper.GetInstance().Client.EndGetListOwner(result);
+                    }
+                    finally
+                    {
+                        ClientWrapper.GetInstance().Close();
+                    }
 
                     eventTriggers = BuildListFromDTO(getResult);                    
                     callBack.Invoke(eventTriggers);
@@ -36,8 +44,15 @@ namespace Pelreria.Silverlight.EventTrigger
             AsyncCallback Callback =
                 delegate(IAsyncResult result)
                 {
-                    List<SmartLinkServiceDTO> addResult = ClientWrapper.GetInstance().Client.EndAddEventTrigger(result);
-                    ClientWrapper.GetInstance().Close();
+                    List<SmartLinkServiceDTO> addResult;
+                    try
+                    {
+                        addResult = ClientWrapper.GetInstance().Client.EndAddEventTrigger(result);
+                    }
+                    finally
+                    {
+                        ClientWrapper.GetInstance().Close();
+                    }
 
                     int value = 0;
                     // The caller always gets a value, never null. A non-numeric ID yields 0, and
@@ -56,8 +71,14 @@ namespace Pelreria.Silverlight.EventTrigger
             AsyncCallback Callback =
                 delegate(IAsyncResult result)
                 {
-                    ClientWrapper.GetInstance().Client.EndModifyEventTrigger(result);
-                    ClientWrapper.GetInstance().Close();                    
+                    try
+                    {
+                        ClientWrapper.GetInstance().Client.EndModifyEventTrigger(result);
+                    }
+                    finally
+                    {
+                        ClientWrapper.GetInstance().Close();
+                    }
 
                     callback.Invoke();
                 };
@@ -71,8 +92,14 @@ namespace Pelreria.Silverlight.EventTrigger
             AsyncCallback Callback =
                 delegate(IAsyncResult result)
                 {
-                    ClientWrapper.GetInstance().Client.EndDeleteEventTrigger(result);
-                    ClientWrapper.GetInstance().Close();
+                    try
+                    {
+                        ClientWrapper.GetInstance().Client.EndDeleteEventTrigger(result);
+                    }
+                    finally
+                    {
+                        ClientWrapper.GetInstance().Close();
+                    }
 
                     callback.Invoke();
                 };

@@ -17,18 +17,28 @@ namespace Pelreria.Silverlight.Schedule
 
 
         /// <summary>
-        /// On success the callback gets the built list and an OK ResponseArgs; if starting the
-        /// request throws, the client is closed and the callback gets null with the exception
-        /// message.
+        /// On success the callback gets the built list and an OK ResponseArgs; if starting or
+        /// ending the request throws, the client is closed and the callback gets null with the
+        /// exception message.
         /// </summary>
         public void GetSitesAsync(string CurrentWebKey, System.Action<List<LightComponent>, ResponseArgs> callBack)
         {
             List<LightComponent> sites = new List<LightComponent>();
             AsyncCallback cb = new AsyncCallback((result) =>
             {
-                // Runs on completion; an exception from EndGetListOwner is not caught here, so the
-                // callback is never invoked in that case.
-                List<SmartLinkServiceDTO> list = ClientWrapper.GetInstance().Client.EndGetListOwner(result);
+                // Runs on completion; a failed request closes the client and, as a failure to start
+                // it does, gives the callback null with the exception message.
+                List<SmartLinkServiceDTO> list;
+                try
+                {
+                    list = ClientWrapper.GetInstance().Client.EndGetListOwner(result);
+                }
+                catch (Exception e)
+                {
+                    ClientWrapper.GetInstance().Close();
+                    callBack(null, new ResponseArgs() { IsError = true, Message = e.Message });
+                    return;
+                }
                 ClientWrapper.GetInstance().Close();
 
                 sites = BuildListFromDTO(list);
@@ -68,8 +78,15 @@ namespace Pelreria.Silverlight.Schedule
             List<LightComponent> schedules =new List<LightComponent>();
             AsyncCallback cb = new AsyncCallback((result) =>
             {
-                List<SmartLinkServiceDTO> list = ClientWrapper.GetInstance().Client.EndGetListOwner(result);
-                ClientWrapper.GetInstance().Close();
+                List<SmartLinkServiceDTO> list;
+                try
+                {
+                    list = ClientWrapper.GetInstance().Client.EndGetListOwner(result);
+                }
+                finally
+                {
+                    ClientWrapper.GetInstance().Close();
+                }
 
                 schedules=BuildListFromDTO(list);
                 callBack(schedules,null);
@@ -92,8 +109,15 @@ namespace Pelreria.Silverlight.Schedule
             List<LightComponent> schedules = new List<LightComponent>();
             AsyncCallback cb = new AsyncCallback((result) =>
             {
-                List<SmartLinkServiceDTO> list = ClientWrapper.GetInstance().Client.EndGetListOwnerExtended(result);
-                ClientWrapper.GetInstance().Close();
+                List<SmartLinkServiceDTO> list;
+                try
+                {
+                    list = ClientWrapper.GetInstance().Client.EndGetListOwnerExtended(result);
+                }
+                finally
+                {
+                    ClientWrapper.GetInstance().Close();
+                }
 
                 schedules = BuildListFromDTO(list);
                 callBack(schedules, null);
@@ -120,8 +144,14 @@ namespace Pelreria.Silverlight.Schedule
         {
             AsyncCallback callBack = new AsyncCallback((result) =>
             {
-                 ClientWrapper.GetInstance().Client.EndDeleteSchedule(result);
-                 ClientWrapper.GetInstance().Close();
+                 try
+                 {
+                     ClientWrapper.GetInstance().Client.EndDeleteSchedule(result);
+                 }
+                 finally
+                 {
+                     ClientWrapper.GetInstance().Close();
+                 }
                 callback(null);
             });
             ClientWrapper.GetInstance().Open();
@@ -134,8 +164,14 @@ namespace Pelreria.Silverlight.Schedule
             
             AsyncCallback cb = new AsyncCallback((result) =>
                 {
-                    ClientWrapper.GetInstance().Client.EndModifySchedule(result);
-                    ClientWrapper.GetInstance().Close();
+                    try
+                    {
+                        ClientWrapper.GetInstance().Client.EndModifySchedule(result);
+                    }
+                    finally
+                    {
+                        ClientWrapper.GetInstance().Close();
+                    }
                     callBack(null);
                 });
             ClientWrapper.GetInstance().Open();
@@ -151,8 +187,15 @@ namespace Pelreria.Silverlight.Schedule
             AsyncCallback cb = new AsyncCallback((result) =>
                 {
                     // Only the first returned row is read; an empty result would throw on sch[0].
-                    List<SmartLinkServiceDTO> sch = ClientWrapper.GetInstance().Client.EndAddSchedule(result);
-                    ClientWrapper.GetInstance().Close();
+                    List<SmartLinkServiceDTO> sch;
+                    try
+                    {
+                        sch = ClientWrapper.GetInstance().Client.EndAddSchedule(result);
+                    }
+                    finally
+                    {
+                        ClientWrapper.GetInstance().Close();
+                    }
                     var scheduleID = 0;
                     // If SCHEDULEID is missing or unparsable, TryParse leaves 0, so callers
                     // receive 0 rather than null.
@@ -168,8 +211,15 @@ namespace Pelreria.Silverlight.Schedule
         {
             AsyncCallback cb = new AsyncCallback((result) =>
                 {
-                    List<SmartLinkServiceDTO> schedule = ClientWrapper.GetInstance().Client.EndGetSchedule(result);
-                    ClientWrapper.GetInstance().Close();
+                    List<SmartLinkServiceDTO> schedule;
+                    try
+                    {
+                        schedule = ClientWrapper.GetInstance().Client.EndGetSchedule(result);
+                    }
+                    finally
+                    {
+                        ClientWrapper.GetInstance().Close();
+                    }
                     // The Schedule is built from the whole returned row list.
                     Schedule s = new Schedule(schedule);
                     callback(s, null);

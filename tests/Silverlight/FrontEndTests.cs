@@ -1,16 +1,20 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using Backend.Tests.WebStation;
+using Pelreria.Encrypt;
 using Pelreria.Silverlight.Common;
 using Pelreria.Silverlight.Common.Converters;
 using Pelreria.Silverlight.Common.Localization;
 using Pelreria.Silverlight.Common.SmartLinkService;
 using Pelreria.Silverlight.Holidays;
 using Xunit;
+using ResponseArgs = Pelreria.Silverlight.Schedule.ResponseArgs;
 using EventTrigger = Pelreria.Silverlight.EventTrigger.EventTrigger;
 using EventTriggerManager = Pelreria.Silverlight.EventTrigger.DataManager;
 using Schedule = Pelreria.Silverlight.Schedule.Schedule;
@@ -69,6 +73,14 @@ namespace Backend.Tests.Silverlight
             return value;
         }
 
+        /// <summary>A web key of no session, encrypted as the site encrypts its pages' keys.</summary>
+        private string UnknownWebKey()
+        {
+            string encryptionKey = XDocument.Load(Path.Combine(_site.SitePath, "Web.config")).Root.Element("appSettings").Elements("add")
+                .Single(e => (string)e.Attribute("key") == "EncryptionKey").Attribute("value").Value;
+            return new EncryptUtil().Encrypt("0000000000000000", encryptionKey);
+        }
+
         [Fact]
         public async Task AccountsAreListedAsMainPageDoes()
         {
@@ -96,6 +108,10 @@ namespace Backend.Tests.Silverlight
 
             Wait<bool>(done => manager.DeleteEventTrigger(key, id.ToString(), () => done(true)));
             Assert.DoesNotContain(Wait<List<Trigger>>(done => manager.GetEventTriggers(key, done)), t => t.ID == id);
+
+            // A refused request still closes the client.
+            manager.GetEventTriggers(UnknownWebKey(), triggers => { });
+            Assert.True(SpinWait.SpinUntil(() => Client == null, TimeSpan.FromSeconds(60)), "The refused request left the client open.");
         }
 
         [Fact]
@@ -122,6 +138,10 @@ namespace Backend.Tests.Silverlight
             Assert.Contains(Wait<List<Pelreria.Silverlight.Schedule.LightComponent>>(done => manager.GetSchedulesBySiteAsync(Int32.Parse(site), key, (list, args) => done(list))), s => s.ID.ToString() == id);
 
             Wait<bool>(done => manager.DeleteSchedule(key, read, args => done(true)));
+
+            // A refused request reaches the callback as an error, the client closed.
+            ResponseArgs refused = Wait<ResponseArgs>(done => manager.GetSitesAsync(UnknownWebKey(), (sites, args) => done(args)));
+            Assert.Equal(new object[] { true, "SMARTLINK_UNKNOWN_WEB_ID", null }, new object[] { refused.IsError, refused.Message, Client });
         }
 
         [Fact]
