@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Xml.Linq;
 using Backend.Tests.WebStation;
 using Pelreria.Encrypt;
 using Pelreria.Silverlight.Common;
@@ -76,9 +74,7 @@ namespace Backend.Tests.Silverlight
         /// <summary>A web key of no session, encrypted as the site encrypts its pages' keys.</summary>
         private string UnknownWebKey()
         {
-            string encryptionKey = XDocument.Load(Path.Combine(_site.SitePath, "Web.config")).Root.Element("appSettings").Elements("add")
-                .Single(e => (string)e.Attribute("key") == "EncryptionKey").Attribute("value").Value;
-            return new EncryptUtil().Encrypt("0000000000000000", encryptionKey);
+            return new EncryptUtil().Encrypt("0000000000000000", _site.Setting("EncryptionKey"));
         }
 
         [Fact]

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading.Tasks;
-using System.Xml.Linq;
 using Backend.Tests.WebStation;
 using Pelreria.Encrypt;
 using Pelreria.Silverlight.Common.SmartLinkService;
@@ -54,9 +52,7 @@ namespace Backend.Tests.SmartLinkService
         [Fact]
         public void AnUnknownWebKeyIsRefusedWithTheSmartLinkError()
         {
-            string encryptionKey = XDocument.Load(Path.Combine(_site.SitePath, "Web.config")).Root.Element("appSettings").Elements("add")
-                .Single(e => (string)e.Attribute("key") == "EncryptionKey").Attribute("value").Value;
-            string unknown = new EncryptUtil().Encrypt("0000000000000000", encryptionKey);
+            string unknown = new EncryptUtil().Encrypt("0000000000000000", _site.Setting("EncryptionKey"));
 
             FaultException<ExceptionDetail> fault = Assert.Throws<FaultException<ExceptionDetail>>(() => _client.EndGetSchedule(_client.BeginGetSchedule(unknown, "1", null, null)));
 

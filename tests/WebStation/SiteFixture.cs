@@ -9,6 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using Backend.Tests.Host;
 using Xunit;
 
@@ -107,6 +108,13 @@ namespace Backend.Tests.WebStation
                 await LogInAsync(client, HolidaysOperator, "secret");
                 return InitParams(await client.GetStringAsync("Holidays/Holidays.aspx"))["CurrentWebKey"];
             }
+        }
+
+        /// <summary>An appSettings value of the site's Web.config.</summary>
+        public string Setting(string key)
+        {
+            return XDocument.Load(Path.Combine(SitePath, "Web.config")).Root.Element("appSettings").Elements("add")
+                .Single(e => (string)e.Attribute("key") == key).Attribute("value").Value;
         }
 
         /// <summary>The name=value pairs of the Silverlight object's initParams.</summary>

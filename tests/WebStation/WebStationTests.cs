@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Http;
 using System.ServiceModel;
 using System.Threading.Tasks;
-using System.Xml.Linq;
 using Pelreria.Encrypt;
 using Pelreria.Silverlight.Common.SmartLinkService;
 using Xunit;
@@ -51,7 +50,7 @@ namespace Backend.Tests.WebStation
                 string page = await client.GetStringAsync("Holidays/Holidays.aspx");
 
                 Dictionary<string, string> init = SiteFixture.InitParams(page);
-                string webKey = new EncryptUtil().Decrypt(init["CurrentWebKey"], Setting("EncryptionKey"));
+                string webKey = new EncryptUtil().Decrypt(init["CurrentWebKey"], _site.Setting("EncryptionKey"));
                 Assert.Matches("^[0-9A-F]{16}$", webKey);
                 Assert.True(init.ContainsKey("CurrentCulture") && init.ContainsKey("CurrentUICulture"));
                 Assert.Equal(SiteFixture.HolidayRight, init["HOLIDAYRIGHT"]);
@@ -136,12 +135,6 @@ namespace Backend.Tests.WebStation
                     File.WriteAllText(file, shipped);
                 }
             }
-        }
-
-        private string Setting(string key)
-        {
-            return XDocument.Load(Path.Combine(_site.SitePath, "Web.config")).Root.Element("appSettings").Elements("add")
-                .Single(e => (string)e.Attribute("key") == key).Attribute("value").Value;
         }
     }
 }
